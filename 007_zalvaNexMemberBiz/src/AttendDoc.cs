@@ -1,0 +1,396 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using zalvaNex.Common.Biz;
+
+namespace zalvaNex.Member.Biz
+{
+    /// <summary>
+    /// Attendance check record for one date, category and member. Its methods open and close their
+    /// own connection per call.
+    /// </summary>
+    public class AttendDoc : Base
+    {
+        public int AttendChkID;
+        public DateTime ChkDate;
+        public int Yr;
+        public int Mo;
+        public int We;
+        public int Dy;
+        public string Category;
+        public int MemberID;
+        public bool Chk;
+        public string Comment;
+        public double ChkRate;
+        public int ChkCnt;
+        public int AllCnt;
+        public bool UserChecked;
+        public DateTime Createdt;
+        public DateTime Updatedt;
+        public int CrWorkerMemberID;
+        public string CrUserID;
+        public int UpWorkerMemberID;
+        public string UpUserID;
+        public bool Deleted;
+
+        /// <summary>
+        /// Defaults describe today's date. Yr, Mo and Dy come from separate DateTime.Today reads,
+        /// so near midnight they can disagree with ChkDate. Createdt and Updatedt use the current
+        /// time, not midnight.
+        /// </summary>
+        public AttendDoc()
+        {
+            this.AttendChkID = 0;
+            this.ChkDate = DateTime.Today;
+            this.Yr = DateTime.Today.Year;
+            this.Mo = DateTime.Today.Month;
+            this.We = 0;
+            this.Dy = DateTime.Today.Day;
+            this.Category = "";
+            this.MemberID = 0;
+            this.Chk = false;
+            this.Comment = "";
+            this.ChkRate = 0.0;
+            this.ChkCnt = 0;
+            this.AllCnt = 0;
+            this.UserChecked = false;
+            this.Createdt = DateTime.Now;
+            this.Updatedt = DateTime.Now;
+            this.CrWorkerMemberID = 0;
+            this.CrUserID = "";
+            this.UpWorkerMemberID = 0;
+            this.UpUserID = "";
+            this.Deleted = false;
+        }
+
+        /// <summary>
+        /// Inserts checks for a whole group on ChkDate and Category. MemberID, Chk and Comment are
+        /// not sent, so per-member values are set afterwards through Update.
+        /// </summary>
+        public void Creates(int groupID)
+        {
+            try
+            {
+                this.OpenDB();
+                this.InitProcCommand("AttendChk_Insert");
+                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                // Yr, Mo, We and Dy are always derived from ChkDate here, so any values already
+                // held in the Yr, Mo, We and Dy fields are ignored.
+                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
+                SqlParameter paramOf4 = Command.Parameters.AddWithValue("@Mo", (object)ChkDate.Month);
+                // We must be computed the same way in Creates, Update and Delete, because Delete
+                // selects rows by Yr and We.
+                SqlParameter paramOf5 = Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
+                SqlParameter paramOf6 = Command.Parameters.AddWithValue("@Dy", (object)ChkDate.Day);
+                SqlParameter paramOf7 = Command.Parameters.AddWithValue("@Category", (object)Category);
+                SqlParameter paramOf8 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                SqlParameter paramOf9 = Command.Parameters.AddWithValue("@CrWorkerMemberID", (object)CrWorkerMemberID);
+                SqlParameter paramOf10 = Command.Parameters.AddWithValue("@CrUserID", (object)CrUserID);
+                SqlParameter paramOf11 = Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
+                SqlParameter paramOf12 = Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
+                int num =ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                // The connection is closed whether the insert succeeds or throws.
+                this.CloseDB();
+            }
+        }
+
+        /// <summary>
+        /// Updates one record identified by AttendChkID. Date parts are re-derived from ChkDate, as
+        /// in Creates.
+        /// </summary>
+        public void Update()
+        {
+            try
+            {
+                this.OpenDB();
+                this.InitProcCommand("AttendChk_Update");
+                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@AttendChkID", (object)AttendChkID);
+                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
+                SqlParameter paramOf4 = Command.Parameters.AddWithValue("@Mo", (object)ChkDate.Month);
+                SqlParameter paramOf5 = Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
+                SqlParameter paramOf6 = Command.Parameters.AddWithValue("@Dy", (object)ChkDate.Day);
+                SqlParameter paramOf7 = Command.Parameters.AddWithValue("@Category", (object)Category);
+                SqlParameter paramOf8 = Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
+                SqlParameter paramOf9 = Command.Parameters.AddWithValue("@Chk", (object)Chk);
+                SqlParameter paramOf10 = Command.Parameters.AddWithValue("@Comment", (object)Comment);
+                SqlParameter paramOf11 = Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
+                SqlParameter paramOf12 = Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
+                int num = ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                this.CloseDB();
+            }
+        }
+
+        /// <summary>
+        /// Removes the group's checks for ChkDate and Category. The Yr and We sent with them follow
+        /// the same derivation as on insert, so changing GetWeekInYear would stop Delete from
+        /// matching rows created before the change.
+        /// </summary>
+        public void Delete(int groupID)
+        {
+            try
+            {
+                this.OpenDB();
+                this.InitProcCommand("AttendChk_Delete");
+                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@Category", (object)Category);
+                SqlParameter paramOf4 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                SqlParameter paramOf5 = Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
+                SqlParameter paramOf6 = Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
+                int num = ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                this.CloseDB();
+            }
+        }
+
+        /// <summary>
+        /// No ClientName is sent here, unlike Creates, Delete and IsChecked.
+        /// </summary>
+        public DataSet FindByGroupID(int groupID)
+        {
+            DataSet dataSet;
+            try
+            {
+                this.OpenDB();
+                this.InitProcCommand("AttendChk_ByGroupID");
+                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Category", (object)Category);
+                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                dataSet = ExecuteDataSet();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                this.CloseDB();
+            }
+            return dataSet;
+        }
+
+        /// <summary>
+        /// chkDateStr goes to the procedure as text unchanged, so its format must be the one the
+        /// procedure compares against.
+        /// </summary>
+        public bool IsChecked(string chkDateStr, int groupID)
+        {
+            bool flag = false;
+            try
+            {
+                this.OpenDB();
+                this.InitProcCommand("AttendChk_IsChecked");
+                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@ChkDateStr", (object)chkDateStr);
+                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                // Any count above zero counts as checked. A null scalar (no rows) converts to 0
+                // and gives false.
+                if (Convert.ToInt32(this.ExecuteScalar()) > 0)
+                    flag = true;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                this.CloseDB();
+            }
+            return flag;
+        }
+
+        /// <summary>
+        /// Lists the dates already checked for Category within the group.
+        /// </summary>
+        public DataSet ChkDatesByCategory(int groupID)
+        {
+            DataSet dataSet;
+            try
+            {
+                this.OpenDB();
+                this.InitProcCommand("AttendChk_ChkDatesByCategory");
+                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Category", (object)Category);
+                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                dataSet = ExecuteDataSet();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                this.CloseDB();
+            }
+            return dataSet;
+        }
+
+        /// <summary>
+        /// Uses the MemberID field together with the yr argument, not the Yr field.
+        /// </summary>
+        public DataSet YearByMemberID(int yr)
+        {
+            DataSet dataSet;
+            try
+            {
+                this.OpenDB();
+                this.InitProcCommand("AttendChk_YearByMemberID");
+                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
+                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Yr", (object)yr);
+                dataSet = ExecuteDataSet();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                this.CloseDB();
+            }
+            return dataSet;
+        }
+
+        /// <summary>
+        /// The category argument is sent, not the Category field.
+        /// </summary>
+        public DataSet CateoryByMemberID(string category)
+        {
+            DataSet dataSet;
+            try
+            {
+                this.OpenDB();
+                this.InitProcCommand("AttendChk_CateoryByMemberID");
+                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
+                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Category", (object)category);
+                dataSet = ExecuteDataSet();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                this.CloseDB();
+            }
+            return dataSet;
+        }
+
+        /// <summary>
+        /// Counts the days from ChkDate to the end of its year, including ChkDate itself. It starts
+        /// at 1 and adds one for each later day that stays in the same year. Dec 31 gives 1, Dec 30
+        /// gives 2, and Jan 1 gives 365, or 366 in a leap year.
+        /// </summary>
+        private int GetWeekInYear(DateTime ChkDate)
+        {
+            // Works on a copy made from the ticks, so the caller's date is untouched. The time of
+            // day is kept but does not change the count.
+            DateTime dateTime = new DateTime(ChkDate.Ticks);
+            int year = dateTime.Year;
+            int num;
+            for (num = 1; (dateTime = dateTime.AddDays(1.0)).Year == year; ++num)
+            {
+            }
+            return num;
+        }
+
+        public DataSet AttendReportByGroup(string category, int yr, string childNodes)
+        {
+            DataSet dataSet;
+            try
+            {
+                this.OpenDB();
+                this.InitProcCommand("AttendReportByGroup");
+                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@Category", (object)category);
+                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Yr", (object)yr);
+                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@ChildGroupIDs", (object)childNodes);
+                dataSet = ExecuteDataSet();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                this.CloseDB();
+            }
+            return dataSet;
+        }
+
+        /// <summary>
+        /// Copies only columns that exist in the row and are not DBNull. Any other field keeps its
+        /// current value, so reusing an instance can mix data from earlier rows.
+        /// </summary>
+        public void Row2Doc(DataRow dr)
+        {
+            // ClientName is set here although it is not declared in this class.
+            if (dr.Table.Columns.Contains("ClientName") && !dr.IsNull("ClientName"))
+                ClientName = Convert.ToString(dr["ClientName"]);
+            if (dr.Table.Columns.Contains("AttendChkID") && !dr.IsNull("AttendChkID"))
+                AttendChkID = Convert.ToInt32(dr["AttendChkID"]);
+            if (dr.Table.Columns.Contains("ChkDate") && !dr.IsNull("ChkDate"))
+                ChkDate = Convert.ToDateTime(dr["ChkDate"]);
+            if (dr.Table.Columns.Contains("Category") && !dr.IsNull("Category"))
+                Category = Convert.ToString(dr["Category"]);
+            if (dr.Table.Columns.Contains("MemberID") && !dr.IsNull("MemberID"))
+                MemberID = Convert.ToInt32(dr["MemberID"]);
+            if (dr.Table.Columns.Contains("Chk") && !dr.IsNull("Chk"))
+                Chk = Convert.ToBoolean(dr["Chk"]);
+            if (dr.Table.Columns.Contains("Comment") && !dr.IsNull("Comment"))
+                Comment = Convert.ToString(dr["Comment"]);
+            // ChkRate and ChkCnt are read only by this method, so they come only from report or
+            // summary rows. AllCnt is never read from a row.
+            if (dr.Table.Columns.Contains("ChkRate") && !dr.IsNull("ChkRate"))
+                ChkRate = Convert.ToDouble(dr["ChkRate"]);
+            if (dr.Table.Columns.Contains("ChkCnt") && !dr.IsNull("ChkCnt"))
+                ChkCnt = Convert.ToInt32(dr["ChkCnt"]);
+            if (dr.Table.Columns.Contains("UserChecked") && !dr.IsNull("UserChecked"))
+                UserChecked = Convert.ToBoolean(dr["UserChecked"]);
+            if (dr.Table.Columns.Contains("Yr") && !dr.IsNull("Yr"))
+                Yr = Convert.ToInt32(dr["Yr"]);
+            if (dr.Table.Columns.Contains("Mo") && !dr.IsNull("Mo"))
+                Mo = Convert.ToInt32(dr["Mo"]);
+            if (dr.Table.Columns.Contains("We") && !dr.IsNull("We"))
+                We = Convert.ToInt32(dr["We"]);
+            if (dr.Table.Columns.Contains("Dy") && !dr.IsNull("Dy"))
+                Dy = Convert.ToInt32(dr["Dy"]);
+            if (dr.Table.Columns.Contains("Createdt") && !dr.IsNull("Createdt"))
+                Createdt = Convert.ToDateTime(dr["Createdt"]);
+            if (dr.Table.Columns.Contains("Updatedt") && !dr.IsNull("Updatedt"))
+                Updatedt = Convert.ToDateTime(dr["Updatedt"]);
+            if (dr.Table.Columns.Contains("CrWorkerMemberID") && !dr.IsNull("CrWorkerMemberID"))
+                CrWorkerMemberID = Convert.ToInt32(dr["CrWorkerMemberID"]);
+            if (dr.Table.Columns.Contains("CrUserID") && !dr.IsNull("CrUserID"))
+                CrUserID = dr["CrUserID"].ToString();
+            if (dr.Table.Columns.Contains("UpWorkerMemberID") && !dr.IsNull("UpWorkerMemberID"))
+                UpWorkerMemberID = Convert.ToInt32(dr["UpWorkerMemberID"]);
+            if (dr.Table.Columns.Contains("UpUserID") && !dr.IsNull("UpUserID"))
+                UpUserID = dr["UpUserID"].ToString();
+            // Deleted is the last column handled, so returning early here skips nothing else.
+            if (!dr.Table.Columns.Contains("Deleted") || dr.IsNull("Deleted"))
+                return;
+            Deleted = Convert.ToBoolean(dr["Deleted"]);
+        }
+    }
+}

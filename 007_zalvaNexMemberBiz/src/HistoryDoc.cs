@@ -1,0 +1,170 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using zalvaNex.Common.Biz;
+namespace zalvaNex.Member.Biz
+{
+    /// <summary>
+    /// Data access for member history, with one stored procedure per method; connection and command
+    /// handling come from Base.
+    /// </summary>
+    public class HistoryDoc:Base
+    {
+        public HistoryDoc() { }
+
+        #region insert
+        /// <summary>
+        /// Records a history entry holding a member's previous household, relation and household
+        /// head, so call it before the change is saved.
+        /// </summary>
+        public void CreateByFamilyInfo(int prevFamilyInfoID, string prevFamilyRelation
+            ,string prevFamilyHolder,int memberID, string comment)
+        {
+            try
+            {
+                OpenDB();
+
+                InitProcCommand("HistoryCreateByFamilyInfo");
+
+                // The client name and creating user come from ClientDBDoc and ClientUserDoc rather
+                // than from the caller.
+                SqlParameter clientName = Command.Parameters.AddWithValue("@clientName", ClientDBDoc.ClientName);
+                SqlParameter prevFamilyInfoID_param = Command.Parameters.AddWithValue("@prevFamilyInfoID", prevFamilyInfoID);                
+                SqlParameter prevFamilyRelation_param = Command.Parameters.AddWithValue("@prevFamilyRelation", prevFamilyRelation);
+                SqlParameter prevFamilyHolder_param = Command.Parameters.AddWithValue("@prevFamilyHolder", prevFamilyHolder);
+                SqlParameter memberID_param = Command.Parameters.AddWithValue("@memberID", memberID);
+                SqlParameter comment_param = Command.Parameters.AddWithValue("@comment", comment);
+                SqlParameter creator = Command.Parameters.AddWithValue("@CreatedBy", ClientUserDoc.UserID);              
+
+                // The scalar result is never read, so the procedure's return value has no effect
+                // here.
+                Object objResult = ExecuteScalar();
+                
+            }
+            catch (Exception ex)
+            {
+                // Rethrowing with "throw ex" resets the stack trace to this line.
+                throw ex; 
+            }
+            finally
+            {
+                // Runs on success and on failure, so each call opens and closes its own
+                // connection.
+                CloseDB();
+            }
+        }
+        #endregion
+
+
+        public DataSet FindByGroup(int memberID)
+        {
+            // Starts as an empty DataSet, but a failed call rethrows and never returns it.
+            DataSet dsResult = new DataSet();
+
+            try
+            {
+                OpenDB();
+
+                InitProcCommand("HistoryFindByGroup");
+
+                SqlParameter member_id = Command.Parameters.AddWithValue("@MemberID", memberID);
+                dsResult = ExecuteDataSet();
+
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                CloseDB();
+            }
+
+            return dsResult;
+        }
+
+        /// <summary>
+        /// Takes a member ID, whereas FindByFamilyInfoID and FindByAddress take a household ID.
+        /// </summary>
+        public DataSet FindByFamily(int memberID)
+        {
+            DataSet dsResult = new DataSet();
+
+            try
+            {
+                OpenDB();
+
+                InitProcCommand("HistoryFindByFamily");
+
+                SqlParameter member_id = Command.Parameters.AddWithValue("@MemberID", memberID);
+                dsResult = ExecuteDataSet();
+
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                CloseDB();
+            }
+
+            return dsResult;
+        }
+        public DataSet FindByFamilyInfoID(int familyInfoID)
+        {
+            DataSet dsResult = new DataSet();
+
+            try
+            {
+                OpenDB();
+
+                InitProcCommand("HistoryFindByFamilyInfoID");
+
+                // The variable is named member_id, but the value bound is a household ID.
+                SqlParameter member_id = Command.Parameters.AddWithValue("@familyInfoID", familyInfoID);
+                dsResult = ExecuteDataSet();
+
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                CloseDB();
+            }
+
+            return dsResult;
+        }
+        /// <summary>
+        /// This is for FindByAddress
+        /// </summary>
+        public DataSet FindByAddress(int familyinfoID)
+        {
+            DataSet dsResult = new DataSet();
+
+            try
+            {
+                OpenDB();
+
+                InitProcCommand("HistoryFindByAddress");
+
+                SqlParameter memberFamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", familyinfoID);
+                dsResult = ExecuteDataSet();
+
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                CloseDB();
+            }
+
+            return dsResult;
+        }
+
+    }
+}

@@ -1,0 +1,159 @@
+using System;
+using DevExpress.XtraCharts;
+using DevExpress.XtraGrid;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Layout;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraLayout;
+
+namespace zalvaNex.Member.Chart
+{
+    public partial class MemberChart : DevExpress.XtraEditors.XtraForm
+    {
+        private void ExportChart(string fileTitle, string filter, string ext, ImageFormat frmt, bool openAfter)
+        {
+            ChartControl chartControl = GetChartControl(true);
+            if (chartControl == null) return;
+            string fileName = ShowSaveDialog(fileTitle, filter);
+            // An empty string means the dialog was cancelled; nothing is exported and no open
+            // prompt appears.
+            if (fileName != "")
+            {
+                Cursor oldCursor = Cursor.Current;
+                Cursor.Current = Cursors.WaitCursor;
+                switch (ext)
+                {
+                    case "htm":
+                        chartControl.ExportToHtml(fileName);
+                        break;
+                    case "mht":
+                        chartControl.ExportToMht(fileName);
+                        break;
+                    case "pdf":
+                        // PDF export uses the print size mode, so it is forced to Stretch for this
+                        // export only and put back in the finally block, leaving later printing
+                        // unchanged even if the export throws.
+                        DevExpress.XtraCharts.Printing.PrintSizeMode oldSizeMode = chartControl.OptionsPrint.SizeMode;
+                        chartControl.OptionsPrint.SizeMode = DevExpress.XtraCharts.Printing.PrintSizeMode.Stretch;
+                        try
+                        {
+                            chartControl.ExportToPdf(fileName);
+                        }
+                        finally
+                        {
+                            chartControl.OptionsPrint.SizeMode = oldSizeMode;
+                        }
+                        break;
+                    case "xls":
+                        chartControl.ExportToXls(fileName);
+                        break;
+                    // Any extension other than htm, mht, pdf or xls is written as an image in the
+                    // given format.
+                    default:
+                        chartControl.ExportToImage(fileName, frmt);
+                        break;
+                }
+                // The cursor is not restored if an export throws, since this step is outside any
+                // try block.
+                Cursor.Current = oldCursor;
+                OpenExportedFile(fileName);
+            }
+        }
+
+        /// <summary>
+        /// Here fileTitle is the target path and filter is the extension with its leading dot; an
+        /// unmatched extension writes nothing but still toggles the cursor.
+        /// </summary>
+        private void ExportGridView(string fileTitle, string filter, BaseView _gridView)
+        {
+            Cursor oldCursor = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+            if (filter == ".rtf") _gridView.ExportToRtf(fileTitle);
+            if (filter == ".mht") _gridView.ExportToMht(fileTitle);
+            if (filter == ".htm") _gridView.ExportToHtml(fileTitle);
+            if (filter == ".txt") _gridView.ExportToText(fileTitle);
+            if (filter == ".xls") _gridView.ExportToXls(fileTitle);
+            if (filter == ".xlsx") _gridView.ExportToXlsx(fileTitle);
+
+            Cursor.Current = oldCursor;
+        }
+
+        private string ShowSaveDialog(string fileTitle, string filter)
+        {
+            SaveFileDialog sfd = new SaveFileDialog();
+            string fileName = Application.ProductName;
+            int I = fileName.LastIndexOf(".") + 1;
+            if (I > 0) fileName = fileName.Substring(I, fileName.Length - I);
+            sfd.Title = "Save " + fileTitle;
+            sfd.FileName = fileName;
+            sfd.Filter = filter;
+
+            if (sfd.ShowDialog() == DialogResult.OK)
+                return sfd.FileName;
+            else
+                return "";
+        }
+
+        private void OnExportProgress(object sender, DevExpress.XtraGrid.Export.ProgressEventArgs e)
+        {
+            if (e.Phase == DevExpress.XtraGrid.Export.ExportPhase.Progress)
+            {
+                SetProgress(e.Position);
+            }
+        }
+
+        private void OnDocumentChanged(object sender, DevExpress.XtraPrinting.ChangeEventArgs args)
+        {
+            if (args.EventName == "PositionChanged")
+            {
+                // The position arrives as an object in the event values, so it is converted before
+                // use.
+                SetProgress(Convert.ToInt32(args.ValueOf("Position")));
+            }
+        }
+
+        private void SetProgress(int position)
+        {
+            progressBar.Position = position;
+            // Update repaints the form right away so the bar moves while the export blocks the UI
+            // thread.
+            Update();
+        }
+
+        private void OpenExportedFile(string fileName)
+        {
+            DialogResult res = XtraMessageBox.Show(@"Would you like to open the file?",
+                @"Open", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (res == DialogResult.Yes)
+            {
+                try
+                {
+                    System.Diagnostics.Process p = new System.Diagnostics.Process();
+                    p.StartInfo.FileName = fileName;
+                    // With a file path as FileName, the Open verb starts whatever program the
+                    // shell associates with that file type.
+                    p.StartInfo.Verb = "Open";
+                    p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+                    bool start = p.Start();
+                }
+                catch
+                {
+                    DialogResult resMSWord = XtraMessageBox.Show(this, @"Can't find MS Word. Would you like to view this file using the standard text editor?", Application.ProductName,
+                        MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                }
+            }
+            // The bar is reset whether or not the file is opened.
+            progressBar.Position = 0;
+        }
+
+        private ChartControl GetChartControl(bool searchForCrossTabChart)
+        {
+            return CurrentChartControl;
+        }
+    }
+
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+using System.IO;
+using System.Windows.Forms;
+
+using System.Net;
+using System.Web;
+
+namespace zalvaNex.Zip
+{
+    public partial class JusoDoc
+    {
+       
+        public string AddrZip = "";
+        public string AddrCity = "";
+        public string AddrDong = "";
+        public string AddrGu = "";
+        public string AddrBunji = "";
+        public string Addr1 = "";
+        public string Addr2 = "";
+        public string Address = "";
+        public double Lat = 0.0;
+        public double Lon = 0.0;
+
+       
+
+        public JusoDoc()
+        {            
+
+        }
+
+        /// <summary>
+        /// Returns a new table each call. If the search yields no items, the table has its columns
+        /// but zero rows.
+        /// </summary>
+        public DataTable FindBySearch(string addr)
+        {
+            JusoTable outDoc = new JusoTable();
+            JusoDoc doc = new JusoDoc();
+            try
+            {
+                List<JusoDoc> list1 = SearchDoroApi(addr);
+                foreach (JusoDoc doc1 in list1)
+                {
+                    outDoc.AddRow(doc1);                   
+                    
+                }
+                
+
+
+            }
+            catch (Exception ex)
+            {                
+                throw ex;
+            }
+            finally
+            {               
+            }
+
+            return outDoc.dataTable;
+            
+        }
+
+        public double[] SearchGeocoding(string addr)
+        {
+            // Starts at {0, 0} and is returned unchanged on any failure. Callers cannot tell a
+            // failed lookup from a real result at latitude 0, longitude 0.
+            double[] position = new double[2];
+            position[0] = 0.0;position[1] = 0.0;
+            try
+            {
+                string url = "http://maps.google.com/maps/api/geocode/xml?address="
+                    + HttpUtility.UrlEncode(addr)
+                    + "&sensor=false";
+
+                //address parameter should be UrlEncoded
+
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+
+                string body = string.Empty;
+                string[] str;
+                using (HttpWebResponse webResponse = (HttpWebResponse)req.GetResponse())
+                using (StreamReader reader = new StreamReader(webResponse.GetResponseStream()))
+                {
+                    body = reader.ReadToEnd(); // Response받음                    
+                }
+                // The body is split on carriage returns, and the fifth and sixth pieces are read
+                // as latitude and longitude. If there are fewer pieces or they are not numeric,
+                // the exception is swallowed and zeros remain.
+                str = body.ToString().Split('\r');
+
+                    position[0] = Convert.ToDouble(str[4]);
+                    position[1] = Convert.ToDouble(str[5]);
+
+            }
+            catch (Exception)
+            {
+                
+            }
+            finally
+            {
+            }
+            return position;
+
+        }
+       
+        public void Row2Doc(DataRow dr)
+        {
+
+            // A missing column or DBNull leaves the field as it was, so this can overlay a row
+            // onto existing values rather than reset them.
+            if (dr.Table.Columns.Contains("AddrZip") && !dr.IsNull("AddrZip") == true) AddrZip = dr["AddrZip"].ToString();
+            if (dr.Table.Columns.Contains("AddrCity") && !dr.IsNull("AddrCity") == true) AddrCity = dr["AddrCity"].ToString();
+            if (dr.Table.Columns.Contains("AddrGu") && !dr.IsNull("AddrGu") == true) AddrGu = dr["AddrGu"].ToString();
+            if (dr.Table.Columns.Contains("AddrDong") && !dr.IsNull("AddrDong") == true) AddrDong = dr["AddrDong"].ToString();
+            if (dr.Table.Columns.Contains("AddrBunji") && !dr.IsNull("AddrBunji") == true) AddrBunji = dr["AddrBunji"].ToString();
+            if (dr.Table.Columns.Contains("Addr1") && !dr.IsNull("Addr1") == true) Addr1 = dr["Addr1"].ToString();
+            if (dr.Table.Columns.Contains("Addr2") && !dr.IsNull("Addr2") == true) Addr2 = dr["Addr2"].ToString();
+            if (dr.Table.Columns.Contains("Address") && !dr.IsNull("Address") == true) Address = dr["Address"].ToString();
+            if (dr.Table.Columns.Contains("Lat") && !dr.IsNull("Lat") == true) Lat = Convert.ToDouble(dr["Lat"]);
+            if (dr.Table.Columns.Contains("Lon") && !dr.IsNull("Lon") == true) Lon = Convert.ToDouble(dr["Lon"]);
+        }               
+
+    }
+}
