@@ -52,16 +52,16 @@ namespace zalvaNex.Common.Biz
             DbCommandBuilder builder = factory.CreateCommandBuilder();
             command.CommandType = Command.CommandType;
             command.CommandText = Regex.Replace(Command.CommandText, @"\[([^\]]*)\]", m => builder.QuoteIdentifier(m.Groups[1].Value));
-            foreach (SqlParameter p in Command.Parameters)
+            // the procedure's own parameters, each given the caller's value of that name or null,
+            // so that one procedure serves callers that send fewer parameters
+            builder.GetType().GetMethod("DeriveParameters", new[] { command.GetType() }).Invoke(null, new object[] { command });
+            foreach (DbParameter parameter in command.Parameters)
             {
-                // a procedure here has no return code; no caller reads one
-                if (p.Direction == ParameterDirection.ReturnValue)
-                    continue;
-                DbParameter parameter = command.CreateParameter();
-                parameter.ParameterName = p.ParameterName.TrimStart('@');
-                parameter.Value = p.Value ?? DBNull.Value;
-                parameter.Direction = p.Direction;
-                command.Parameters.Add(parameter);
+                string name = parameter.ParameterName.TrimStart('@', '?');
+                parameter.Value = DBNull.Value;
+                foreach (SqlParameter p in Command.Parameters)
+                    if (p.Direction != ParameterDirection.ReturnValue && string.Equals(p.ParameterName.TrimStart('@'), name, StringComparison.OrdinalIgnoreCase))
+                        parameter.Value = p.Value ?? DBNull.Value;
             }
             return command;
         }
