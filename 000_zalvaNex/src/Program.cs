@@ -1,0 +1,51 @@
+using System;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Localization;
+using DevExpress.XtraLayout.Localization;
+using DevExpress.XtraPivotGrid.Localization;
+using DevExpress.XtraPrinting.Localization;
+using DevExpress.XtraScheduler.Localization;
+using zalvaNex.Alimi.UI;
+using zalvaNex.Localization;
+
+namespace zalvaNex
+{
+    /// <summary>
+    /// The program's start: zalvaNex.exe [/auto] screen [input]. The settings (zalvaNex.exe.config)
+    /// are read by ClientDBDoc and ClientUserDoc themselves.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Setup();
+            // AutoUpdate starts the program with /auto after an update
+            args = Array.FindAll(args, a => a != "/auto");
+            switch (args.Length > 0 ? args[0] : "")
+            {
+                case "AlimiContact":
+                    AlimiContactDlg alimiContactDlg = new AlimiContactDlg();
+                    if (args.Length > 1)
+                        alimiContactDlg.LoadData(int.Parse(args[1]));
+                    alimiContactDlg.ShowDialog();
+                    break;
+                default:
+                    Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
+                    Console.WriteLine("  AlimiContact [id]");
+                    break;
+            }
+        }
+
+        /// <summary>Makes the program's localizers the active ones.</summary>
+        public static void Setup()
+        {
+            EditResLocalizer.Active = new UserEditorLocalizer();
+            GridResLocalizer.Active = new UserGridLocalizer();
+            LayoutLocalizer.Active = new UserLayoutLocalizer();
+            PivotGridResLocalizer.Active = new UserPivotGridLocalizer();
+            PreviewResLocalizer.Active = new UserPrintPreviewLocalizer();
+            SchedulerResLocalizer.Active = new UserSchedulerLocalizer();
+        }
+    }
+}

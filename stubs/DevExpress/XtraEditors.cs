@@ -1,0 +1,112 @@
+// Stand-in for the DevExpress WinForms suite (namespaces DevExpress.XtraEditors and
+// DevExpress.XtraEditors.Repository), written from this project's callers: only the types and
+// members they use, each control derived from the nearest WinForms control.
+using System;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraForm : Form
+    {
+    }
+
+    public class LabelControl : Label
+    {
+    }
+
+    public class SimpleButton : Button
+    {
+    }
+
+    public class TextEdit : TextBox
+    {
+        public TextEdit()
+        {
+            Properties = new RepositoryItemTextEdit(this);
+        }
+
+        public RepositoryItemTextEdit Properties { get; }
+
+        public object EditValue
+        {
+            get { return Text; }
+            set { Text = Convert.ToString(value); }
+        }
+    }
+
+    /// <summary>A modal message box whose button captions come from the active editor localizer.</summary>
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            DialogResult[] results;
+            switch (buttons)
+            {
+                case MessageBoxButtons.OKCancel: results = new[] { DialogResult.OK, DialogResult.Cancel }; break;
+                case MessageBoxButtons.YesNo: results = new[] { DialogResult.Yes, DialogResult.No }; break;
+                case MessageBoxButtons.YesNoCancel: results = new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }; break;
+                default: results = new[] { DialogResult.OK }; break;
+            }
+            using (Form form = new Form())
+            {
+                form.Text = caption;
+                form.FormBorderStyle = FormBorderStyle.FixedDialog;
+                form.StartPosition = FormStartPosition.CenterScreen;
+                form.AutoSize = true;
+                form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+                FlowLayoutPanel buttonRow = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom };
+                foreach (DialogResult result in results)
+                {
+                    Button button = new Button { DialogResult = result, Text = EditResLocalizer.Active.GetLocalizedString(ButtonText(result)) };
+                    buttonRow.Controls.Add(button);
+                    if (form.AcceptButton == null)
+                        form.AcceptButton = button;
+                    form.CancelButton = button;
+                }
+                form.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new Padding(12), Dock = DockStyle.Top });
+                form.Controls.Add(buttonRow);
+                return form.ShowDialog();
+            }
+        }
+
+        private static StringId ButtonText(DialogResult result)
+        {
+            switch (result)
+            {
+                case DialogResult.Cancel: return StringId.XtraMessageBoxCancelButtonText;
+                case DialogResult.Yes: return StringId.XtraMessageBoxYesButtonText;
+                case DialogResult.No: return StringId.XtraMessageBoxNoButtonText;
+                default: return StringId.XtraMessageBoxOkButtonText;
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>A text editor's settings; EndInit applies its appearance to the editor.</summary>
+    public class RepositoryItemTextEdit
+    {
+        private readonly TextEdit owner;
+
+        public RepositoryItemTextEdit(TextEdit owner)
+        {
+            this.owner = owner;
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            if (Appearance.Options.UseBackColor)
+                owner.BackColor = Appearance.BackColor;
+        }
+    }
+}
