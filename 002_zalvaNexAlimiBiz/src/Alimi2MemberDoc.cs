@@ -137,8 +137,7 @@ namespace zalvaNex.Alimi.Biz
         }
 
         /// <summary>
-        /// The certinfoid argument is not sent. The row deleted is the one in this instance's
-        /// Alimi2MemberId field, so load or set that field before calling.
+        /// Deletes the recipient row whose id is given as certinfoid.
         /// </summary>
         public void Delete(int certinfoid)
         {
@@ -146,7 +145,7 @@ namespace zalvaNex.Alimi.Biz
             try
             {
                 this.InitProcCommand("Alimi2Member_Delete");
-                Command.Parameters.AddWithValue("Alimi2MemberId", Alimi2MemberId);
+                Command.Parameters.AddWithValue("Alimi2MemberId", certinfoid);
                 // The affected-row count is discarded, so deleting a missing id passes silently.
                 int rn = ExecuteNonQuery();
 
