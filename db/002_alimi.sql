@@ -275,8 +275,9 @@ BEGIN
   SELECT LAST_INSERT_ID();
 END//
 
--- Every member of the client's groups whose path starts with GroupPath (the group and the groups
--- under it) who is not yet a recipient of the message; answers the last new id, 0 if none.
+-- Every member of the client's group whose Path (the names from the root down, separated by a
+-- space) is GroupPath, and of the groups under it, who is not yet a recipient of the message;
+-- answers the last new id, 0 if none.
 CREATE OR REPLACE PROCEDURE Alimi2Member_CreateByGroupPath(ClientName VARCHAR(100), AlimiMsgId INT, GroupPath VARCHAR(2000))
 BEGIN
   INSERT INTO Alimi2Member (ClientName, AlimiMsgId, MemberId)
@@ -284,8 +285,8 @@ BEGIN
   FROM `Groups` g
   JOIN Member2Group mg ON mg.GroupID = g.ID AND mg.Deleted = 0
   JOIN Member m ON m.MemberID = mg.MemberID AND m.Deleted = 0
-  WHERE g.Client = ClientName COLLATE utf8mb4_unicode_ci AND g.Deleted = 0
-    AND g.Path LIKE CONCAT(GroupPath, '%') COLLATE utf8mb4_unicode_ci
+  WHERE g.Client = ClientName AND g.Deleted = 0
+    AND (g.Path = GroupPath OR LEFT(g.Path, CHAR_LENGTH(GroupPath) + 1) = CONCAT(GroupPath, ' '))
     AND NOT EXISTS (SELECT 1 FROM Alimi2Member a WHERE a.AlimiMsgId = AlimiMsgId
                     AND a.ClientName = ClientName AND a.MemberId = m.MemberID AND a.Deleted = 0);
   SELECT IF(ROW_COUNT() > 0, (SELECT MAX(a.Alimi2MemberId) FROM Alimi2Member a
@@ -297,7 +298,7 @@ BEGIN
   INSERT INTO Alimi2Member (ClientName, AlimiMsgId, MemberId)
   SELECT ClientName, AlimiMsgId, m.MemberID
   FROM Member2Group mg
-  JOIN Member m ON m.MemberID = mg.MemberID AND m.ClientName = ClientName COLLATE utf8mb4_unicode_ci AND m.Deleted = 0
+  JOIN Member m ON m.MemberID = mg.MemberID AND m.ClientName = ClientName AND m.Deleted = 0
   WHERE mg.GroupID = GroupId AND mg.Deleted = 0
     AND NOT EXISTS (SELECT 1 FROM Alimi2Member a WHERE a.AlimiMsgId = AlimiMsgId
                     AND a.ClientName = ClientName AND a.MemberId = m.MemberID AND a.Deleted = 0);

@@ -131,9 +131,11 @@ namespace zalvaNex.Tests
             int kim = Sql("INSERT INTO Member (ClientName, MemberName, MobilePhone) VALUES (@p0, 'Kim', '010-1')", name);
             int lee = Sql("INSERT INTO Member (ClientName, MemberName, MobilePhone) VALUES (@p0, 'Lee', '010-2')", name);
             int park = Sql("INSERT INTO Member (ClientName, MemberName, MobilePhone) VALUES (@p0, 'Park', '010-3')", name);
-            int youth = Sql("INSERT INTO `Groups` (Client, Name, Path) VALUES (@p0, 'Youth', '/y/')", name);
-            int choir = Sql("INSERT INTO `Groups` (Client, Name, Path) VALUES (@p0, 'Choir', '/y/c/')", name);
-            Sql("INSERT INTO Member2Group (MemberID, GroupID) VALUES (@p0, @p1), (@p2, @p3)", kim, youth, lee, choir);
+            int youth = Sql("INSERT INTO `Groups` (Client, Name, Path) VALUES (@p0, 'Youth', 'Youth')", name);
+            int choir = Sql("INSERT INTO `Groups` (Client, Name, Path) VALUES (@p0, 'Choir', 'Youth Choir')", name);
+            int youthful = Sql("INSERT INTO `Groups` (Client, Name, Path) VALUES (@p0, 'Youthful', 'Youthful')", name);
+            int choi = Sql("INSERT INTO Member (ClientName, MemberName, MobilePhone) VALUES (@p0, 'Choi', '010-4')", name);
+            Sql("INSERT INTO Member2Group (MemberID, GroupID) VALUES (@p0, @p1), (@p2, @p3), (@p4, @p5)", kim, youth, lee, choir, choi, youthful);
             Sql("INSERT INTO AlimiMember (ClientName, MemberId, Device) VALUES (@p0, @p1, 'android'), (@p0, @p2, 'ios')", name, kim, lee);
 
             // one by one, by group and by group path (the group and those under it), each member once
@@ -141,8 +143,8 @@ namespace zalvaNex.Tests
             int parkId = one.Create();
             Assert.True(parkId > 0);
             Assert.True(new Alimi2MemberDoc().CreateByGroupId(msg, choir) > parkId);
-            Assert.True(new Alimi2MemberDoc().CreateByGroupPath(msg, "/y/") > parkId);
-            Assert.Equal(0, new Alimi2MemberDoc().CreateByGroupPath(msg, "/y/"));
+            Assert.True(new Alimi2MemberDoc().CreateByGroupPath(msg, "Youth") > parkId);
+            Assert.Equal(0, new Alimi2MemberDoc().CreateByGroupPath(msg, "Youth"));
 
             var doc = new Alimi2MemberDoc();
             DataTable all = doc.FindByAlimiMsgId(msg, 0).Tables[0];
