@@ -23,7 +23,7 @@ CREATE TABLE IF NOT EXISTS FamilyInfo (
   UpUserID VARCHAR(50) NOT NULL DEFAULT '',
   Deleted BIT NOT NULL DEFAULT 0,
   KEY (ClientName)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS Member (
   MemberID INT AUTO_INCREMENT PRIMARY KEY,
@@ -81,7 +81,7 @@ CREATE TABLE IF NOT EXISTS Member (
   Deleted BIT NOT NULL DEFAULT 0,
   KEY (ClientName),
   KEY (FamilyInfoID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS MemberPhoto (
   MemberID INT PRIMARY KEY,
@@ -102,7 +102,7 @@ CREATE TABLE IF NOT EXISTS FamilyChanges (
   UpUserID VARCHAR(50) NOT NULL DEFAULT '',
   Deleted BIT NOT NULL DEFAULT 0,
   KEY (FamilyInfoID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS FamilyGroup (
   FamilyGroupId INT AUTO_INCREMENT PRIMARY KEY,
@@ -116,7 +116,7 @@ CREATE TABLE IF NOT EXISTS FamilyGroup (
   CreateUser VARCHAR(50) NOT NULL DEFAULT '',
   UpdateUser VARCHAR(50) NOT NULL DEFAULT '',
   Deleted BIT NOT NULL DEFAULT 0
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS Member2Relation (
   Member2RelationID INT AUTO_INCREMENT PRIMARY KEY,
@@ -131,7 +131,7 @@ CREATE TABLE IF NOT EXISTS Member2Relation (
   Deleted BIT NOT NULL DEFAULT 0,
   KEY (MemberID),
   KEY (RelationKey)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS History (
   HistoryID INT AUTO_INCREMENT PRIMARY KEY,
@@ -146,7 +146,7 @@ CREATE TABLE IF NOT EXISTS History (
   Createdt DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
   KEY (MemberID),
   KEY (PrevFamilyInfoID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS DenyUsers (
   DenyUsersID INT AUTO_INCREMENT PRIMARY KEY,
@@ -158,7 +158,7 @@ CREATE TABLE IF NOT EXISTS DenyUsers (
   CrUserID VARCHAR(50) NOT NULL DEFAULT '',
   UpUserID VARCHAR(50) NOT NULL DEFAULT '',
   KEY (ClientName, CommandName)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS Setting (
   SettingID INT AUTO_INCREMENT PRIMARY KEY,
@@ -171,7 +171,7 @@ CREATE TABLE IF NOT EXISTS Setting (
   CrUserID VARCHAR(50) NOT NULL DEFAULT '',
   UpUserID VARCHAR(50) NOT NULL DEFAULT '',
   KEY (ClientName, SettingName)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 -- A member with what the lists show beside the stored columns: names with the duty, the spouse,
 -- the family's holder, phone and address.

@@ -390,7 +390,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.DeleteFamily]");
-                SqlParameter prmFamilyInfoID = base.Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+                SqlParameter prmFamilyInfoID = base.Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
                 SqlParameter prmDelehted = base.Command.Parameters.AddWithValue("@Deleted", Deleted);
                 SqlParameter prmDeletedComment = base.Command.Parameters.AddWithValue("@DeletedComment", DeletedComment);
                 SqlParameter prmUpWorkerMemberID = base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
