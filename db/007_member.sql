@@ -310,9 +310,10 @@ BEGIN
   WHERE v.FamilyInfoID = FamilyInfoID AND v.Deleted = 0 ORDER BY v.HolderOrder, v.RowIndex, v.MemberID;
 END//
 
+-- with the photos: NoPhoto1 is the one without them
 CREATE OR REPLACE PROCEDURE `iMemberProc.FindByFamilyInfoID`(FamilyInfoID INT)
 BEGIN
-  SELECT v.* FROM MemberView v
+  SELECT v.*, p.Photo FROM MemberView v LEFT JOIN MemberPhoto p ON p.MemberID = v.MemberID
   WHERE v.FamilyInfoID = FamilyInfoID AND v.Deleted = 0 ORDER BY v.HolderOrder, v.RowIndex, v.MemberID;
 END//
 
