@@ -333,10 +333,12 @@ END//
 CREATE OR REPLACE PROCEDURE `iMemberProc.FindBySearchEdu`(ClientName VARCHAR(100), `Where` TEXT, ChildNodes TEXT,
   ChildEduNodes TEXT, NoGroup TINYINT(1), IsFamily TINYINT(1), IsFamilyMembers TINYINT(1), FamilyHolder TINYINT(1))
 BEGIN
-  SET @searchClient = ClientName, @searchGroups = REPLACE(IFNULL(ChildNodes, ''), ' ', '');
+  SET @searchClient = ClientName, @searchGroups = REPLACE(IFNULL(ChildNodes, ''), ' ', ''),
+    @searchEdus = REPLACE(IFNULL(ChildEduNodes, ''), ' ', '');
   SET @searchSql = CONCAT('SELECT v.* FROM MemberView v WHERE v.ClientName = ? AND v.Deleted = 0',
     IF(IFNULL(TRIM(`Where`), '') = '', '', CONCAT(' AND (', `Where`, ')')),
     IF(@searchGroups = '', '', ' AND EXISTS (SELECT 1 FROM Member2Group mg WHERE mg.MemberID = v.MemberID AND mg.Deleted = 0 AND FIND_IN_SET(mg.GroupID, ?) > 0)'),
+    ' AND (? = '''' OR EXISTS (SELECT 1 FROM Member2Edu me WHERE me.MemberID = v.MemberID AND me.Deleted = 0 AND FIND_IN_SET(me.EduID, ?) > 0))',
     IF(NoGroup, ' AND NOT EXISTS (SELECT 1 FROM Member2Group mg WHERE mg.MemberID = v.MemberID AND mg.Deleted = 0)', ''),
     IF(FamilyHolder OR IsFamily, ' AND v.MemberID = v.FamilyHolderID', ''));
   IF IsFamilyMembers THEN
@@ -346,8 +348,8 @@ BEGIN
     SET @searchSql = CONCAT(@searchSql, ' ORDER BY v.FamilyInfoID, v.HolderOrder, v.RowIndex, v.MemberID');
   END IF;
   PREPARE searchStmt FROM @searchSql;
-  IF @searchGroups = '' THEN EXECUTE searchStmt USING @searchClient;
-  ELSE EXECUTE searchStmt USING @searchClient, @searchGroups;
+  IF @searchGroups = '' THEN EXECUTE searchStmt USING @searchClient, @searchEdus, @searchEdus;
+  ELSE EXECUTE searchStmt USING @searchClient, @searchGroups, @searchEdus, @searchEdus;
   END IF;
   DEALLOCATE PREPARE searchStmt;
 END//
