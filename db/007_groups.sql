@@ -191,3 +191,218 @@ CREATE TABLE IF NOT EXISTS VisitLog (
   DeletedUser VARCHAR(50) NOT NULL DEFAULT '',
   KEY (VisitID)
 ) DEFAULT CHARSET=utf8mb4;
+
+DELIMITER //
+-- A date written as text: yyyy-MM-dd (also with / or . and spaces), M/d/yyyy or d.M.yyyy.
+CREATE OR REPLACE FUNCTION ParseDayText(s VARCHAR(50)) RETURNS DATE DETERMINISTIC
+BEGIN
+  DECLARE t VARCHAR(50) DEFAULT REPLACE(TRIM(s), ' ', '');
+  IF t REGEXP '^[0-9]{4}[-/.][0-9]{1,2}[-/.][0-9]{1,2}' THEN
+    RETURN STR_TO_DATE(SUBSTRING_INDEX(REGEXP_REPLACE(t, '[/.]', '-'), '-', 3), '%Y-%m-%d');
+  ELSEIF t REGEXP '^[0-9]{1,2}/[0-9]{1,2}/[0-9]{4}' THEN
+    RETURN STR_TO_DATE(LEFT(t, LOCATE('/', t, LOCATE('/', t) + 1) + 4), '%m/%d/%Y');
+  ELSEIF t REGEXP '^[0-9]{1,2}[.][0-9]{1,2}[.][0-9]{4}' THEN
+    RETURN STR_TO_DATE(SUBSTRING_INDEX(t, '.', 3), '%d.%m.%Y');
+  END IF;
+  RETURN NULL;
+END//
+
+-- ---------------------------------------------------------------- groups (GroupDoc)
+-- Path is the names from the root down, separated by a space; RootID the top group's ID.
+CREATE OR REPLACE PROCEDURE sp_Group_Paths(pClient VARCHAR(100))
+BEGIN
+  UPDATE `Groups` g JOIN (
+    WITH RECURSIVE t AS (
+      SELECT r.ID, r.ID AS RootID, CAST(r.Name AS CHAR(2000)) AS Path
+      FROM `Groups` r WHERE r.Client = pClient AND r.ParentID = 0
+      UNION ALL
+      SELECT c.ID, t.RootID, CONCAT(t.Path, ' ', c.Name)
+      FROM `Groups` c JOIN t ON c.ParentID = t.ID WHERE c.Client = pClient)
+    SELECT * FROM t) p ON p.ID = g.ID
+  SET g.Path = p.Path, g.RootID = p.RootID;
+  UPDATE Member2Group mg JOIN `Groups` g ON g.ID = mg.GroupID SET mg.RootID = g.RootID
+  WHERE g.Client = pClient;
+END//
+
+CREATE OR REPLACE PROCEDURE sp_Group_Create(Client VARCHAR(100), ParentID INT, Name VARCHAR(200), RowIndex INT,
+  Comment VARCHAR(1000), CrWorkerMemberID INT, CrUserID VARCHAR(50), UpWorkerMemberID INT, UpUserID VARCHAR(50),
+  Type VARCHAR(10), AlimiShow BOOLEAN, AlimiFamilyHolder BOOLEAN, AlimiSpouse BOOLEAN, AlimiChildren BOOLEAN, AlimiGroups BOOLEAN)
+BEGIN
+  DECLARE newID INT;
+  INSERT INTO `Groups` (Client, ParentID, Name, RowIndex, Comment, CrWorkerMemberID, CrUserID, UpWorkerMemberID, UpUserID,
+    Type, AlimiShow, AlimiFamilyHolder, AlimiSpouse, AlimiChildren, AlimiGroups)
+  VALUES (Client, IFNULL(ParentID, 0), IFNULL(Name, ''), IFNULL(RowIndex, 0), IFNULL(Comment, ''), IFNULL(CrWorkerMemberID, 0),
+    IFNULL(CrUserID, ''), IFNULL(UpWorkerMemberID, 0), IFNULL(UpUserID, ''), IFNULL(Type, ''), IFNULL(AlimiShow, 0),
+    IFNULL(AlimiFamilyHolder, 0), IFNULL(AlimiSpouse, 0), IFNULL(AlimiChildren, 0), IFNULL(AlimiGroups, 0));
+  SET newID = LAST_INSERT_ID();
+  CALL sp_Group_Paths(Client);
+  SELECT newID AS ID;
+END//
+
+CREATE OR REPLACE PROCEDURE sp_Group_Update(Client VARCHAR(100), ID INT, ParentID INT, Name VARCHAR(200), RowIndex INT,
+  Comment VARCHAR(1000), UpWorkerMemberID INT, UpUserID VARCHAR(50),
+  AlimiShow BOOLEAN, AlimiFamilyHolder BOOLEAN, AlimiSpouse BOOLEAN, AlimiChildren BOOLEAN, AlimiGroups BOOLEAN)
+BEGIN
+  UPDATE `Groups` g SET g.ParentID = IFNULL(ParentID, 0), g.Name = IFNULL(Name, ''), g.RowIndex = IFNULL(RowIndex, 0),
+    g.Comment = IFNULL(Comment, ''), g.UpWorkerMemberID = IFNULL(UpWorkerMemberID, 0), g.UpUserID = IFNULL(UpUserID, ''),
+    g.AlimiShow = IFNULL(AlimiShow, 0), g.AlimiFamilyHolder = IFNULL(AlimiFamilyHolder, 0), g.AlimiSpouse = IFNULL(AlimiSpouse, 0),
+    g.AlimiChildren = IFNULL(AlimiChildren, 0), g.AlimiGroups = IFNULL(AlimiGroups, 0), g.Updatedt = NOW()
+  WHERE g.ID = ID AND g.Client = Client;
+  CALL sp_Group_Paths(Client);
+END//
+
+-- Deletes the group with the groups under it; returns how many were deleted.
+CREATE OR REPLACE PROCEDURE sp_Group_Delete(Client VARCHAR(100), UpUserID VARCHAR(50), ID INT)
+BEGIN
+  UPDATE `Groups` g JOIN (
+    WITH RECURSIVE t AS (
+      SELECT r.ID FROM `Groups` r WHERE r.ID = ID AND r.Client = Client AND r.Deleted = 0
+      UNION ALL
+      SELECT c.ID FROM `Groups` c JOIN t ON c.ParentID = t.ID WHERE c.Deleted = 0)
+    SELECT * FROM t) d ON d.ID = g.ID
+  SET g.Deleted = 1, g.UpUserID = IFNULL(UpUserID, ''), g.Updatedt = NOW();
+  SELECT ROW_COUNT() AS Cnt;
+END//
+
+CREATE OR REPLACE PROCEDURE sp_Group_FindByAll(Client VARCHAR(100))
+BEGIN
+  SELECT g.*, (SELECT COUNT(*) FROM Member2Group mg WHERE mg.GroupID = g.ID AND mg.Deleted = 0) AS MemberCnt
+  FROM `Groups` g WHERE g.Client = Client AND g.Deleted = 0
+  ORDER BY g.ParentID, g.RowIndex, g.ID;
+END//
+
+CREATE OR REPLACE PROCEDURE sp_Group_FindByIds(Client VARCHAR(100), IDs VARCHAR(4000))
+BEGIN
+  SELECT g.* FROM `Groups` g
+  WHERE g.Client = Client AND g.Deleted = 0 AND FIND_IN_SET(g.ID, REPLACE(IFNULL(IDs, ''), ' ', '')) > 0
+  ORDER BY g.Path, g.RowIndex, g.ID;
+END//
+
+CREATE OR REPLACE PROCEDURE sp_Group_FindByID(ID INT)
+BEGIN
+  SELECT g.* FROM `Groups` g WHERE g.ID = ID;
+END//
+
+-- Datas: one entry per group, entries separated by Split1, each "ID<Split2>ParentID"; a group's
+-- place among its siblings follows the order of the entries.
+CREATE OR REPLACE PROCEDURE sp_GroupSort_Create(Client VARCHAR(100), Datas VARCHAR(8000), Split1 VARCHAR(10), Split2 VARCHAR(10))
+BEGIN
+  DECLARE rest VARCHAR(8000) DEFAULT IFNULL(Datas, '');
+  DECLARE item VARCHAR(100);
+  DECLARE n INT DEFAULT 0;
+  WHILE rest <> '' DO
+    SET item = SUBSTRING_INDEX(rest, Split1, 1);
+    SET rest = IF(LOCATE(Split1, rest) > 0, SUBSTRING(rest, LOCATE(Split1, rest) + CHAR_LENGTH(Split1)), '');
+    IF TRIM(item) <> '' THEN
+      UPDATE `Groups` g SET g.ParentID = CAST(SUBSTRING_INDEX(item, Split2, -1) AS INT), g.RowIndex = n, g.Updatedt = NOW()
+      WHERE g.ID = CAST(SUBSTRING_INDEX(item, Split2, 1) AS INT) AND g.Client = Client;
+      SET n = n + 1;
+    END IF;
+  END WHILE;
+  CALL sp_Group_Paths(Client);
+END//
+
+-- Datas: group IDs separated by commas, in their new order.
+CREATE OR REPLACE PROCEDURE sp_Group_RowIndex_Update(Client VARCHAR(100), Datas VARCHAR(8000))
+BEGIN
+  UPDATE `Groups` g SET g.RowIndex = FIND_IN_SET(g.ID, REPLACE(Datas, ' ', '')) - 1, g.Updatedt = NOW()
+  WHERE g.Client = Client AND FIND_IN_SET(g.ID, REPLACE(IFNULL(Datas, ''), ' ', '')) > 0;
+END//
+
+-- ---------------------------------------------------------------- group members (Member2GroupDoc)
+-- In a '1vs1' tree a member belongs to one group only: joining one moves them out of the others.
+CREATE OR REPLACE PROCEDURE tb_Member2Group_Create(MemberID INT, GroupID INT, CrWorkerMemberID INT, CrUserID VARCHAR(50),
+  UpWorkerMemberID INT, UpUserID VARCHAR(50), Type VARCHAR(10), RootID INT)
+BEGIN
+  IF Type = '1vs1' THEN
+    UPDATE Member2Group mg SET mg.Deleted = 1, mg.UpUserID = IFNULL(UpUserID, ''), mg.Updatedt = NOW()
+    WHERE mg.MemberID = MemberID AND mg.RootID = RootID AND mg.GroupID <> GroupID AND mg.Deleted = 0;
+  END IF;
+  INSERT INTO Member2Group (MemberID, GroupID, RowIndex, Type, RootID, CrWorkerMemberID, CrUserID, UpWorkerMemberID, UpUserID)
+  SELECT MemberID, GroupID, IFNULL(MAX(x.RowIndex) + 1, 0), IFNULL(Type, ''), IFNULL(RootID, 0), IFNULL(CrWorkerMemberID, 0),
+    IFNULL(CrUserID, ''), IFNULL(UpWorkerMemberID, 0), IFNULL(UpUserID, '')
+  FROM Member2Group x WHERE x.GroupID = GroupID AND x.Deleted = 0
+  ON DUPLICATE KEY UPDATE Member2Group.FolderDuty = IF(Member2Group.Deleted, '', Member2Group.FolderDuty),
+    Member2Group.Includedt = IF(Member2Group.Deleted, NOW(), Member2Group.Includedt),
+    Member2Group.RowIndex = IF(Member2Group.Deleted, VALUES(RowIndex), Member2Group.RowIndex), Member2Group.Deleted = 0,
+    Member2Group.Type = IFNULL(Type, ''), Member2Group.RootID = IFNULL(RootID, 0), Member2Group.UpUserID = IFNULL(UpUserID, ''),
+    Member2Group.Updatedt = NOW();
+END//
+
+CREATE OR REPLACE PROCEDURE tb_Member2Group_Update(MemberID INT, GroupID INT, FolderDuty VARCHAR(100), Etc1 VARCHAR(200),
+  Etc2 VARCHAR(200), Etc3 VARCHAR(200), UpUserID VARCHAR(50), RowIndex INT)
+BEGIN
+  UPDATE Member2Group mg SET mg.FolderDuty = IFNULL(FolderDuty, ''), mg.Etc1 = IFNULL(Etc1, ''), mg.Etc2 = IFNULL(Etc2, ''),
+    mg.Etc3 = IFNULL(Etc3, ''), mg.RowIndex = IFNULL(RowIndex, 0), mg.UpUserID = IFNULL(UpUserID, ''), mg.Updatedt = NOW()
+  WHERE mg.MemberID = MemberID AND mg.GroupID = GroupID;
+END//
+
+CREATE OR REPLACE PROCEDURE tb_Member2Group_Delete(MemberID INT, GroupID INT, UpUserID VARCHAR(50))
+BEGIN
+  UPDATE Member2Group mg SET mg.Deleted = 1, mg.UpUserID = IFNULL(UpUserID, ''), mg.Updatedt = NOW()
+  WHERE mg.MemberID = MemberID AND mg.GroupID = GroupID;
+END//
+
+-- Datas: member IDs separated by commas, in their new order.
+CREATE OR REPLACE PROCEDURE tb_Member2Group_RowIndexUpdate(GroupID INT, Datas VARCHAR(8000))
+BEGIN
+  UPDATE Member2Group mg SET mg.RowIndex = FIND_IN_SET(mg.MemberID, REPLACE(Datas, ' ', '')) - 1, mg.Updatedt = NOW()
+  WHERE mg.GroupID = GroupID AND FIND_IN_SET(mg.MemberID, REPLACE(IFNULL(Datas, ''), ' ', '')) > 0;
+END//
+
+CREATE OR REPLACE PROCEDURE tb_Member2Group_UpdateBySort(MemberID INT, GroupID INT, RowIndex INT, UpUserID VARCHAR(50))
+BEGIN
+  UPDATE Member2Group mg SET mg.RowIndex = IFNULL(RowIndex, 0), mg.UpUserID = IFNULL(UpUserID, ''), mg.Updatedt = NOW()
+  WHERE mg.MemberID = MemberID AND mg.GroupID = GroupID;
+END//
+
+-- The members of a group, with their family's address and, unless NoPhoto, their photo.
+CREATE OR REPLACE PROCEDURE tb_Member2Group_List(pGroupID INT, pPhoto BOOLEAN)
+BEGIN
+  SELECT mg.GroupID, g.Name AS GroupName, g.Path, mg.MemberID, mg.FolderDuty, mg.Etc1, mg.Etc2, mg.Etc3, mg.Includedt,
+    mg.RowIndex, mg.Createdt, mg.Updatedt, mg.CrWorkerMemberID, mg.CrUserID, mg.UpWorkerMemberID, mg.UpUserID, mg.Deleted,
+    m.FamilyInfoID, m.MemberName, m.Gender, m.FamilyRelation, m.BirthDate, m.BirthLunar, m.MobilePhone, m.Duty, m.MemberNo,
+    m.SpouseMemberID, s.MemberName AS SpouseMemberName, f.FamilyPhone, f.AddrZip, f.AddrCity, f.AddrGu, f.AddrDong, f.AddrBunji,
+    IF(pPhoto, p.Photo, NULL) AS Photo, IF(pPhoto, sp.Photo, NULL) AS SpousePhoto
+  FROM Member2Group mg JOIN `Groups` g ON g.ID = mg.GroupID JOIN Member m ON m.MemberID = mg.MemberID
+  LEFT JOIN Member s ON s.MemberID = m.SpouseMemberID AND s.Deleted = 0
+  LEFT JOIN FamilyInfo f ON f.FamilyInfoID = m.FamilyInfoID
+  LEFT JOIN MemberPhoto p ON p.MemberID = m.MemberID LEFT JOIN MemberPhoto sp ON sp.MemberID = m.SpouseMemberID
+  WHERE mg.GroupID = pGroupID AND mg.Deleted = 0 AND m.Deleted = 0
+  ORDER BY mg.RowIndex, m.MemberName, mg.MemberID;
+END//
+
+CREATE OR REPLACE PROCEDURE tb_Member2Group_FindByGroupID(GroupID INT)
+BEGIN
+  CALL tb_Member2Group_List(GroupID, 1);
+END//
+
+CREATE OR REPLACE PROCEDURE tb_Member2Group_FindByGroupIDNoPhoto(GroupID INT)
+BEGIN
+  CALL tb_Member2Group_List(GroupID, 0);
+END//
+
+CREATE OR REPLACE PROCEDURE tb_Member2Group_FindByPhotoGroupID(GroupID INT)
+BEGIN
+  CALL tb_Member2Group_List(GroupID, 1);
+END//
+
+-- The groups a member is in.
+CREATE OR REPLACE PROCEDURE tb_Member2Group_FindByMemberID(MemberID INT)
+BEGIN
+  SELECT mg.*, g.Name AS GroupName, g.Path, g.ParentID
+  FROM Member2Group mg JOIN `Groups` g ON g.ID = mg.GroupID
+  WHERE mg.MemberID = MemberID AND mg.Deleted = 0 AND g.Deleted = 0
+  ORDER BY g.Path;
+END//
+
+-- The groups of every member of a family.
+CREATE OR REPLACE PROCEDURE tb_Member2Group_FindByFamilyInfoID(FamilyInfoID INT)
+BEGIN
+  SELECT mg.*, m.FamilyInfoID, m.MemberName AS GroupMemberName, g.Name AS GroupName, g.Path
+  FROM Member m JOIN Member2Group mg ON mg.MemberID = m.MemberID AND mg.Deleted = 0
+  JOIN `Groups` g ON g.ID = mg.GroupID AND g.Deleted = 0
+  WHERE m.FamilyInfoID = FamilyInfoID AND m.Deleted = 0
+  ORDER BY m.RowIndex, m.MemberID, g.Path;
+END//
+DELIMITER ;
