@@ -406,3 +406,158 @@ BEGIN
   ORDER BY m.RowIndex, m.MemberID, g.Path;
 END//
 DELIMITER ;
+
+DELIMITER //
+-- ---------------------------------------------------------------- attendance (AttendDoc)
+-- A check row (not yet checked) for every member of the group on that date and category.
+CREATE OR REPLACE PROCEDURE AttendChk_Insert(ClientName VARCHAR(100), ChkDate DATETIME, Yr INT, Mo INT, We INT, Dy INT,
+  Category VARCHAR(100), GroupID INT, CrWorkerMemberID INT, CrUserID VARCHAR(50), UpWorkerMemberID INT, UpUserID VARCHAR(50))
+BEGIN
+  INSERT IGNORE INTO AttendChk (ClientName, GroupID, ChkDate, Yr, Mo, We, Dy, Category, MemberID, CrWorkerMemberID, CrUserID,
+    UpWorkerMemberID, UpUserID)
+  SELECT ClientName, GroupID, DATE(ChkDate), Yr, Mo, We, Dy, IFNULL(Category, ''), mg.MemberID, IFNULL(CrWorkerMemberID, 0),
+    IFNULL(CrUserID, ''), IFNULL(UpWorkerMemberID, 0), IFNULL(UpUserID, '')
+  FROM Member2Group mg JOIN Member m ON m.MemberID = mg.MemberID
+  WHERE mg.GroupID = GroupID AND mg.Deleted = 0 AND m.Deleted = 0;
+END//
+
+CREATE OR REPLACE PROCEDURE AttendChk_Update(AttendChkID INT, ChkDate DATETIME, Yr INT, Mo INT, We INT, Dy INT,
+  Category VARCHAR(100), MemberID INT, Chk BOOLEAN, Comment VARCHAR(1000), UpWorkerMemberID INT, UpUserID VARCHAR(50))
+BEGIN
+  UPDATE AttendChk a SET a.ChkDate = DATE(ChkDate), a.Yr = Yr, a.Mo = Mo, a.We = We, a.Dy = Dy, a.Category = IFNULL(Category, ''),
+    a.MemberID = MemberID, a.Chk = IFNULL(Chk, 0), a.Comment = IFNULL(Comment, ''), a.UpWorkerMemberID = IFNULL(UpWorkerMemberID, 0),
+    a.UpUserID = IFNULL(UpUserID, ''), a.Updatedt = NOW()
+  WHERE a.AttendChkID = AttendChkID;
+END//
+
+CREATE OR REPLACE PROCEDURE AttendChk_Delete(ClientName VARCHAR(100), ChkDate DATETIME, Category VARCHAR(100), GroupID INT,
+  Yr INT, We INT)
+BEGIN
+  DELETE a FROM AttendChk a
+  WHERE a.ClientName = ClientName AND a.GroupID = GroupID AND a.Category = IFNULL(Category, '') AND a.ChkDate = DATE(ChkDate)
+    AND a.Yr = Yr AND a.We = We;
+END//
+
+-- The group's members on that date: their check (UserChecked when one was taken) and, for the
+-- year so far, how many checks of the category they attended (ChkCnt) out of how many (ChkRate %).
+CREATE OR REPLACE PROCEDURE AttendChk_ByGroupID(GroupID INT, Category VARCHAR(100), ChkDate DATETIME)
+BEGIN
+  SELECT a.AttendChkID, a.ClientName, DATE(ChkDate) AS ChkDate, IFNULL(Category, '') AS Category, m.MemberID, m.MemberName,
+    IFNULL(a.Chk, 0) AS Chk, IFNULL(a.Comment, '') AS Comment, a.Yr, a.Mo, a.We, a.Dy, a.Createdt, a.Updatedt, a.CrWorkerMemberID,
+    a.CrUserID, a.UpWorkerMemberID, a.UpUserID, a.AttendChkID IS NOT NULL AS UserChecked,
+    IFNULL(s.ChkCnt, 0) AS ChkCnt, IFNULL(s.AllCnt, 0) AS AllCnt,
+    IF(IFNULL(s.AllCnt, 0) = 0, 0, ROUND(s.ChkCnt * 100.0 / s.AllCnt, 1)) AS ChkRate
+  FROM Member2Group mg JOIN Member m ON m.MemberID = mg.MemberID AND m.Deleted = 0
+  LEFT JOIN AttendChk a ON a.GroupID = mg.GroupID AND a.MemberID = mg.MemberID AND a.Category = IFNULL(Category, '')
+    AND a.ChkDate = DATE(ChkDate)
+  LEFT JOIN (SELECT x.MemberID, SUM(x.Chk) AS ChkCnt, COUNT(*) AS AllCnt FROM AttendChk x
+    WHERE x.GroupID = GroupID AND x.Category = IFNULL(Category, '') AND x.ChkDate <= DATE(ChkDate)
+      AND YEAR(x.ChkDate) = YEAR(ChkDate) GROUP BY x.MemberID) s ON s.MemberID = mg.MemberID
+  WHERE mg.GroupID = GroupID AND mg.Deleted = 0
+  ORDER BY mg.RowIndex, m.MemberName, m.MemberID;
+END//
+
+CREATE OR REPLACE PROCEDURE AttendChk_IsChecked(ClientName VARCHAR(100), ChkDateStr VARCHAR(50), GroupID INT)
+BEGIN
+  SELECT COUNT(*) FROM AttendChk a
+  WHERE a.ClientName = ClientName AND a.GroupID = GroupID AND a.ChkDate = ParseDayText(ChkDateStr);
+END//
+
+-- The dates the group's checks were taken in the category, with how many attended of how many.
+CREATE OR REPLACE PROCEDURE AttendChk_ChkDatesByCategory(ClientName VARCHAR(100), Category VARCHAR(100), GroupID INT)
+BEGIN
+  SELECT a.ChkDate, a.Category, MIN(a.Yr) AS Yr, MIN(a.Mo) AS Mo, MIN(a.We) AS We, MIN(a.Dy) AS Dy, SUM(a.Chk) AS ChkCnt,
+    COUNT(*) AS AllCnt, ROUND(SUM(a.Chk) * 100.0 / COUNT(*), 1) AS ChkRate
+  FROM AttendChk a
+  WHERE a.ClientName = ClientName AND a.GroupID = GroupID AND a.Category = IFNULL(Category, '')
+  GROUP BY a.ChkDate, a.Category ORDER BY a.ChkDate;
+END//
+
+-- A member's year: per category and month, checks attended (ChkCnt) of all taken and the rate.
+CREATE OR REPLACE PROCEDURE AttendChk_YearByMemberID(MemberID INT, Yr INT)
+BEGIN
+  SELECT a.MemberID, a.Category, a.Yr, a.Mo, SUM(a.Chk) AS ChkCnt, COUNT(*) AS AllCnt,
+    ROUND(SUM(a.Chk) * 100.0 / COUNT(*), 1) AS ChkRate
+  FROM AttendChk a WHERE a.MemberID = MemberID AND a.Yr = Yr
+  GROUP BY a.MemberID, a.Category, a.Yr, a.Mo ORDER BY a.Category, a.Mo;
+END//
+
+-- A member's attendance in one category, year by year.
+CREATE OR REPLACE PROCEDURE AttendChk_CateoryByMemberID(MemberID INT, Category VARCHAR(100))
+BEGIN
+  SELECT a.MemberID, a.Category, a.Yr, SUM(a.Chk) AS ChkCnt, COUNT(*) AS AllCnt,
+    ROUND(SUM(a.Chk) * 100.0 / COUNT(*), 1) AS ChkRate
+  FROM AttendChk a WHERE a.MemberID = MemberID AND a.Category = IFNULL(Category, '')
+  GROUP BY a.MemberID, a.Category, a.Yr ORDER BY a.Yr;
+END//
+
+-- The yearly grid: one row per member of each listed group (group IDs separated by commas), with
+-- w1..w53 for the weeks of the year (week n holds days 7(n-1)+1 .. 7n of the year): 'O' when the
+-- member attended a check of the category that week, 'X' when checks were taken but none attended.
+CREATE OR REPLACE PROCEDURE AttendReportByGroup(Category VARCHAR(100), Yr INT, ChildGroupIDs VARCHAR(8000))
+BEGIN
+  SELECT g.ID AS GroupID, g.Name AS GroupName, g.Path, m.MemberID, m.MemberName, Yr AS Yr,
+    CASE WHEN MAX(IF(a.Wk = 1, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 1, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w1,
+    CASE WHEN MAX(IF(a.Wk = 2, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 2, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w2,
+    CASE WHEN MAX(IF(a.Wk = 3, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 3, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w3,
+    CASE WHEN MAX(IF(a.Wk = 4, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 4, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w4,
+    CASE WHEN MAX(IF(a.Wk = 5, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 5, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w5,
+    CASE WHEN MAX(IF(a.Wk = 6, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 6, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w6,
+    CASE WHEN MAX(IF(a.Wk = 7, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 7, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w7,
+    CASE WHEN MAX(IF(a.Wk = 8, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 8, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w8,
+    CASE WHEN MAX(IF(a.Wk = 9, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 9, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w9,
+    CASE WHEN MAX(IF(a.Wk = 10, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 10, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w10,
+    CASE WHEN MAX(IF(a.Wk = 11, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 11, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w11,
+    CASE WHEN MAX(IF(a.Wk = 12, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 12, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w12,
+    CASE WHEN MAX(IF(a.Wk = 13, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 13, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w13,
+    CASE WHEN MAX(IF(a.Wk = 14, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 14, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w14,
+    CASE WHEN MAX(IF(a.Wk = 15, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 15, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w15,
+    CASE WHEN MAX(IF(a.Wk = 16, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 16, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w16,
+    CASE WHEN MAX(IF(a.Wk = 17, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 17, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w17,
+    CASE WHEN MAX(IF(a.Wk = 18, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 18, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w18,
+    CASE WHEN MAX(IF(a.Wk = 19, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 19, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w19,
+    CASE WHEN MAX(IF(a.Wk = 20, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 20, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w20,
+    CASE WHEN MAX(IF(a.Wk = 21, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 21, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w21,
+    CASE WHEN MAX(IF(a.Wk = 22, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 22, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w22,
+    CASE WHEN MAX(IF(a.Wk = 23, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 23, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w23,
+    CASE WHEN MAX(IF(a.Wk = 24, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 24, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w24,
+    CASE WHEN MAX(IF(a.Wk = 25, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 25, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w25,
+    CASE WHEN MAX(IF(a.Wk = 26, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 26, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w26,
+    CASE WHEN MAX(IF(a.Wk = 27, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 27, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w27,
+    CASE WHEN MAX(IF(a.Wk = 28, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 28, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w28,
+    CASE WHEN MAX(IF(a.Wk = 29, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 29, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w29,
+    CASE WHEN MAX(IF(a.Wk = 30, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 30, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w30,
+    CASE WHEN MAX(IF(a.Wk = 31, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 31, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w31,
+    CASE WHEN MAX(IF(a.Wk = 32, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 32, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w32,
+    CASE WHEN MAX(IF(a.Wk = 33, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 33, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w33,
+    CASE WHEN MAX(IF(a.Wk = 34, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 34, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w34,
+    CASE WHEN MAX(IF(a.Wk = 35, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 35, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w35,
+    CASE WHEN MAX(IF(a.Wk = 36, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 36, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w36,
+    CASE WHEN MAX(IF(a.Wk = 37, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 37, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w37,
+    CASE WHEN MAX(IF(a.Wk = 38, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 38, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w38,
+    CASE WHEN MAX(IF(a.Wk = 39, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 39, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w39,
+    CASE WHEN MAX(IF(a.Wk = 40, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 40, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w40,
+    CASE WHEN MAX(IF(a.Wk = 41, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 41, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w41,
+    CASE WHEN MAX(IF(a.Wk = 42, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 42, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w42,
+    CASE WHEN MAX(IF(a.Wk = 43, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 43, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w43,
+    CASE WHEN MAX(IF(a.Wk = 44, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 44, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w44,
+    CASE WHEN MAX(IF(a.Wk = 45, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 45, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w45,
+    CASE WHEN MAX(IF(a.Wk = 46, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 46, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w46,
+    CASE WHEN MAX(IF(a.Wk = 47, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 47, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w47,
+    CASE WHEN MAX(IF(a.Wk = 48, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 48, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w48,
+    CASE WHEN MAX(IF(a.Wk = 49, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 49, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w49,
+    CASE WHEN MAX(IF(a.Wk = 50, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 50, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w50,
+    CASE WHEN MAX(IF(a.Wk = 51, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 51, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w51,
+    CASE WHEN MAX(IF(a.Wk = 52, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 52, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w52,
+    CASE WHEN MAX(IF(a.Wk = 53, a.Chk, NULL)) = 1 THEN 'O' WHEN MAX(IF(a.Wk = 53, a.Chk, NULL)) = 0 THEN 'X' ELSE '' END AS w53,
+    IFNULL(SUM(a.Chk), 0) AS ChkCnt, COUNT(a.Chk) AS AllCnt,
+    IF(COUNT(a.Chk) = 0, 0, ROUND(SUM(a.Chk) * 100.0 / COUNT(a.Chk), 1)) AS ChkRate
+  FROM `Groups` g JOIN Member2Group mg ON mg.GroupID = g.ID AND mg.Deleted = 0
+  JOIN Member m ON m.MemberID = mg.MemberID AND m.Deleted = 0
+  LEFT JOIN (SELECT x.GroupID, x.MemberID, x.Chk, (DAYOFYEAR(x.ChkDate) - 1) DIV 7 + 1 AS Wk FROM AttendChk x
+    WHERE x.Category = IFNULL(Category, '') AND YEAR(x.ChkDate) = Yr) a ON a.GroupID = g.ID AND a.MemberID = m.MemberID
+  WHERE FIND_IN_SET(g.ID, REPLACE(IFNULL(ChildGroupIDs, ''), ' ', '')) > 0 AND g.Deleted = 0
+  GROUP BY g.ID, g.Name, g.Path, m.MemberID, m.MemberName, mg.RowIndex
+  ORDER BY g.ID, mg.RowIndex, m.MemberName, m.MemberID;
+END//
+DELIMITER ;
