@@ -561,3 +561,200 @@ BEGIN
   ORDER BY g.ID, mg.RowIndex, m.MemberName, m.MemberID;
 END//
 DELIMITER ;
+
+DELIMITER //
+-- ---------------------------------------------------------------- courses (EduDoc, database mbr)
+CREATE OR REPLACE PROCEDURE Edu_Paths(pClientName VARCHAR(100))
+BEGIN
+  UPDATE dbo.Edu e JOIN (
+    WITH RECURSIVE t AS (
+      SELECT r.ID, CAST(r.Name AS CHAR(2000)) AS Path FROM dbo.Edu r WHERE r.ClientName = pClientName AND r.ParentID = 0
+      UNION ALL
+      SELECT c.ID, CONCAT(t.Path, ' ', c.Name) FROM dbo.Edu c JOIN t ON c.ParentID = t.ID WHERE c.ClientName = pClientName)
+    SELECT * FROM t) p ON p.ID = e.ID
+  SET e.Path = p.Path;
+END//
+
+CREATE OR REPLACE PROCEDURE mbr.UI_EduDoc_C(ClientName VARCHAR(100), ParentID INT, Startdt VARCHAR(30), Enddt VARCHAR(30),
+  Name VARCHAR(200), RowIndex INT, Comment VARCHAR(1000), CrWorkerMemberID INT, CrUserID VARCHAR(50), UpWorkerMemberID INT,
+  UpUserID VARCHAR(50))
+BEGIN
+  DECLARE newID INT;
+  INSERT INTO dbo.Edu (ClientName, ParentID, Startdt, Enddt, Name, RowIndex, Comment, CrWorkerMemberID, CrUserID,
+    UpWorkerMemberID, UpUserID)
+  VALUES (ClientName, IFNULL(ParentID, 0), IFNULL(Startdt, ''), IFNULL(Enddt, ''), IFNULL(Name, ''), IFNULL(RowIndex, 0),
+    IFNULL(Comment, ''), IFNULL(CrWorkerMemberID, 0), IFNULL(CrUserID, ''), IFNULL(UpWorkerMemberID, 0), IFNULL(UpUserID, ''));
+  SET newID = LAST_INSERT_ID();
+  CALL dbo.Edu_Paths(ClientName);
+  SELECT newID AS ID;
+END//
+
+CREATE OR REPLACE PROCEDURE mbr.UI_EduDoc_U(ClientName VARCHAR(100), ID INT, ParentID INT, Startdt VARCHAR(30), Enddt VARCHAR(30),
+  Name VARCHAR(200), RowIndex INT, Comment VARCHAR(1000), UpWorkerMemberID INT, UpUserID VARCHAR(50))
+BEGIN
+  UPDATE dbo.Edu e SET e.ParentID = IFNULL(ParentID, 0), e.Startdt = IFNULL(Startdt, ''), e.Enddt = IFNULL(Enddt, ''),
+    e.Name = IFNULL(Name, ''), e.RowIndex = IFNULL(RowIndex, 0), e.Comment = IFNULL(Comment, ''),
+    e.UpWorkerMemberID = IFNULL(UpWorkerMemberID, 0), e.UpUserID = IFNULL(UpUserID, ''), e.Updatedt = NOW()
+  WHERE e.ID = ID AND e.ClientName = ClientName;
+  CALL dbo.Edu_Paths(ClientName);
+END//
+
+-- Deletes the course with the courses under it; returns how many were deleted.
+CREATE OR REPLACE PROCEDURE mbr.UI_EduDoc_D(ClientName VARCHAR(100), UserID VARCHAR(50), ID INT)
+BEGIN
+  UPDATE dbo.Edu e JOIN (
+    WITH RECURSIVE t AS (
+      SELECT r.ID FROM dbo.Edu r WHERE r.ID = ID AND r.ClientName = ClientName AND r.Deleted = 0
+      UNION ALL
+      SELECT c.ID FROM dbo.Edu c JOIN t ON c.ParentID = t.ID WHERE c.Deleted = 0)
+    SELECT * FROM t) d ON d.ID = e.ID
+  SET e.Deleted = 1, e.UpUserID = IFNULL(UserID, ''), e.Updatedt = NOW();
+  SELECT ROW_COUNT() AS Cnt;
+END//
+
+CREATE OR REPLACE PROCEDURE mbr.UI_EduDoc_FindByAll(ClientName VARCHAR(100))
+BEGIN
+  SELECT e.*, (SELECT COUNT(*) FROM dbo.Member2Edu me WHERE me.EduID = e.ID AND me.Deleted = 0) AS MemberCnt
+  FROM dbo.Edu e WHERE e.ClientName = ClientName AND e.Deleted = 0
+  ORDER BY e.ParentID, e.RowIndex, e.ID;
+END//
+
+CREATE OR REPLACE PROCEDURE mbr.UI_EduDoc_FindByIDs(ClientName VARCHAR(100), IDs VARCHAR(4000))
+BEGIN
+  SELECT e.* FROM dbo.Edu e
+  WHERE e.ClientName = ClientName AND e.Deleted = 0 AND FIND_IN_SET(e.ID, REPLACE(IFNULL(IDs, ''), ' ', '')) > 0
+  ORDER BY e.Path, e.RowIndex, e.ID;
+END//
+
+CREATE OR REPLACE PROCEDURE mbr.UI_EduDoc_FindByID(ID INT)
+BEGIN
+  SELECT e.* FROM dbo.Edu e WHERE e.ID = ID;
+END//
+
+-- Datas: course IDs separated by commas, in their new order.
+CREATE OR REPLACE PROCEDURE mbr.UI_EduDoc_RowIndex(ClientName VARCHAR(100), Datas VARCHAR(8000))
+BEGIN
+  UPDATE dbo.Edu e SET e.RowIndex = FIND_IN_SET(e.ID, REPLACE(Datas, ' ', '')) - 1, e.Updatedt = NOW()
+  WHERE e.ClientName = ClientName AND FIND_IN_SET(e.ID, REPLACE(IFNULL(Datas, ''), ' ', '')) > 0;
+END//
+
+-- ---------------------------------------------------------------- course attendance (EduAttendDoc)
+-- A check row (not yet checked) for everyone taking the course (Member2Edu) on that date.
+CREATE OR REPLACE PROCEDURE spSaveEduAttendChk(ClientName VARCHAR(100), ChkDate DATETIME, Yr INT, Mo INT, We INT, Dy INT,
+  EduID INT, CrWorkerMemberID INT, CrUserID VARCHAR(50), UpWorkerMemberID INT, UpUserID VARCHAR(50))
+BEGIN
+  INSERT IGNORE INTO EduAttendChk (ClientName, EduID, ChkDate, Yr, Mo, We, Dy, MemberID, CrWorkerMemberID, CrUserID,
+    UpWorkerMemberID, UpUserID)
+  SELECT ClientName, EduID, DATE(ChkDate), Yr, Mo, We, Dy, me.MemberID, IFNULL(CrWorkerMemberID, 0), IFNULL(CrUserID, ''),
+    IFNULL(UpWorkerMemberID, 0), IFNULL(UpUserID, '')
+  FROM Member2Edu me JOIN Member m ON m.MemberID = me.MemberID
+  WHERE me.EduID = EduID AND me.Deleted = 0 AND m.Deleted = 0;
+END//
+
+-- Changes the check EduAttendChkID; with no such check, marks the member on that date.
+CREATE OR REPLACE PROCEDURE spModifyEduAttendChk(EduAttendChkID INT, ChkDate DATETIME, Yr INT, Mo INT, We INT, Dy INT,
+  EduID INT, MemberID INT, Chk BOOLEAN, Comment VARCHAR(1000), UpWorkerMemberID INT, UpUserID VARCHAR(50))
+BEGIN
+  IF EXISTS (SELECT 1 FROM EduAttendChk x WHERE x.EduAttendChkID = EduAttendChkID) THEN
+    UPDATE EduAttendChk a SET a.ChkDate = DATE(ChkDate), a.Yr = Yr, a.Mo = Mo, a.We = We, a.Dy = Dy, a.EduID = EduID,
+      a.MemberID = MemberID, a.Chk = IFNULL(Chk, 0), a.Comment = IFNULL(Comment, ''),
+      a.UpWorkerMemberID = IFNULL(UpWorkerMemberID, 0), a.UpUserID = IFNULL(UpUserID, ''), a.Updatedt = NOW()
+    WHERE a.EduAttendChkID = EduAttendChkID;
+  ELSE
+    INSERT INTO EduAttendChk (ClientName, EduID, ChkDate, Yr, Mo, We, Dy, MemberID, Chk, Comment, CrWorkerMemberID, CrUserID,
+      UpWorkerMemberID, UpUserID)
+    SELECT e.ClientName, EduID, DATE(ChkDate), Yr, Mo, We, Dy, MemberID, IFNULL(Chk, 0), IFNULL(Comment, ''),
+      IFNULL(UpWorkerMemberID, 0), IFNULL(UpUserID, ''), IFNULL(UpWorkerMemberID, 0), IFNULL(UpUserID, '')
+    FROM Edu e WHERE e.ID = EduID
+    ON DUPLICATE KEY UPDATE EduAttendChk.Chk = IFNULL(Chk, 0), EduAttendChk.Comment = IFNULL(Comment, ''),
+      EduAttendChk.UpUserID = IFNULL(UpUserID, ''), EduAttendChk.Updatedt = NOW();
+  END IF;
+END//
+
+CREATE OR REPLACE PROCEDURE spRemoveEduAttendChk(ChkDate DATETIME, EduID INT, Yr INT, Mo INT)
+BEGIN
+  DELETE a FROM EduAttendChk a WHERE a.EduID = EduID AND a.ChkDate = DATE(ChkDate) AND a.Yr = Yr AND a.Mo = Mo;
+END//
+
+-- Everyone taking the course (or checked in it) on that date: their check (UserChecked when one
+-- was taken), who they are, and over the course so far the checks attended (ChkCnt) and the rate.
+CREATE OR REPLACE PROCEDURE spLoadEduAttendChkByEduID(EduID INT, ChkDate DATETIME)
+BEGIN
+  SELECT a.EduAttendChkID, e.ClientName, DATE(ChkDate) AS ChkDate, e.ID AS EduID, m.MemberID, a.Yr, a.Mo, a.We, a.Dy,
+    IFNULL(a.Chk, 0) AS Chk, IFNULL(a.Comment, '') AS Comment, a.EduAttendChkID IS NOT NULL AS UserChecked,
+    IFNULL(s.ChkCnt, 0) AS ChkCnt, IFNULL(s.AllCnt, 0) AS AllCnt,
+    IF(IFNULL(s.AllCnt, 0) = 0, 0, ROUND(s.ChkCnt * 100.0 / s.AllCnt, 1)) AS ChkRate,
+    m.MemberName, TRIM(CONCAT(m.MemberName, ' ', m.Duty)) AS MemberNameCall, m.BirthLunar, LEFT(m.BirthDate, 4) AS BirthYear,
+    SUBSTRING(m.BirthDate, 6, 2) AS BirthMonth, SUBSTRING(m.BirthDate, 9, 2) AS BirthDay, m.BirthDate AS BirthDate1,
+    SUBSTRING(m.BirthDate, 6, 5) AS BirthDate2, f.AddrDong AS Dong, f.AddrBunji AS Bunji, f.AddrZip AS Zip, m.ResNo,
+    e.Startdt AS StartDt, e.Enddt AS EndDt, a.Createdt, a.Updatedt, a.CrWorkerMemberID, a.CrUserID, a.UpWorkerMemberID, a.UpUserID
+  FROM Edu e
+  JOIN (SELECT me.MemberID FROM Member2Edu me WHERE me.EduID = EduID AND me.Deleted = 0
+        UNION SELECT x.MemberID FROM EduAttendChk x WHERE x.EduID = EduID AND x.ChkDate = DATE(ChkDate)) p
+  JOIN Member m ON m.MemberID = p.MemberID AND m.Deleted = 0
+  LEFT JOIN FamilyInfo f ON f.FamilyInfoID = m.FamilyInfoID
+  LEFT JOIN EduAttendChk a ON a.EduID = e.ID AND a.MemberID = m.MemberID AND a.ChkDate = DATE(ChkDate)
+  LEFT JOIN (SELECT x.MemberID, SUM(x.Chk) AS ChkCnt, COUNT(*) AS AllCnt FROM EduAttendChk x
+    WHERE x.EduID = EduID AND x.ChkDate <= DATE(ChkDate) GROUP BY x.MemberID) s ON s.MemberID = m.MemberID
+  WHERE e.ID = EduID
+  ORDER BY m.MemberName, m.MemberID;
+END//
+
+-- The dates the course's checks were taken, with how many attended of how many.
+CREATE OR REPLACE PROCEDURE spLoadEduAttendChkDatesByEduID(ClientName VARCHAR(100), EduID INT)
+BEGIN
+  SELECT a.ChkDate, a.EduID, MIN(a.Yr) AS Yr, MIN(a.Mo) AS Mo, MIN(a.We) AS We, MIN(a.Dy) AS Dy, SUM(a.Chk) AS ChkCnt,
+    COUNT(*) AS AllCnt, ROUND(SUM(a.Chk) * 100.0 / COUNT(*), 1) AS ChkRate
+  FROM EduAttendChk a WHERE a.ClientName = ClientName AND a.EduID = EduID
+  GROUP BY a.ChkDate, a.EduID ORDER BY a.ChkDate;
+END//
+
+-- ---------------------------------------------------------------- certificates (EduCertDoc)
+CREATE OR REPLACE PROCEDURE edu_CertDoc_Create(ClientName VARCHAR(100), certfile LONGTEXT, certname VARCHAR(200),
+  CrUserID VARCHAR(50), UpUserID VARCHAR(50))
+BEGIN
+  INSERT INTO EduCert (ClientName, CertFile, CertName, CrUserID, UpUserID)
+  VALUES (ClientName, certfile, IFNULL(certname, ''), IFNULL(CrUserID, ''), IFNULL(UpUserID, ''));
+  SELECT LAST_INSERT_ID();
+END//
+
+-- Returns how many certificates matched (0 when the ID is not the client's).
+CREATE OR REPLACE PROCEDURE edu_CertDoc_Update(ClientName VARCHAR(100), certinfoid INT, certfile LONGTEXT, certname VARCHAR(200),
+  UpUserID VARCHAR(50))
+BEGIN
+  UPDATE EduCert c SET c.CertFile = certfile, c.CertName = IFNULL(certname, ''), c.UpUserID = IFNULL(UpUserID, ''), c.Updatedt = NOW()
+  WHERE c.CertInfoID = certinfoid AND c.ClientName = ClientName;
+  SELECT COUNT(*) FROM EduCert c WHERE c.CertInfoID = certinfoid AND c.ClientName = ClientName;
+END//
+
+CREATE OR REPLACE PROCEDURE edu_Certdoc_UpdateByCertName(certinfoid INT, certname VARCHAR(200), UpUserID VARCHAR(50))
+BEGIN
+  UPDATE EduCert c SET c.CertName = IFNULL(certname, ''), c.UpUserID = IFNULL(UpUserID, ''), c.Updatedt = NOW()
+  WHERE c.CertInfoID = certinfoid;
+  SELECT COUNT(*) FROM EduCert c WHERE c.CertInfoID = certinfoid;
+END//
+
+CREATE OR REPLACE PROCEDURE edu_Certdoc_UpdateByCertFile(certinfoid INT, certfile LONGTEXT, UpUserID VARCHAR(50))
+BEGIN
+  UPDATE EduCert c SET c.CertFile = certfile, c.UpUserID = IFNULL(UpUserID, ''), c.Updatedt = NOW()
+  WHERE c.CertInfoID = certinfoid;
+  SELECT COUNT(*) FROM EduCert c WHERE c.CertInfoID = certinfoid;
+END//
+
+-- The caller reads the return value: here the one value selected, how many were deleted.
+CREATE OR REPLACE PROCEDURE edu_CertDoc_Delete(certinfoid INT)
+BEGIN
+  DELETE c FROM EduCert c WHERE c.CertInfoID = certinfoid;
+  SELECT ROW_COUNT();
+END//
+
+CREATE OR REPLACE PROCEDURE edu_CertDoc_FindByAll(ClientName VARCHAR(100))
+BEGIN
+  SELECT c.* FROM EduCert c WHERE c.ClientName = ClientName ORDER BY c.CertName, c.CertInfoID;
+END//
+
+CREATE OR REPLACE PROCEDURE edu_CertDoc_FindByInfoID(certinfoid INT)
+BEGIN
+  SELECT c.* FROM EduCert c WHERE c.CertInfoID = certinfoid;
+END//
+DELIMITER ;
