@@ -758,3 +758,135 @@ BEGIN
   SELECT c.* FROM EduCert c WHERE c.CertInfoID = certinfoid;
 END//
 DELIMITER ;
+
+DELIMITER //
+-- ---------------------------------------------------------------- visits (VisitDoc)
+CREATE OR REPLACE PROCEDURE crm_VisitCreate(CN VARCHAR(100), MemberID INT, Visitor VARCHAR(100), Category VARCHAR(100),
+  Visitdt VARCHAR(30), Subject VARCHAR(500), Comment TEXT, CrWorkerMemberID INT, CrUserID VARCHAR(50), UpWorkerMemberID INT,
+  UpUserID VARCHAR(50), VisitExpense DECIMAL(18,2))
+BEGIN
+  INSERT INTO Visit (ClientName, MemberID, Visitor, Category, Visitdt, Subject, Comment, CrWorkerMemberID, CrUserID,
+    UpWorkerMemberID, UpUserID, VisitExpense)
+  VALUES (CN, IFNULL(MemberID, 0), IFNULL(Visitor, ''), IFNULL(Category, ''), IFNULL(Visitdt, ''), IFNULL(Subject, ''), Comment,
+    IFNULL(CrWorkerMemberID, 0), IFNULL(CrUserID, ''), IFNULL(UpWorkerMemberID, 0), IFNULL(UpUserID, ''), IFNULL(VisitExpense, 0));
+  SELECT LAST_INSERT_ID();
+END//
+
+CREATE OR REPLACE PROCEDURE crm_VisitUpdate(VisitID INT, MemberID INT, Visitor VARCHAR(100), Category VARCHAR(100),
+  Visitdt VARCHAR(30), Subject VARCHAR(500), Comment TEXT, UpWorkerMemberID INT, UpUserID VARCHAR(50), VisitExpense DECIMAL(18,2))
+BEGIN
+  UPDATE Visit v SET v.MemberID = IFNULL(MemberID, 0), v.Visitor = IFNULL(Visitor, ''), v.Category = IFNULL(Category, ''),
+    v.Visitdt = IFNULL(Visitdt, ''), v.Subject = IFNULL(Subject, ''), v.Comment = Comment,
+    v.UpWorkerMemberID = IFNULL(UpWorkerMemberID, 0), v.UpUserID = IFNULL(UpUserID, ''), v.VisitExpense = IFNULL(VisitExpense, 0),
+    v.Updatedt = NOW()
+  WHERE v.VisitID = VisitID;
+END//
+
+CREATE OR REPLACE PROCEDURE crm_VisitDeleteSet(VisitID INT, Deleted BOOLEAN, UpWorkerMemberID INT, UpUserID VARCHAR(50))
+BEGIN
+  UPDATE Visit v SET v.Deleted = IFNULL(Deleted, 0), v.UpWorkerMemberID = IFNULL(UpWorkerMemberID, 0),
+    v.UpUserID = IFNULL(UpUserID, ''), v.Updatedt = NOW()
+  WHERE v.VisitID = VisitID;
+END//
+
+-- Who visited between the dates (empty: no bound): each visitor (ClientUserName) with the number of
+-- visits, of members visited and the expenses.
+CREATE OR REPLACE PROCEDURE crm_VisitorsAll(CN VARCHAR(100), startdt VARCHAR(30), enddt VARCHAR(30))
+BEGIN
+  SELECT v.Visitor AS ClientUserName, COUNT(*) AS VisitCnt, COUNT(DISTINCT v.MemberID) AS MemberCnt,
+    SUM(v.VisitExpense) AS VisitExpense
+  FROM (SELECT v.*, ParseDayText(v.Visitdt) AS VisitDate, m.MemberName, m.FamilyInfoID, m.MobilePhone
+    FROM Visit v LEFT JOIN Member m ON m.MemberID = v.MemberID WHERE v.Deleted = 0) v
+  WHERE v.ClientName = CN AND (IFNULL(startdt, '') = '' OR v.VisitDate >= ParseDayText(startdt))
+    AND (IFNULL(enddt, '') = '' OR v.VisitDate <= ParseDayText(enddt))
+  GROUP BY v.Visitor ORDER BY v.Visitor;
+END//
+
+-- where: a condition on the columns of Visit, VisitDate and MemberName (empty: none); orgNodes: group IDs separated by commas
+-- (empty: all), the visited member being in one of them. Last: only each member's latest visit,
+-- with the member's number of visits (VisitCnt) and the days since the latest (LastDays).
+CREATE OR REPLACE PROCEDURE crm_VisitSearch(pCN VARCHAR(100), pWhere TEXT, pOrgNodes VARCHAR(8000), pLast BOOLEAN)
+BEGIN
+  SET @visitCN = pCN, @visitNodes = REPLACE(IFNULL(pOrgNodes, ''), ' ', '');
+  SET @visitSql = CONCAT('SELECT * FROM (SELECT t.*, COUNT(*) OVER (PARTITION BY t.MemberID) AS VisitCnt, ',
+    'ROW_NUMBER() OVER (PARTITION BY t.MemberID ORDER BY t.VisitDate DESC, t.VisitID DESC) AS LastNo, ',
+    'DATEDIFF(CURDATE(), MAX(t.VisitDate) OVER (PARTITION BY t.MemberID)) AS LastDays ',
+    'FROM (SELECT v.*, ParseDayText(v.Visitdt) AS VisitDate, m.MemberName, m.FamilyInfoID, m.MobilePhone ',
+    'FROM Visit v LEFT JOIN Member m ON m.MemberID = v.MemberID WHERE v.Deleted = 0) t WHERE t.ClientName = ? AND (? = '''' OR EXISTS (SELECT 1 FROM Member2Group mg ',
+    'WHERE mg.MemberID = t.MemberID AND mg.Deleted = 0 AND FIND_IN_SET(mg.GroupID, ?) > 0))',
+    IF(TRIM(IFNULL(pWhere, '')) = '', '', CONCAT(' AND (', pWhere, ')')), ') x',
+    IF(pLast, ' WHERE x.LastNo = 1', ''), ' ORDER BY x.VisitDate DESC, x.VisitID DESC');
+  PREPARE visitStmt FROM @visitSql;
+  EXECUTE visitStmt USING @visitCN, @visitNodes, @visitNodes;
+  DEALLOCATE PREPARE visitStmt;
+END//
+
+CREATE OR REPLACE PROCEDURE crm_VisitFindAll(CN VARCHAR(100), `where` TEXT, orgNodes VARCHAR(8000))
+BEGIN
+  CALL crm_VisitSearch(CN, `where`, orgNodes, 0);
+END//
+
+CREATE OR REPLACE PROCEDURE crm_VisitFindSearch(CN VARCHAR(100), `where` TEXT, orgNodes VARCHAR(8000))
+BEGIN
+  CALL crm_VisitSearch(CN, `where`, orgNodes, 1);
+END//
+
+CREATE OR REPLACE PROCEDURE crm_VisitFindByVisitor(CN VARCHAR(100), visitor VARCHAR(100), startdt VARCHAR(30), enddt VARCHAR(30))
+BEGIN
+  SELECT v.* FROM (SELECT v.*, ParseDayText(v.Visitdt) AS VisitDate, m.MemberName, m.FamilyInfoID, m.MobilePhone
+    FROM Visit v LEFT JOIN Member m ON m.MemberID = v.MemberID WHERE v.Deleted = 0) v
+  WHERE v.ClientName = CN AND (IFNULL(visitor, '') = '' OR v.Visitor = visitor)
+    AND (IFNULL(startdt, '') = '' OR v.VisitDate >= ParseDayText(startdt))
+    AND (IFNULL(enddt, '') = '' OR v.VisitDate <= ParseDayText(enddt))
+  ORDER BY v.VisitDate DESC, v.VisitID DESC;
+END//
+
+CREATE OR REPLACE PROCEDURE crm_VisitFindByMemberID(MemberID INT)
+BEGIN
+  SELECT v.* FROM (SELECT v.*, ParseDayText(v.Visitdt) AS VisitDate, m.MemberName, m.FamilyInfoID, m.MobilePhone
+    FROM Visit v LEFT JOIN Member m ON m.MemberID = v.MemberID WHERE v.Deleted = 0) v WHERE v.MemberID = MemberID ORDER BY v.VisitDate DESC, v.VisitID DESC;
+END//
+
+-- categories: visit categories separated by commas.
+CREATE OR REPLACE PROCEDURE crm_VisitFindByCategory(MemberID INT, categories VARCHAR(4000))
+BEGIN
+  SELECT v.* FROM (SELECT v.*, ParseDayText(v.Visitdt) AS VisitDate, m.MemberName, m.FamilyInfoID, m.MobilePhone
+    FROM Visit v LEFT JOIN Member m ON m.MemberID = v.MemberID WHERE v.Deleted = 0) v
+  WHERE v.MemberID = MemberID AND FIND_IN_SET(v.Category, REPLACE(IFNULL(categories, ''), ', ', ',')) > 0
+  ORDER BY v.VisitDate DESC, v.VisitID DESC;
+END//
+
+CREATE OR REPLACE PROCEDURE crm_VisitGetByKeyField(VisitID INT)
+BEGIN
+  SELECT v.*, ParseDayText(v.Visitdt) AS VisitDate, m.MemberName
+  FROM Visit v LEFT JOIN Member m ON m.MemberID = v.MemberID WHERE v.VisitID = VisitID;
+END//
+
+-- ---------------------------------------------------------------- the visit log (VisitLogDoc)
+-- Keeps a copy of the visit as it is now; returns the new entry's ID (none for an unknown visit).
+CREATE OR REPLACE PROCEDURE proc_i_VisitLog(VisitID INT)
+BEGIN
+  INSERT INTO VisitLog (VisitID, MemberID, Visitor, Visitdt, Category, Subject, Comment, CategoryVisit, CrWorkerMemberID,
+    CrUserID, UpWorkerMemberID, UpUserID)
+  SELECT v.VisitID, v.MemberID, v.Visitor, v.Visitdt, v.Category, v.Subject, v.Comment, v.Category, v.CrWorkerMemberID,
+    v.CrUserID, v.UpWorkerMemberID, v.UpUserID
+  FROM Visit v WHERE v.VisitID = VisitID;
+  IF ROW_COUNT() > 0 THEN SELECT LAST_INSERT_ID(); ELSE SELECT NULL; END IF;
+END//
+
+CREATE OR REPLACE PROCEDURE dbProc_d_VisitLog(VisitID INT, DeletedUser VARCHAR(50))
+BEGIN
+  UPDATE VisitLog l SET l.Deleted = 1, l.Deletedt = NOW(), l.DeletedUser = IFNULL(DeletedUser, '')
+  WHERE l.VisitID = VisitID AND l.Deleted = 0;
+END//
+
+CREATE OR REPLACE PROCEDURE dbProc_s_VisitLogByVisitID(VisitID INT)
+BEGIN
+  SELECT l.*, m.MemberName, mn.MemberName AS ManagerName, j.MemberName AS JangroName,
+    CONCAT_WS(', ', NULLIF(m.MobilePhone, ''), NULLIF(f.FamilyPhone, '')) AS MokyangPhones
+  FROM VisitLog l LEFT JOIN Member m ON m.MemberID = l.MemberID LEFT JOIN FamilyInfo f ON f.FamilyInfoID = m.FamilyInfoID
+  LEFT JOIN Member mn ON mn.MemberID = l.ManagerID LEFT JOIN Member j ON j.MemberID = l.JangroID
+  WHERE l.VisitID = VisitID AND l.Deleted = 0
+  ORDER BY l.VisitLogID;
+END//
+DELIMITER ;
