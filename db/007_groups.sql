@@ -890,3 +890,104 @@ BEGIN
   ORDER BY l.VisitLogID;
 END//
 DELIMITER ;
+
+-- ---------------------------------------------------------------- the calendar (ScheduleDoc)
+-- A schedule belongs to its user; the client's users are those in ClientUser, where a user is
+-- entered when the calendar is read for the client with that user.
+CREATE TABLE IF NOT EXISTS Schedule (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  UserID VARCHAR(50) NOT NULL DEFAULT '',
+  Status INT NOT NULL DEFAULT 0,
+  Subject VARCHAR(500) NOT NULL DEFAULT '',
+  Description TEXT,
+  Label INT NOT NULL DEFAULT 0,
+  StartTime DATETIME NULL,
+  EndTime DATETIME NULL,
+  Location VARCHAR(500) NOT NULL DEFAULT '',
+  AllDay BOOLEAN NOT NULL DEFAULT 0,
+  EventType INT NOT NULL DEFAULT 0,
+  RecurrenceInfo TEXT,
+  ReminderInfo TEXT,
+  Price DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ContactInfo VARCHAR(1000) NOT NULL DEFAULT '',
+  Users INT NOT NULL DEFAULT 0,
+  IsOpen BOOLEAN NOT NULL DEFAULT 0,
+  AlertTime INT NOT NULL DEFAULT 0,
+  AlertMsg VARCHAR(1000) NOT NULL DEFAULT '',
+  Createdt DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updatedt DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (UserID)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS ClientUser (
+  ClientName VARCHAR(100) NOT NULL,
+  UserID VARCHAR(50) NOT NULL,
+  Createdt DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (ClientName, UserID)
+) DEFAULT CHARSET=utf8mb4;
+
+DELIMITER //
+CREATE OR REPLACE PROCEDURE sp_cal_CreateSchedule(userID VARCHAR(50), status INT, subject VARCHAR(500), description TEXT,
+  label INT, startTime DATETIME, endTime DATETIME, location VARCHAR(500), allDay BOOLEAN, eventType INT, recurrenceInfo TEXT,
+  reminderInfo TEXT, price DECIMAL(18,2), contactInfo VARCHAR(1000), users INT, isOpen BOOLEAN, alertTime INT, alertMsg VARCHAR(1000))
+BEGIN
+  INSERT INTO Schedule (UserID, Status, Subject, Description, Label, StartTime, EndTime, Location, AllDay, EventType,
+    RecurrenceInfo, ReminderInfo, Price, ContactInfo, Users, IsOpen, AlertTime, AlertMsg)
+  VALUES (IFNULL(userID, ''), IFNULL(status, 0), IFNULL(subject, ''), description, IFNULL(label, 0), startTime, endTime,
+    IFNULL(location, ''), IFNULL(allDay, 0), IFNULL(eventType, 0), recurrenceInfo, reminderInfo, IFNULL(price, 0),
+    IFNULL(contactInfo, ''), IFNULL(users, 0), IFNULL(isOpen, 0), IFNULL(alertTime, 0), IFNULL(alertMsg, ''));
+  SELECT LAST_INSERT_ID();
+END//
+
+CREATE OR REPLACE PROCEDURE sp_cal_UpdateSchedule(id INT, userID VARCHAR(50), status INT, subject VARCHAR(500), description TEXT,
+  label INT, startTime DATETIME, endTime DATETIME, location VARCHAR(500), allDay BOOLEAN, eventType INT, recurrenceInfo TEXT,
+  reminderInfo TEXT, price DECIMAL(18,2), contactInfo VARCHAR(1000), users INT, isOpen BOOLEAN, alertTime INT, alertMsg VARCHAR(1000))
+BEGIN
+  UPDATE Schedule s SET s.UserID = IFNULL(userID, ''), s.Status = IFNULL(status, 0), s.Subject = IFNULL(subject, ''),
+    s.Description = description, s.Label = IFNULL(label, 0), s.StartTime = startTime, s.EndTime = endTime,
+    s.Location = IFNULL(location, ''), s.AllDay = IFNULL(allDay, 0), s.EventType = IFNULL(eventType, 0),
+    s.RecurrenceInfo = recurrenceInfo, s.ReminderInfo = reminderInfo, s.Price = IFNULL(price, 0),
+    s.ContactInfo = IFNULL(contactInfo, ''), s.Users = IFNULL(users, 0), s.IsOpen = IFNULL(isOpen, 0),
+    s.AlertTime = IFNULL(alertTime, 0), s.AlertMsg = IFNULL(alertMsg, ''), s.Updatedt = NOW()
+  WHERE s.ID = id;
+END//
+
+CREATE OR REPLACE PROCEDURE sp_cal_DeleteSchedule(id INT)
+BEGIN
+  DELETE s FROM Schedule s WHERE s.ID = id;
+END//
+
+CREATE OR REPLACE PROCEDURE sp_cal_FindScheduleByID(id INT)
+BEGIN
+  SELECT s.*, s.UserID AS ClientUserID FROM Schedule s WHERE s.ID = id;
+END//
+
+-- The user's own schedules and the open ones of the client's other users.
+CREATE OR REPLACE PROCEDURE sp_cal_FindAllSchedule(clientName VARCHAR(100), userID VARCHAR(50))
+BEGIN
+  INSERT IGNORE INTO ClientUser (ClientName, UserID) VALUES (clientName, userID);
+  SELECT s.*, s.UserID AS ClientUserID FROM Schedule s JOIN ClientUser cu ON cu.UserID = s.UserID AND cu.ClientName = clientName
+  WHERE s.UserID = userID OR s.IsOpen = 1
+  ORDER BY s.StartTime, s.ID;
+END//
+
+CREATE OR REPLACE PROCEDURE sp_cal_FindScheduleByClientName(clientName VARCHAR(100))
+BEGIN
+  SELECT s.*, s.UserID AS ClientUserID FROM Schedule s JOIN ClientUser cu ON cu.UserID = s.UserID AND cu.ClientName = clientName
+  ORDER BY s.StartTime, s.ID;
+END//
+
+CREATE OR REPLACE PROCEDURE sp_cal_FindScheduleByUserID(clientName VARCHAR(100), userID VARCHAR(50))
+BEGIN
+  INSERT IGNORE INTO ClientUser (ClientName, UserID) VALUES (clientName, userID);
+  SELECT s.*, s.UserID AS ClientUserID FROM Schedule s WHERE s.UserID = userID
+  ORDER BY s.StartTime, s.ID;
+END//
+
+-- The calendar's resources: the client's users, with how many schedules each has.
+CREATE OR REPLACE PROCEDURE sp_res_Calendar_FindScheduleByClientName(clientName VARCHAR(100))
+BEGIN
+  SELECT cu.UserID AS ClientUserID, cu.UserID, cu.ClientName, (SELECT COUNT(*) FROM Schedule s WHERE s.UserID = cu.UserID) AS Cnt
+  FROM ClientUser cu WHERE cu.ClientName = clientName ORDER BY cu.UserID;
+END//
+DELIMITER ;
