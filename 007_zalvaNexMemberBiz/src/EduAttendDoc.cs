@@ -170,7 +170,7 @@ namespace zalvaNex.Member.Biz
 				SqlParameter sqlParameter = base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
 				SqlParameter sqlParameter2 = base.Command.Parameters.AddWithValue("@EduID", this.EduID);
 				SqlParameter sqlParameter3 = base.Command.Parameters.AddWithValue("@Yr", this.ChkDate.Year);
-				SqlParameter sqlParameter4 = base.Command.Parameters.AddWithValue("@Mo", this.getWeekOfMonth(this.ChkDate));
+				SqlParameter sqlParameter4 = base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
 				base.ExecuteNonQuery();
 			}
 			catch (Exception ex)

@@ -285,7 +285,7 @@ namespace zalvaNex.Member.Biz {
 			if (dr.Table.Columns.Contains("EVENTTYPE") && dr.IsNull("EVENTTYPE") == false) EventType = Convert.ToInt32(dr["EVENTTYPE"]);
 			if (dr.Table.Columns.Contains("RECURRENCEINFO") && dr.IsNull("RECURRENCEINFO") == false) RecurrenceInfo =Convert.ToString( dr["RECURRENCEINFO"]);
 			if (dr.Table.Columns.Contains("REMINDERINFO") && dr.IsNull("REMINDERINFO") == false) ReminderInfo = Convert.ToString(dr["REMINDERINFO"]);
-			if (dr.Table.Columns.Contains("PRICE") && dr.IsNull("PRICE") == false) Price = Convert.ToInt32(dr["PRICE"]);
+			if (dr.Table.Columns.Contains("PRICE") && dr.IsNull("PRICE") == false) Price = Convert.ToDecimal(dr["PRICE"]);
 			if (dr.Table.Columns.Contains("CONTACTINFO") && dr.IsNull("CONTACTINFO") == false) ContactInfo = Convert.ToString(dr["CONTACTINFO"]);
 			if (dr.Table.Columns.Contains("USERS") && dr.IsNull("USERS") == false) Users = Convert.ToInt32(dr["USERS"]);
 			if (dr.Table.Columns.Contains("CLIENTUSERID") && dr.IsNull("CLIENTUSERID") == false) ClientUserID = Convert.ToString(dr["CLIENTUSERID"]);

@@ -210,7 +210,7 @@ namespace zalvaNex.Member.Biz
 
                 InitProcCommand("crm_VisitFindAll");
                 System.Data.SqlClient.SqlParameter paramClientName = Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
-                System.Data.SqlClient.SqlParameter parambasewhere = Command.Parameters.AddWithValue("@base.where", where);
+                System.Data.SqlClient.SqlParameter parambasewhere = Command.Parameters.AddWithValue("@where", where);
                 System.Data.SqlClient.SqlParameter paramorgNodes = Command.Parameters.AddWithValue("@orgNodes", chindNodes); 
                 ds = ExecuteDataSet();
                 return ds;
@@ -237,7 +237,7 @@ namespace zalvaNex.Member.Biz
 
                 InitProcCommand("crm_VisitFindSearch");
                 System.Data.SqlClient.SqlParameter paramClientName = Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
-                System.Data.SqlClient.SqlParameter parambasewhere = Command.Parameters.AddWithValue("@base.where", where);
+                System.Data.SqlClient.SqlParameter parambasewhere = Command.Parameters.AddWithValue("@where", where);
                 System.Data.SqlClient.SqlParameter paramorgNodes = Command.Parameters.AddWithValue("@orgNodes", chindNodes); 
                 ds = ExecuteDataSet();
                 return ds;
@@ -406,6 +406,8 @@ namespace zalvaNex.Member.Biz
                 UpUserID = dr["UpUserID"].ToString();
             if (dr.Table.Columns.Contains("Deleted") == true && !dr.IsNull("Deleted"))
                 Deleted = Convert.ToBoolean(dr["Deleted"]);  
+            if (dr.Table.Columns.Contains("VisitExpense") == true && !dr.IsNull("VisitExpense"))
+                VisitExpense = Convert.ToDecimal(dr["VisitExpense"]);
         }
     }
 }

@@ -82,6 +82,13 @@ namespace zalvaNex.Common.Biz
 
         protected int ExecuteNonQuery()
         {
+            // a T-SQL RETURN value the caller reads is the one value its procedure selects here
+            foreach (SqlParameter p in Command.Parameters)
+                if (p.Direction == ParameterDirection.ReturnValue)
+                {
+                    p.Value = ProviderCommand().ExecuteScalar();
+                    return -1;
+                }
             return ProviderCommand().ExecuteNonQuery();
         }
 
