@@ -23,7 +23,7 @@ CREATE TABLE IF NOT EXISTS `Groups` (
   UpUserID VARCHAR(50) NOT NULL DEFAULT '',
   Deleted BOOLEAN NOT NULL DEFAULT 0,
   KEY (Client, ParentID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS Member2Group (
   MemberID INT NOT NULL,
@@ -45,7 +45,7 @@ CREATE TABLE IF NOT EXISTS Member2Group (
   Deleted BOOLEAN NOT NULL DEFAULT 0,
   PRIMARY KEY (MemberID, GroupID),
   KEY (GroupID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS AttendChk (
   AttendChkID INT AUTO_INCREMENT PRIMARY KEY,
@@ -69,7 +69,7 @@ CREATE TABLE IF NOT EXISTS AttendChk (
   Deleted BOOLEAN NOT NULL DEFAULT 0,
   UNIQUE KEY (GroupID, Category, ChkDate, MemberID),
   KEY (MemberID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 -- The courses (a tree) and who takes them.
 CREATE TABLE IF NOT EXISTS Edu (
@@ -90,7 +90,7 @@ CREATE TABLE IF NOT EXISTS Edu (
   UpUserID VARCHAR(50) NOT NULL DEFAULT '',
   Deleted BOOLEAN NOT NULL DEFAULT 0,
   KEY (ClientName, ParentID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS Member2Edu (
   MemberID INT NOT NULL,
@@ -104,7 +104,7 @@ CREATE TABLE IF NOT EXISTS Member2Edu (
   Deleted BOOLEAN NOT NULL DEFAULT 0,
   PRIMARY KEY (MemberID, EduID),
   KEY (EduID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS EduAttendChk (
   EduAttendChkID INT AUTO_INCREMENT PRIMARY KEY,
@@ -127,7 +127,7 @@ CREATE TABLE IF NOT EXISTS EduAttendChk (
   Deleted BOOLEAN NOT NULL DEFAULT 0,
   UNIQUE KEY (EduID, ChkDate, MemberID),
   KEY (MemberID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS EduCert (
   CertInfoID INT AUTO_INCREMENT PRIMARY KEY,
@@ -139,7 +139,7 @@ CREATE TABLE IF NOT EXISTS EduCert (
   CrUserID VARCHAR(50) NOT NULL DEFAULT '',
   UpUserID VARCHAR(50) NOT NULL DEFAULT '',
   KEY (ClientName)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 -- Visits keep the date as the text the program sends (its short date format).
 CREATE TABLE IF NOT EXISTS Visit (
@@ -161,7 +161,7 @@ CREATE TABLE IF NOT EXISTS Visit (
   Deleted BOOLEAN NOT NULL DEFAULT 0,
   KEY (ClientName),
   KEY (MemberID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS VisitLog (
   VisitLogID INT AUTO_INCREMENT PRIMARY KEY,
@@ -190,7 +190,7 @@ CREATE TABLE IF NOT EXISTS VisitLog (
   Deletedt DATETIME NULL,
   DeletedUser VARCHAR(50) NOT NULL DEFAULT '',
   KEY (VisitID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 DELIMITER //
 -- A date written as text: yyyy-MM-dd (also with / or . and spaces), M/d/yyyy or d.M.yyyy.
@@ -917,14 +917,14 @@ CREATE TABLE IF NOT EXISTS Schedule (
   Createdt DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
   Updatedt DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
   KEY (UserID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 CREATE TABLE IF NOT EXISTS ClientUser (
   ClientName VARCHAR(100) NOT NULL,
   UserID VARCHAR(50) NOT NULL,
   Createdt DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
   PRIMARY KEY (ClientName, UserID)
-) DEFAULT CHARSET=utf8mb4;
+);
 
 DELIMITER //
 CREATE OR REPLACE PROCEDURE sp_cal_CreateSchedule(userID VARCHAR(50), status INT, subject VARCHAR(500), description TEXT,
