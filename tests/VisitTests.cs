@@ -106,7 +106,8 @@ namespace zalvaNex.Tests
             Assert.Equal(new[] { other, me }.OrderBy(u => u, StringComparer.Ordinal), Column(doc.ResFindByClientName(ClientDBDoc.ClientName), "UserID"));
             Assert.Empty(doc.FindByClientName("no such church").Tables[0].Rows);
 
-            read.Delete();
+            Assert.True(read.Delete());
+            Assert.False(read.Delete());
             Assert.Empty(doc.FindByUserID(ClientDBDoc.ClientName, me).Tables[0].Rows);
         }
     }

@@ -145,6 +145,7 @@ namespace zalvaNex.Member.Biz {
 				SqlParameter paraID = Command.Parameters.AddWithValue("@id", ID);
 
 				int tmp = ExecuteNonQuery();
+				retVal = tmp > 0;
 			} catch (Exception ex) {
 				throw ex;
 			} finally {
