@@ -310,11 +310,12 @@ BEGIN
 END//
 
 -- ---------------------------------------------------------------- group members (Member2GroupDoc)
--- In a '1vs1' tree a member belongs to one group only: joining one moves them out of the others.
+-- In a '1vs1' tree (the group's or its top group's type) a member belongs to one group only:
+-- joining one moves them out of the others.
 CREATE OR REPLACE PROCEDURE tb_Member2Group_Create(MemberID INT, GroupID INT, CrWorkerMemberID INT, CrUserID VARCHAR(50),
   UpWorkerMemberID INT, UpUserID VARCHAR(50), Type VARCHAR(10), RootID INT)
 BEGIN
-  IF Type = '1vs1' THEN
+  IF Type = '1vs1' OR EXISTS (SELECT 1 FROM `Groups` r WHERE r.ID = RootID AND r.Type = '1vs1') THEN
     UPDATE Member2Group mg SET mg.Deleted = 1, mg.UpUserID = IFNULL(UpUserID, ''), mg.Updatedt = NOW()
     WHERE mg.MemberID = MemberID AND mg.RootID = RootID AND mg.GroupID <> GroupID AND mg.Deleted = 0;
   END IF;

@@ -155,12 +155,12 @@ namespace zalvaNex.Tests
         public void GroupTypesMovesDeletesAndMembersAfterTheCheck()
         {
             int parish = Group("1교구", 0, GroupDoc.Type_1vs1);
-            int first = Group("1구역", parish, GroupDoc.Type_1vs1), second = Group("2구역", parish, GroupDoc.Type_1vs1);
+            int first = Group("1구역", parish, GroupDoc.Type_1vs1), second = Group("2구역", parish, "");
             int choir = Group("성가대", 0, GroupDoc.Type_1vsN);
             int alto = Group("알토", choir, GroupDoc.Type_1vsN), tenor = Group("테너", choir, GroupDoc.Type_1vsN);
             int kim = Member("김철수"), lee = Member("이영희");
 
-            // one group per member in a 1vs1 tree, any number in a 1vsN tree
+            // one group per member in a 1vs1 tree (the top group's type), any number in a 1vsN tree
             new Member2GroupDoc { GroupID = first }.Create(new[] { kim, lee });
             new Member2GroupDoc { GroupID = second }.Create(new[] { kim });
             new Member2GroupDoc { GroupID = alto }.Create(new[] { kim });
