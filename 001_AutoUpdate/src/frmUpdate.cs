@@ -372,6 +372,7 @@ namespace AutoUpdate
 
             ExecuteMainUnloadForm(PathFileToRun);
 
+            showMessage = false; // 끝났으므로 종료할 때 남은 파일을 묻지 않는다
             Application.Exit();
         }
 
@@ -520,8 +521,8 @@ namespace AutoUpdate
 							} else {
 								curVersion="0.0.0.0";
 							}
-							string s1 = tocVersion.Replace(",", "").Replace(" ", "");
-							string s2 = curVersion.Replace(",", "").Replace(" ", "");
+							string s1 = tocVersion.Replace(",", ".").Replace(" ", ""); // "1, 0, 0, 5" 형식의 버전은 1.0.0.5
+							string s2 = curVersion.Replace(",", ".").Replace(" ", "");
 							string[] s1a=s1.Split('.');
 							string[] s2a=s2.Split('.');
 							string nNum1="";
@@ -635,8 +636,8 @@ namespace AutoUpdate
 							} else {
 								curVersion ="0.0.0.0";
 							}
-							string s1 = tocVersion.Replace(",", "").Replace(" ", "");
-							string s2 = curVersion.Replace(",", "").Replace(" ", "");
+							string s1 = tocVersion.Replace(",", ".").Replace(" ", ""); // "1, 0, 0, 5" 형식의 버전은 1.0.0.5
+							string s2 = curVersion.Replace(",", ".").Replace(" ", "");
 							string[] s1a=s1.Split('.');
 							string[] s2a=s2.Split('.');
 							string nNum1="";
