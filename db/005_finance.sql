@@ -203,6 +203,15 @@ FROM USR_Account a
 JOIN vFinAccount v ON v.AccountID = a.AccountID
 LEFT JOIN USR_Account p ON p.ClientName = a.ClientName AND p.BudgetYear = a.BudgetYear AND p.ID = a.ParentID AND p.Deleted = 0;
 
+-- each account's budget: the budgets of the accounts under it that take slips (its own when
+-- none is under it)
+CREATE OR REPLACE VIEW vFinBudget AS
+SELECT a.AccountID, IFNULL(SUM(l.BudgetAmount), 0) AS BudgetAmount
+FROM vFinAccountList a
+LEFT JOIN vFinAccountList l ON l.ClientName = a.ClientName AND l.BudgetYear = a.BudgetYear AND l.IsLeaf
+  AND a.AccountID IN (l.AccountID, l.GwanID, l.HangID)
+GROUP BY a.AccountID;
+
 -- the live slips with their account path, giver and payee; SlipDt is the date, SlipDate its text
 CREATE OR REPLACE VIEW vFinSlip AS
 SELECT s.SlipID, s.ClientName, s.SlipDate AS SlipDt, DATE_FORMAT(s.SlipDate, '%Y-%m-%d') AS SlipDate, s.BudgetYear, s.TransType,
@@ -369,8 +378,7 @@ BEGIN
   SELECT b.* FROM Budget b WHERE b.ClientName = ChurchName AND b.BudgetYear = BudgetYear AND b.Deleted = 0;
 END//
 
--- the accounts of the year with their budget: an account's budget is the sum of the budgets of
--- the accounts under it that take slips (its own when it has none under it)
+-- the accounts of the year with their budget (vFinBudget)
 CREATE OR REPLACE PROCEDURE sp_Budget_AccountsByBudgetYear2(ChurchName VARCHAR(100), BudgetYear INT, TransType INT)
 BEGIN
   CALL sp_Budget_AccountsByBudgetYear3(ChurchName, BudgetYear, TransType, NULL);
@@ -379,11 +387,8 @@ END//
 CREATE OR REPLACE PROCEDURE sp_Budget_AccountsByBudgetYear3(ChurchName VARCHAR(100), BudgetYear INT, TransType INT, Gwan VARCHAR(1000))
 BEGIN
   SELECT a.AccountID, a.Parent, a.ParentID, a.ID, a.TransType, a.Name, a.TypeName, a.ImageIndex, a.RowIndex, a.BudgetYear,
-         a.BudgetSummary, a.IsContribute, a.Lvl, a.Gwan, a.Hang, a.Mok, a.IsLeaf,
-         (SELECT IFNULL(SUM(l.BudgetAmount), 0) FROM vFinAccountList l
-          WHERE l.ClientName = a.ClientName AND l.BudgetYear = a.BudgetYear AND l.IsLeaf
-            AND a.AccountID IN (l.AccountID, l.GwanID, l.HangID)) AS BudgetAmount
-  FROM vFinAccountList a
+         a.BudgetSummary, a.IsContribute, a.Lvl, a.Gwan, a.Hang, a.Mok, a.IsLeaf, b.BudgetAmount
+  FROM vFinAccountList a JOIN vFinBudget b ON b.AccountID = a.AccountID
   WHERE a.ClientName = ChurchName AND a.BudgetYear = BudgetYear AND a.TransType = TransType AND FinInList(a.Gwan, Gwan)
   ORDER BY a.SortKey;
 END//
