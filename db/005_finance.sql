@@ -167,14 +167,28 @@ CREATE OR REPLACE FUNCTION FinLevel(ImageIndex INT, TypeName VARCHAR(50)) RETURN
 RETURN CASE WHEN ImageIndex IN (3, 4, 5) THEN ImageIndex
             WHEN TypeName = '+관' THEN 3 WHEN TypeName = '+항' THEN 4 WHEN TypeName = '+목' THEN 5
             ELSE 0 END//
+-- the order of an account in the tree: RowIndex and AccountID of each account from the top down
+CREATE OR REPLACE FUNCTION FinSortKey(AccountID INT) RETURNS VARCHAR(400) READS SQL DATA
+BEGIN
+  DECLARE k VARCHAR(400) DEFAULT '';
+  DECLARE cur INT DEFAULT AccountID;
+  DECLARE n INT DEFAULT 0;
+  WHILE cur IS NOT NULL AND n < 20 DO
+    SELECT CONCAT(LPAD(a.RowIndex, 6, '0'), LPAD(a.AccountID, 10, '0'), k), p.AccountID INTO k, cur
+    FROM USR_Account a
+    LEFT JOIN USR_Account p ON p.ClientName = a.ClientName AND p.BudgetYear = a.BudgetYear AND p.ID = a.ParentID AND p.Deleted = 0
+    WHERE a.AccountID = cur;
+    SET n = n + 1;
+  END WHILE;
+  RETURN k;
+END//
 DELIMITER ;
 
--- each account with the gwan, hang and mok above it (by ImageIndex / TypeName) and a sort key
--- that follows the tree's RowIndex order
+-- each account with the gwan, hang and mok above it (by ImageIndex / TypeName) and its sort key
 CREATE OR REPLACE VIEW vFinAccount AS
 SELECT a.AccountID, a.ClientName, a.BudgetYear, a.TransType, 5 AS Lvl,
        g.AccountID AS GwanID, g.Name AS Gwan, p.AccountID AS HangID, p.Name AS Hang, a.AccountID AS MokID, a.Name AS Mok,
-       CONCAT(LPAD(g.RowIndex, 6, '0'), LPAD(g.AccountID, 10, '0'), LPAD(p.RowIndex, 6, '0'), LPAD(p.AccountID, 10, '0'), LPAD(a.RowIndex, 6, '0'), LPAD(a.AccountID, 10, '0')) AS SortKey
+       FinSortKey(a.AccountID) AS SortKey
 FROM USR_Account a
 JOIN USR_Account p ON p.ClientName = a.ClientName AND p.BudgetYear = a.BudgetYear AND p.ID = a.ParentID AND p.Deleted = 0
 JOIN USR_Account g ON g.ClientName = p.ClientName AND g.BudgetYear = p.BudgetYear AND g.ID = p.ParentID AND g.Deleted = 0
@@ -182,14 +196,14 @@ WHERE a.Deleted = 0 AND FinLevel(a.ImageIndex, a.TypeName) = 5
 UNION ALL
 SELECT a.AccountID, a.ClientName, a.BudgetYear, a.TransType, 4,
        p.AccountID, p.Name, a.AccountID, a.Name, NULL, '',
-       CONCAT(LPAD(p.RowIndex, 6, '0'), LPAD(p.AccountID, 10, '0'), LPAD(a.RowIndex, 6, '0'), LPAD(a.AccountID, 10, '0'))
+       FinSortKey(a.AccountID)
 FROM USR_Account a
 JOIN USR_Account p ON p.ClientName = a.ClientName AND p.BudgetYear = a.BudgetYear AND p.ID = a.ParentID AND p.Deleted = 0
 WHERE a.Deleted = 0 AND FinLevel(a.ImageIndex, a.TypeName) = 4
 UNION ALL
 SELECT a.AccountID, a.ClientName, a.BudgetYear, a.TransType, FinLevel(a.ImageIndex, a.TypeName),
        IF(FinLevel(a.ImageIndex, a.TypeName) = 3, a.AccountID, NULL), IF(FinLevel(a.ImageIndex, a.TypeName) = 3, a.Name, ''), NULL, '', NULL, '',
-       CONCAT(LPAD(a.RowIndex, 6, '0'), LPAD(a.AccountID, 10, '0'))
+       FinSortKey(a.AccountID)
 FROM USR_Account a
 WHERE a.Deleted = 0 AND FinLevel(a.ImageIndex, a.TypeName) NOT IN (4, 5);
 

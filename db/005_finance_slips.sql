@@ -422,11 +422,12 @@ CREATE OR REPLACE PROCEDURE Finace_ExpenseTemplate_Create(ClientName VARCHAR(100
   Comment VARCHAR(1000), SlipDate VARCHAR(40), BudgetYear INT, TransType INT, AccountID INT, Amount DECIMAL(18,2),
   SlipMethod VARCHAR(50), GroupName VARCHAR(100), AddCnt INT, CrUserID VARCHAR(50), UpUserID VARCHAR(50))
 BEGIN
+  SET TransType = FinTransType(TransType, AccountID);
   INSERT INTO ExpenseTemplate (ClientName, Post, Office, OfficeManager, OfficePhone, Bank, BankMember, BankNumber, Comment, SlipDate,
     BudgetYear, TransType, AccountID, Amount, SlipMethod, GroupName, AddCnt, RowIndex, CrUserID, UpUserID)
   SELECT ClientName, IFNULL(Post, ''), IFNULL(Office, ''), IFNULL(OfficeManager, ''), IFNULL(OfficePhone, ''), IFNULL(Bank, ''),
     IFNULL(BankMember, ''), IFNULL(BankNumber, ''), IFNULL(Comment, ''), IFNULL(SlipDate, ''), IFNULL(BudgetYear, 0),
-    FinTransType(TransType, AccountID), AccountID, Amount, IFNULL(SlipMethod, ''), IFNULL(GroupName, ''), IFNULL(AddCnt, 0),
+    TransType, AccountID, Amount, IFNULL(SlipMethod, ''), IFNULL(GroupName, ''), IFNULL(AddCnt, 0),
     IFNULL(MAX(t.RowIndex), 0) + 1, CrUserID, UpUserID
   FROM ExpenseTemplate t WHERE t.ClientName = ClientName AND t.BudgetYear = BudgetYear AND t.Deleted = 0;
   UPDATE ExpenseTemplate t SET t.SlipID = t.ExpenseID WHERE t.ExpenseID = LAST_INSERT_ID();

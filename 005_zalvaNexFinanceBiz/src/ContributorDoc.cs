@@ -122,7 +122,7 @@ namespace zalvaNex.Finance.Biz
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
-            return AccountID;
+            return ContributorID;
         }
         #endregion
 
@@ -337,7 +337,7 @@ namespace zalvaNex.Finance.Biz
                 // A null result (no rows) or a DBNull result (SUM over no rows) leaves the total
                 // at 0. Only a real value is converted.
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse (Convert.ToInt32(result));
+                    ds = PubFunc.decimalParse (Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
@@ -676,7 +676,7 @@ namespace zalvaNex.Finance.Biz
                 SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse (Convert.ToInt32(result));
+                    ds = PubFunc.decimalParse (Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
@@ -700,7 +700,7 @@ namespace zalvaNex.Finance.Biz
                 SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse(Convert.ToInt32(result));
+                    ds = PubFunc.decimalParse(Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
@@ -724,7 +724,7 @@ namespace zalvaNex.Finance.Biz
                 SqlParameter sp_FamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse(Convert.ToInt32(result));
+                    ds = PubFunc.decimalParse(Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
@@ -827,7 +827,7 @@ namespace zalvaNex.Finance.Biz
                 SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse (Convert.ToInt32(result));
+                    ds = PubFunc.decimalParse (Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }

@@ -100,7 +100,7 @@ namespace zalvaNex.Finance.Biz
 				CloseDB();
 			}
 
-			return AccountID;
+			return ExpenseID;
 		}
 
 		public void Update()

@@ -123,7 +123,7 @@ namespace zalvaNex.Finance.Biz
                 CloseDB();
             }
 
-            return AccountID;
+            return ExpenseID;
         }
 
         public static string DF_COUNT = "DF_COUNT";
