@@ -136,7 +136,7 @@ namespace zalvaNex.Tests
             Assert.Equal(1700m, found.SumByBudgetYear(b.Year, AccountDoc.EnumTransType.Profit));
             Assert.Equal(800m, found.SumByBudgetYear(b.Year, AccountDoc.EnumTransType.Expense));
             Assert.Equal(1500m, FinanceBook.Dec(FinanceBook.Row(found.AccountsByBudgetYear(4), "Name", "Offering"), "BudgetAmount"));
-            Assert.Single(found.AccountsByBudgetYear3(4, "Other").Tables[0].Rows.Cast<DataRow>().Where(r => r["Name"].ToString() == "Interest"));
+            Assert.Equal(new[] { "Other", "Interest" }, found.AccountsByBudgetYear3(4, "Other").Tables[0].Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
 
             Assert.Equal(1, found.Delete());
             Assert.Empty(new BudgetDoc().FindByAll().Tables[0].Rows);
@@ -227,6 +227,32 @@ namespace zalvaNex.Tests
             Assert.Equal(1, t.Copy(2025, 2026));
             var copy = new ExpenseTemplateDoc().FindByBudgetYear(2026).Tables[0].Rows[0];
             Assert.Equal(next.Local, Convert.ToInt32(copy["AccountID"]));
+        }
+        [Fact]
+        public void ReceiptIsIssuedNumberedAndSumsTheYear()
+        {
+            var b = new FinanceBook();
+            b.Enter();
+            var r = new ContributorReportDoc { PublishYear = 2025, MemberID = b.Kim, MemberName = "Kim", Amount = 330.50m };
+            int id = r.Create();
+            Assert.Equal(id, r.ContributorReportID);
+            int other = new ContributorReportDoc { PublishYear = 2025, MemberID = b.Lee, MemberName = "Lee" }.Create();
+            var found = new ContributorReportDoc { ContributorReportID = id };
+            found.FindByID();
+            Assert.Equal(("Kim", 330.50m, 1), (found.MemberName, found.Amount, found.PublishNo));
+            Assert.Equal(1, new ContributorReportDoc { PublishYear = 2025, MemberID = b.Kim }.CountByMemberID());
+
+            var lines = r.ContributeByAccount(id, "2025-01-01", "2025-12-31", b.Kim);
+            Assert.Equal(300.50m, FinanceBook.Dec(FinanceBook.Row(lines, "Mok", "Tithe"), "Amount"));
+            Assert.Equal(30m, FinanceBook.Dec(FinanceBook.Row(lines, "Mok", "Thanks"), "Amount"));
+            Assert.Equal(2, r.Prints(id + "," + other).Tables[0].Rows.Count);
+
+            r.UpdateByPublishNo(id, 7);
+            var byMember = new ContributorReportDoc { PublishYear = 2025 };
+            byMember.FindByMemberID(b.Kim);
+            Assert.Equal(7, byMember.PublishNo);
+            Assert.Equal(1, found.Delete());
+            Assert.Equal(0, new ContributorReportDoc { PublishYear = 2025, MemberID = b.Kim }.CountByMemberID());
         }
     }
 }
