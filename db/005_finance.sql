@@ -22,7 +22,14 @@ CREATE TABLE IF NOT EXISTS USR_Account (
   CrUserID VARCHAR(50) NOT NULL DEFAULT '',
   UpUserID VARCHAR(50) NOT NULL DEFAULT '',
   Deleted BOOLEAN NOT NULL DEFAULT 0,
-  KEY (ClientName, BudgetYear, ID)
+  -- kept by FinAccountPaths: the level (3 gwan, 4 hang, 5 mok), the gwan and hang above (or
+  -- being) the account, and its place in the tree (RowIndex and AccountID from the top down)
+  Lvl INT NOT NULL DEFAULT 0,
+  GwanID INT NULL,
+  HangID INT NULL,
+  SortKey VARCHAR(400) NOT NULL DEFAULT '',
+  KEY (ClientName, BudgetYear, ID),
+  KEY (ClientName, BudgetYear, ParentID)
 );
 
 CREATE TABLE IF NOT EXISTS Budget (
@@ -167,70 +174,61 @@ CREATE OR REPLACE FUNCTION FinLevel(ImageIndex INT, TypeName VARCHAR(50)) RETURN
 RETURN CASE WHEN ImageIndex IN (3, 4, 5) THEN ImageIndex
             WHEN TypeName = '+관' THEN 3 WHEN TypeName = '+항' THEN 4 WHEN TypeName = '+목' THEN 5
             ELSE 0 END//
--- the order of an account in the tree: RowIndex and AccountID of each account from the top down
-CREATE OR REPLACE FUNCTION FinSortKey(AccountID INT) RETURNS VARCHAR(400) READS SQL DATA
+
+-- fills the path columns of a year's accounts, top down
+CREATE OR REPLACE PROCEDURE FinAccountPaths(ClientName VARCHAR(100), BudgetYear INT)
 BEGIN
-  DECLARE k VARCHAR(400) DEFAULT '';
-  DECLARE cur INT DEFAULT AccountID;
   DECLARE n INT DEFAULT 0;
-  WHILE cur IS NOT NULL AND n < 20 DO
-    SELECT CONCAT(LPAD(a.RowIndex, 6, '0'), LPAD(a.AccountID, 10, '0'), k), p.AccountID INTO k, cur
-    FROM USR_Account a
+  UPDATE USR_Account a SET a.Lvl = FinLevel(a.ImageIndex, a.TypeName), a.GwanID = NULL, a.HangID = NULL, a.SortKey = ''
+  WHERE a.ClientName = ClientName AND a.BudgetYear = BudgetYear;
+  WHILE n < 8 DO
+    UPDATE USR_Account a
     LEFT JOIN USR_Account p ON p.ClientName = a.ClientName AND p.BudgetYear = a.BudgetYear AND p.ID = a.ParentID AND p.Deleted = 0
-    WHERE a.AccountID = cur;
+    SET a.SortKey = CONCAT(IFNULL(p.SortKey, ''), LPAD(a.RowIndex, 6, '0'), LPAD(a.AccountID, 10, '0')),
+        a.GwanID = IF(a.Lvl = 3, a.AccountID, IF(a.Lvl > 3, p.GwanID, NULL)),
+        a.HangID = IF(a.Lvl = 4, a.AccountID, IF(a.Lvl > 4, p.HangID, NULL))
+    WHERE a.ClientName = ClientName AND a.BudgetYear = BudgetYear;
     SET n = n + 1;
   END WHILE;
-  RETURN k;
 END//
+
+-- an account's budget: the budgets of the live accounts under it that take slips (its own when
+-- none is under it)
+CREATE OR REPLACE FUNCTION FinBudget(AccountID INT) RETURNS DECIMAL(18,2) READS SQL DATA
+RETURN (SELECT IFNULL(SUM(l.BudgetAmount), 0) FROM USR_Account a
+        JOIN USR_Account l ON l.ClientName = a.ClientName AND l.BudgetYear = a.BudgetYear AND l.Deleted = 0
+          AND a.AccountID IN (l.AccountID, l.GwanID, l.HangID)
+        WHERE a.AccountID = AccountID
+          AND NOT EXISTS (SELECT 1 FROM USR_Account c WHERE c.ClientName = l.ClientName AND c.BudgetYear = l.BudgetYear AND c.ParentID = l.ID AND c.Deleted = 0))//
 DELIMITER ;
 
--- each account with the gwan, hang and mok above it (by ImageIndex / TypeName) and its sort key
+-- each live account with the names of its gwan, hang and mok
 CREATE OR REPLACE VIEW vFinAccount AS
-SELECT a.AccountID, a.ClientName, a.BudgetYear, a.TransType, 5 AS Lvl,
-       g.AccountID AS GwanID, g.Name AS Gwan, p.AccountID AS HangID, p.Name AS Hang, a.AccountID AS MokID, a.Name AS Mok,
-       FinSortKey(a.AccountID) AS SortKey
+SELECT a.AccountID, a.ClientName, a.BudgetYear, a.TransType, a.Lvl, a.GwanID, IFNULL(g.Name, '') AS Gwan,
+       a.HangID, IFNULL(h.Name, '') AS Hang, IF(a.Lvl = 5, a.AccountID, NULL) AS MokID, IF(a.Lvl = 5, a.Name, '') AS Mok, a.SortKey
 FROM USR_Account a
-JOIN USR_Account p ON p.ClientName = a.ClientName AND p.BudgetYear = a.BudgetYear AND p.ID = a.ParentID AND p.Deleted = 0
-JOIN USR_Account g ON g.ClientName = p.ClientName AND g.BudgetYear = p.BudgetYear AND g.ID = p.ParentID AND g.Deleted = 0
-WHERE a.Deleted = 0 AND FinLevel(a.ImageIndex, a.TypeName) = 5
-UNION ALL
-SELECT a.AccountID, a.ClientName, a.BudgetYear, a.TransType, 4,
-       p.AccountID, p.Name, a.AccountID, a.Name, NULL, '',
-       FinSortKey(a.AccountID)
-FROM USR_Account a
-JOIN USR_Account p ON p.ClientName = a.ClientName AND p.BudgetYear = a.BudgetYear AND p.ID = a.ParentID AND p.Deleted = 0
-WHERE a.Deleted = 0 AND FinLevel(a.ImageIndex, a.TypeName) = 4
-UNION ALL
-SELECT a.AccountID, a.ClientName, a.BudgetYear, a.TransType, FinLevel(a.ImageIndex, a.TypeName),
-       IF(FinLevel(a.ImageIndex, a.TypeName) = 3, a.AccountID, NULL), IF(FinLevel(a.ImageIndex, a.TypeName) = 3, a.Name, ''), NULL, '', NULL, '',
-       FinSortKey(a.AccountID)
-FROM USR_Account a
-WHERE a.Deleted = 0 AND FinLevel(a.ImageIndex, a.TypeName) NOT IN (4, 5);
+LEFT JOIN USR_Account g ON g.AccountID = a.GwanID
+LEFT JOIN USR_Account h ON h.AccountID = a.HangID
+WHERE a.Deleted = 0;
 
 -- the live accounts with their tree columns, as the account lists return them
 CREATE OR REPLACE VIEW vFinAccountList AS
 SELECT a.AccountID, p.AccountID AS Parent, a.ParentID, a.ID, a.TransType, a.Name, a.TypeName, a.ImageIndex, a.RowIndex,
        a.BudgetYear, a.BudgetAmount, a.BudgetSummary, a.IsContribute, a.Createdt, a.Updatedt, a.CrUserID, a.UpUserID, a.Deleted,
-       a.ClientName, v.Lvl, v.GwanID, v.Gwan, v.HangID, v.Hang, v.MokID, v.Mok, v.SortKey,
+       a.ClientName, a.Lvl, a.GwanID, IFNULL(g.Name, '') AS Gwan, a.HangID, IFNULL(h.Name, '') AS Hang,
+       IF(a.Lvl = 5, a.AccountID, NULL) AS MokID, IF(a.Lvl = 5, a.Name, '') AS Mok, a.SortKey,
        NOT EXISTS (SELECT 1 FROM USR_Account c WHERE c.ClientName = a.ClientName AND c.BudgetYear = a.BudgetYear AND c.ParentID = a.ID AND c.Deleted = 0) AS IsLeaf
 FROM USR_Account a
-JOIN vFinAccount v ON v.AccountID = a.AccountID
-LEFT JOIN USR_Account p ON p.ClientName = a.ClientName AND p.BudgetYear = a.BudgetYear AND p.ID = a.ParentID AND p.Deleted = 0;
-
--- each account's budget: the budgets of the accounts under it that take slips (its own when
--- none is under it)
-CREATE OR REPLACE VIEW vFinBudget AS
-SELECT a.AccountID, IFNULL(SUM(l.BudgetAmount), 0) AS BudgetAmount
-FROM vFinAccountList a
-LEFT JOIN vFinAccountList l ON l.ClientName = a.ClientName AND l.BudgetYear = a.BudgetYear AND l.IsLeaf
-  AND a.AccountID IN (l.AccountID, l.GwanID, l.HangID)
-GROUP BY a.AccountID;
+LEFT JOIN USR_Account p ON p.ClientName = a.ClientName AND p.BudgetYear = a.BudgetYear AND p.ID = a.ParentID AND p.Deleted = 0
+LEFT JOIN USR_Account g ON g.AccountID = a.GwanID
+LEFT JOIN USR_Account h ON h.AccountID = a.HangID
+WHERE a.Deleted = 0;
 
 -- the live slips with their account path, giver and payee; SlipDt is the date, SlipDate its text
 CREATE OR REPLACE VIEW vFinSlip AS
 SELECT s.SlipID, s.ClientName, s.SlipDate AS SlipDt, DATE_FORMAT(s.SlipDate, '%Y-%m-%d') AS SlipDate, s.BudgetYear, s.TransType,
        s.AccountID, s.Amount, s.SlipMethod, s.Comment, s.Createdt, s.Updatedt, s.CrUserID, s.UpUserID, s.Deleted,
-       v.GwanID, IFNULL(v.Gwan, '') AS Gwan, v.HangID, IFNULL(v.Hang, '') AS Hang, v.MokID, IFNULL(v.Mok, '') AS Mok, v.SortKey,
+       v.GwanID, IFNULL(v.Gwan, '') AS Gwan, v.HangID, IFNULL(v.Hang, '') AS Hang, v.MokID, IFNULL(v.Mok, '') AS Mok, IFNULL(v.SortKey, '') AS SortKey,
        c.ContributorID, c.MemberID, c.SpouseMemberID, c.MemberName, c.SpouseName, c.BirthDate, c.FamilyPhone, c.MobilePhone,
        c.MemberNo, c.MemberNameWith,
        e.ExpenseID, e.Post, e.Office, e.OfficeManager, e.OfficePhone, e.Bank, e.BankMember, e.BankNumber
@@ -260,6 +258,7 @@ BEGIN
       a.UpUserID = UpUserID, a.Updatedt = NOW()
     WHERE a.AccountID = AccountID AND a.ClientName = ClientName;
   END IF;
+  CALL FinAccountPaths(ClientName, BudgetYear);
   SELECT AccountID;
 END//
 
@@ -287,6 +286,7 @@ CREATE OR REPLACE PROCEDURE spFIN_AccountIndexUpdate(ClientName VARCHAR(100), Bu
 BEGIN
   UPDATE USR_Account a SET a.RowIndex = FIND_IN_SET(a.AccountID, REPLACE(Datas, ' ', ''))
   WHERE a.ClientName = ClientName AND a.BudgetYear = BudgetYear AND FIND_IN_SET(a.AccountID, REPLACE(Datas, ' ', '')) > 0;
+  CALL FinAccountPaths(ClientName, BudgetYear);
 END//
 
 CREATE OR REPLACE PROCEDURE spFIN_AccountLstByBudgetYear(ClientName VARCHAR(100), BudgetYear INT)
@@ -348,6 +348,8 @@ BEGIN
     PREPARE st FROM @sql;
     EXECUTE st USING @v, @u, @id;
     DEALLOCATE PREPARE st;
+    SELECT a.ClientName, a.BudgetYear INTO @c, @y FROM USR_Account a WHERE a.AccountID = AccountID;
+    CALL FinAccountPaths(@c, @y);
   END IF;
 END//
 
@@ -392,7 +394,7 @@ BEGIN
   SELECT b.* FROM Budget b WHERE b.ClientName = ChurchName AND b.BudgetYear = BudgetYear AND b.Deleted = 0;
 END//
 
--- the accounts of the year with their budget (vFinBudget)
+-- the accounts of the year with their budget (FinBudget)
 CREATE OR REPLACE PROCEDURE sp_Budget_AccountsByBudgetYear2(ChurchName VARCHAR(100), BudgetYear INT, TransType INT)
 BEGIN
   CALL sp_Budget_AccountsByBudgetYear3(ChurchName, BudgetYear, TransType, NULL);
@@ -401,8 +403,8 @@ END//
 CREATE OR REPLACE PROCEDURE sp_Budget_AccountsByBudgetYear3(ChurchName VARCHAR(100), BudgetYear INT, TransType INT, Gwan VARCHAR(1000))
 BEGIN
   SELECT a.AccountID, a.Parent, a.ParentID, a.ID, a.TransType, a.Name, a.TypeName, a.ImageIndex, a.RowIndex, a.BudgetYear,
-         a.BudgetSummary, a.IsContribute, a.Lvl, a.Gwan, a.Hang, a.Mok, a.IsLeaf, b.BudgetAmount
-  FROM vFinAccountList a JOIN vFinBudget b ON b.AccountID = a.AccountID
+         a.BudgetSummary, a.IsContribute, a.Lvl, a.Gwan, a.Hang, a.Mok, a.IsLeaf, FinBudget(a.AccountID) AS BudgetAmount
+  FROM vFinAccountList a
   WHERE a.ClientName = ChurchName AND a.BudgetYear = BudgetYear AND a.TransType = TransType AND FinInList(a.Gwan, Gwan)
   ORDER BY a.SortKey;
 END//

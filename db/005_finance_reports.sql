@@ -121,10 +121,9 @@ END//
 -- with its budget and the slips under it over the range; Remain = BudgetAmount - Amount
 CREATE OR REPLACE PROCEDURE rResult_AccountsByDates(Server VARCHAR(100), yyyy INT, StartDate VARCHAR(40), EndDate VARCHAR(40), TransType INT, Gwan TEXT)
 BEGIN
-  SELECT a.AccountID, a.Lvl, a.Gwan, a.Hang, a.Mok, a.Name, a.IsLeaf, b.BudgetAmount,
-         IFNULL(SUM(x.Amount), 0) AS Amount, b.BudgetAmount - IFNULL(SUM(x.Amount), 0) AS Remain
+  SELECT a.AccountID, a.Lvl, a.Gwan, a.Hang, a.Mok, a.Name, a.IsLeaf, FinBudget(a.AccountID) AS BudgetAmount,
+         IFNULL(SUM(x.Amount), 0) AS Amount, FinBudget(a.AccountID) - IFNULL(SUM(x.Amount), 0) AS Remain
   FROM vFinAccountList a
-  JOIN vFinBudget b ON b.AccountID = a.AccountID
   LEFT JOIN vFinSlip x ON x.ClientName = a.ClientName AND x.BudgetYear = a.BudgetYear AND a.AccountID IN (x.GwanID, x.HangID, x.MokID)
     AND x.TransType = a.TransType AND FinInDates(x.SlipDt, StartDate, EndDate)
   WHERE a.ClientName = Server AND a.BudgetYear = yyyy AND a.TransType = TransType AND a.Lvl >= 3 AND FinInList(a.Gwan, Gwan)
@@ -145,9 +144,9 @@ END//
 -- per gwan of year @yyyy and the type: budget, the slips over the range, what remains
 CREATE OR REPLACE PROCEDURE rResult_AccountsByTransType(Server VARCHAR(100), yyyy INT, StartDate VARCHAR(40), EndDate VARCHAR(40), Gwan TEXT, TransType INT)
 BEGIN
-  SELECT a.AccountID, a.Gwan, b.BudgetAmount, IFNULL(SUM(x.Amount), 0) AS Amount, b.BudgetAmount - IFNULL(SUM(x.Amount), 0) AS Remain
+  SELECT a.AccountID, a.Gwan, FinBudget(a.AccountID) AS BudgetAmount, IFNULL(SUM(x.Amount), 0) AS Amount,
+         FinBudget(a.AccountID) - IFNULL(SUM(x.Amount), 0) AS Remain
   FROM vFinAccountList a
-  JOIN vFinBudget b ON b.AccountID = a.AccountID
   LEFT JOIN vFinSlip x ON x.GwanID = a.AccountID AND x.TransType = a.TransType AND FinInDates(x.SlipDt, StartDate, EndDate)
   WHERE a.ClientName = Server AND a.BudgetYear = yyyy AND a.TransType = TransType AND a.Lvl = 3 AND FinInList(a.Gwan, Gwan)
   GROUP BY a.AccountID ORDER BY MIN(a.SortKey);
