@@ -30,9 +30,9 @@ RETURN IF(IFNULL(BudgetYear, 0) > 0, BudgetYear,
           IFNULL((SELECT MAX(b.BudgetYear) FROM Budget b WHERE b.ClientName = ClientName AND b.Deleted = 0
                   AND d BETWEEN DATE(b.StartDate) AND DATE(b.EndDate)), YEAR(d)))//
 
--- the transaction type of a slip that came without one: its account's
+-- the transaction type of a slip that came without one: its account's (0 without an account)
 CREATE OR REPLACE FUNCTION FinTransType(TransType INT, AccountID INT) RETURNS INT READS SQL DATA
-RETURN IF(IFNULL(TransType, 0) > 0, TransType, (SELECT a.TransType FROM USR_Account a WHERE a.AccountID = AccountID))//
+RETURN IF(IFNULL(TransType, 0) > 0, TransType, IFNULL((SELECT a.TransType FROM USR_Account a WHERE a.AccountID = AccountID), 0))//
 
 -- whether a slip date lies in the range; an empty bound is open
 CREATE OR REPLACE FUNCTION FinInDates(d DATE, StartDate VARCHAR(40), EndDate VARCHAR(40)) RETURNS BOOLEAN DETERMINISTIC
