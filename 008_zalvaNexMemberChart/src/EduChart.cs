@@ -482,7 +482,7 @@ namespace zalvaNex.Member.Chart
         private void progr(object sender, DevExpress.XtraGrid.Export.ProgressEventArgs e)
         {
             // Only row-phase progress moves the bar, and e.Position is used directly as its value.
-            if (e.Phase == DevExpress.XtraPrinting.ExportPhase.Row)
+            if (e.Phase == DevExpress.XtraGrid.Export.ExportPhase.Row)
             {
                 UpdateProgress(e.Position);
             }

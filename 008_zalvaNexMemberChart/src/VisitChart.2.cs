@@ -188,7 +188,7 @@ namespace zalvaNex.Member.Chart
         void OnExportProgress(object sender, ProgressEventArgs e)
         {
             // Only the BeforeGenerate phase moves the bar. Other phases are ignored.
-            if (e.Phase == ProgressPhase.BeforeGenerate)
+            if (e.Phase == ExportPhase.BeforeGenerate)
             {
                 SetProgress(e.Position);
             }

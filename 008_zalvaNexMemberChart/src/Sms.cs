@@ -1,0 +1,4 @@
+// AttendChart.3.cs imports zalvaNex.Sms and uses nothing from it; declared so the using resolves.
+namespace zalvaNex.Sms
+{
+}

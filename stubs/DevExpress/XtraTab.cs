@@ -1,0 +1,45 @@
+// Stand-in for the DevExpress WinForms suite, written from this project's callers: a tab control
+// that reports the page it changed to.
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraTab
+{
+    public class XtraTabControl : TabControl
+    {
+        XtraTabPage previous;
+
+        public XtraTabPage SelectedTabPage
+        {
+            get { return SelectedTab as XtraTabPage; }
+            set { SelectedTab = value; }
+        }
+
+        public event TabPageChangedEventHandler SelectedPageChanged;
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, SelectedTabPage));
+            previous = SelectedTabPage;
+        }
+    }
+
+    public class XtraTabPage : TabPage
+    {
+    }
+
+    public class TabPageChangedEventArgs : EventArgs
+    {
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
+        {
+            PrevPage = prevPage;
+            Page = page;
+        }
+
+        public XtraTabPage PrevPage { get; }
+        public XtraTabPage Page { get; }
+    }
+
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+}
