@@ -1,9 +1,11 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers: the XtraEditors
-// types the chart forms (008) use, until the start branch's XtraEditors holds them.
+// types the chart forms (008) use, until the start branch's XtraEditors holds them (XtraForm,
+// LabelControl, SimpleButton, TextEdit, RepositoryItemTextEdit as the start branch wrote them).
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
@@ -17,7 +19,7 @@ namespace DevExpress.XtraEditors
     {
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(owner, text, caption, buttons, icon);
+            return Show(text, caption, buttons, icon);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
@@ -28,6 +30,18 @@ namespace DevExpress.XtraEditors
 
     public class TextEdit : TextBox
     {
+        public TextEdit()
+        {
+            Properties = new RepositoryItemTextEdit(this);
+        }
+
+        public RepositoryItemTextEdit Properties { get; }
+
+        public object EditValue
+        {
+            get { return Text; }
+            set { Text = Convert.ToString(value); }
+        }
     }
 
     public class LabelControl : Label
@@ -140,8 +154,27 @@ namespace DevExpress.XtraEditors.Repository
     {
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem
+    /// <summary>A text editor's settings; EndInit applies its appearance to the editor.</summary>
+    public class RepositoryItemTextEdit
     {
+        private readonly TextEdit owner;
+
+        public RepositoryItemTextEdit(TextEdit owner)
+        {
+            this.owner = owner;
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            if (Appearance.Options.UseBackColor)
+                owner.BackColor = Appearance.BackColor;
+        }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
