@@ -40,6 +40,11 @@ namespace DevExpress.XtraEditors
     /// <summary>A modal message box whose button captions come from the active editor localizer.</summary>
     public static class XtraMessageBox
     {
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return Show(text, caption, buttons, icon);
+        }
+
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             DialogResult[] results;
