@@ -1,17 +1,16 @@
 using System;
 using System.IO;
-using System.Net;
 using Xunit;
 using zalvaNex.Zip;
 
 namespace zalvaNex.Tests
 {
-    public class ZipTests : IDisposable
+    public class ZipTests
     {
-        private readonly HttpListener server = JusoServer.Program.Start("http://127.0.0.1:18090/",
-            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "juso.tsv"));
-
-        public void Dispose() { server.Close(); }
+        static ZipTests()
+        {
+            JusoServer.Program.Start("http://127.0.0.1:18095/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "juso.tsv"));
+        }
 
         [Fact]
         public void SearchGivesOneRowPerAddressFound()

@@ -7,6 +7,7 @@ using DevExpress.XtraPrinting.Localization;
 using DevExpress.XtraScheduler.Localization;
 using zalvaNex.Alimi.UI;
 using zalvaNex.Localization;
+using zalvaNex.Zip;
 
 namespace zalvaNex
 {
@@ -30,9 +31,19 @@ namespace zalvaNex
                         alimiContactDlg.LoadData(int.Parse(args[1]));
                     alimiContactDlg.ShowDialog();
                     break;
+                case "Zip":
+                    string text = string.Join(" ", args, 1, args.Length - 1);
+                    JusoDoc jusoDoc = new JusoDoc();
+                    System.Data.DataTable found = jusoDoc.FindBySearch(text);
+                    foreach (System.Data.DataRow row in found.Rows)
+                        Console.WriteLine(string.Join("\t", row.ItemArray));
+                    if (found.Rows.Count > 0)
+                        Console.WriteLine(string.Join("\t", jusoDoc.SearchGeocoding(found.Rows[0]["Address"].ToString())));
+                    break;
                 default:
                     Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
                     Console.WriteLine("  AlimiContact [id]");
+                    Console.WriteLine("  Zip <text>");
                     break;
             }
         }

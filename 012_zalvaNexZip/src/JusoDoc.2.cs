@@ -9,6 +9,10 @@ namespace zalvaNex.Zip
 {
     public partial class JusoDoc
     {
+        /// <summary>The base addresses of the address search and geocoding services (settings).</summary>
+        private static readonly string JusoUrl = ConfigurationManager.AppSettings["JusoUrl"];
+        private static readonly string GeocodingUrl = ConfigurationManager.AppSettings["GeocodingUrl"];
+
         /// <summary>
         /// Asks the road-name address search service (its base address is the JusoUrl setting) and
         /// returns one JusoDoc per address found.
@@ -20,7 +24,7 @@ namespace zalvaNex.Zip
             using (WebClient client = new WebClient())
             {
                 client.Encoding = System.Text.Encoding.UTF8;
-                xml.LoadXml(client.DownloadString(ConfigurationManager.AppSettings["JusoUrl"] + "/addrlink/search?keyword=" + HttpUtility.UrlEncode(addr)));
+                xml.LoadXml(client.DownloadString(JusoUrl + "/addrlink/search?keyword=" + HttpUtility.UrlEncode(addr)));
             }
             foreach (XmlElement juso in xml.SelectNodes("/results/juso"))
             {

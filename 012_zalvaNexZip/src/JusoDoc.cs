@@ -71,7 +71,7 @@ namespace zalvaNex.Zip
             position[0] = 0.0;position[1] = 0.0;
             try
             {
-                string url = System.Configuration.ConfigurationManager.AppSettings["GeocodingUrl"] + "/maps/api/geocode/xml?address="
+                string url = GeocodingUrl + "/maps/api/geocode/xml?address="
                     + HttpUtility.UrlEncode(addr)
                     + "&sensor=false";
 
