@@ -114,7 +114,7 @@ namespace zalvaNex.Preach
         }
         private Rectangle RotateTextBounds(Graphics g, Rectangle rect)
         {
-            g.RotateTransform(90f);
+            g.RotateTransform(-90f);
             // After a 90 degree rotation the drawing axes are swapped. This shifts X back by the
             // height and makes the width equal the height so the text lands inside the bar.
             rect.X = rect.X - rect.Height + 1;
@@ -191,6 +191,7 @@ namespace zalvaNex.Preach
                 for (int i = 0; i < this.bodyEditor.Lines.Count(); i+=1)
                     preachDoc.PreachTxt += this.bodyEditor.Lines[i] + "\n";
                 preachDoc.Update();
+                this.Modified = false;
                 var dlgRet = XtraMessageBox.Show("ϴ.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ee)

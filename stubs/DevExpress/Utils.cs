@@ -16,3 +16,25 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
     }
 }
+
+namespace DevExpress.Utils.About
+{
+    /// <summary>The suite's about box, showing the product name it is given.</summary>
+    public class frmAbout : System.Windows.Forms.Form
+    {
+        public frmAbout(string productName)
+        {
+            Text = productName;
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            Controls.Add(new System.Windows.Forms.Label { Text = productName, AutoSize = true, Padding = new System.Windows.Forms.Padding(12) });
+        }
+    }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    // imported (unused) by 010's frmMain; the namespace has to exist
+    internal class DXPopupMenu
+    {
+    }
+}

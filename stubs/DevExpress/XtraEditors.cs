@@ -37,6 +37,29 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A date editor showing the short date; Text takes any date the culture can parse.</summary>
+    public class DateEdit : DateTimePicker
+    {
+        public DateEdit()
+        {
+            Format = DateTimePickerFormat.Short;
+        }
+
+        // Mono's picker parses Text only in its display format; this parses it as the framework's
+        // picker does, an empty text giving today.
+        public override string Text
+        {
+            get { return base.Text; }
+            set { Value = string.IsNullOrEmpty(value) ? DateTime.Now : DateTime.Parse(value); }
+        }
+
+        public DateTime DateTime
+        {
+            get { return Value; }
+            set { Value = value; }
+        }
+    }
+
     /// <summary>A modal message box whose button captions come from the active editor localizer.</summary>
     public static class XtraMessageBox
     {
@@ -55,9 +78,7 @@ namespace DevExpress.XtraEditors
                 form.Text = caption;
                 form.FormBorderStyle = FormBorderStyle.FixedDialog;
                 form.StartPosition = FormStartPosition.CenterScreen;
-                form.AutoSize = true;
-                form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-                FlowLayoutPanel buttonRow = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom };
+                FlowLayoutPanel buttonRow = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Dock = DockStyle.Bottom };
                 foreach (DialogResult result in results)
                 {
                     Button button = new Button { DialogResult = result, Text = EditResLocalizer.Active.GetLocalizedString(ButtonText(result)) };
@@ -66,8 +87,11 @@ namespace DevExpress.XtraEditors
                         form.AcceptButton = button;
                     form.CancelButton = button;
                 }
-                form.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new Padding(12), Dock = DockStyle.Top });
+                Label label = new Label { Text = text, AutoSize = true, MaximumSize = new System.Drawing.Size(600, 0), Padding = new Padding(12), Dock = DockStyle.Top };
+                form.Controls.Add(label);
                 form.Controls.Add(buttonRow);
+                // the size of its text and buttons (Mono sizes an AutoSize form to nothing)
+                form.ClientSize = new System.Drawing.Size(Math.Max(label.PreferredSize.Width, buttonRow.PreferredSize.Width), label.PreferredSize.Height + buttonRow.PreferredSize.Height);
                 return form.ShowDialog();
             }
         }
