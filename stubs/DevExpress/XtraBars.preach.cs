@@ -19,6 +19,7 @@ namespace DevExpress.XtraBars
     /// <summary>Shows its bars as tool strips at the top of its Form.</summary>
     public class BarManager : Component
     {
+        private readonly BarAndDockingController controller = new BarAndDockingController();
         private Control form;
 
         public BarManager()
@@ -34,7 +35,6 @@ namespace DevExpress.XtraBars
 
         public List<BarItem> Items { get; } = new List<BarItem>();
 
-        public BarAndDockingController Controller { get; set; } = new BarAndDockingController();
 
         public Control Form
         {
@@ -49,7 +49,7 @@ namespace DevExpress.XtraBars
 
         public BarAndDockingController GetController()
         {
-            return Controller;
+            return controller;
         }
     }
 
