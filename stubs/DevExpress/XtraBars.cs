@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers: bar items with
-// their captions, visibility and click events.
+// their captions, visibility and click events (the rest of XtraBars is in XtraBars.preach.cs).
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -7,56 +7,12 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility
-    {
-        Always,
-        Never
-    }
-
-    public class BarManager : Component
-    {
-    }
-
-    public class Bar
-    {
-    }
-
-    public class BarDockControl : Panel
-    {
-    }
-
-    public class BarItem : Component
-    {
-        public string Caption { get; set; }
-
-        public BarItemVisibility Visibility { get; set; }
-
-        public event ItemClickEventHandler ItemClick;
-    }
-
-    public class BarButtonItem : BarItem
-    {
-    }
-
-    public class BarSubItem : BarItem
-    {
-    }
-
     public class BarListItem : BarItem
     {
         public StringCollection Strings { get; } = new StringCollection();
 
         public event ListItemClickEventHandler ListItemClick;
     }
-
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-
-        public BarItem Item { get; }
-    }
-
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ListItemClickEventArgs : EventArgs
     {

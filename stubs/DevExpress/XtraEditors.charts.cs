@@ -54,15 +54,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class DateEdit : DateTimePicker
-    {
-        public DateTime DateTime
-        {
-            get { return Value; }
-            set { Value = value; }
-        }
-    }
-
     public class ProgressBarControl : ProgressBar
     {
         public int Position
