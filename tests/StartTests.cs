@@ -1,4 +1,3 @@
-using System.Configuration;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraLayout.Localization;
@@ -18,8 +17,8 @@ namespace zalvaNex.Tests
         {
             Program.Setup();
             Assert.Equal("MySqlConnector", ClientDBDoc.ConnectionString.ProviderName);
-            Assert.Equal(ConfigurationManager.AppSettings["AlimiUrl"], ClientDBDoc.AlimiUrl);
-            Assert.Equal(ConfigurationManager.AppSettings["UserName"], ClientUserDoc.UserName);
+            Assert.Equal("http://127.0.0.1:18080", ClientDBDoc.AlimiUrl);
+            Assert.Equal("Tester", ClientUserDoc.UserName);
             Assert.IsType<UserEditorLocalizer>(EditResLocalizer.Active);
             Assert.IsType<UserGridLocalizer>(GridResLocalizer.Active);
             Assert.IsType<UserLayoutLocalizer>(LayoutLocalizer.Active);
