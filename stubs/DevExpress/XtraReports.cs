@@ -376,7 +376,7 @@ namespace DevExpress.XtraReports.UI
     public class DetailBand : Band
     {
         public MultiColumn MultiColumn { get; } = new MultiColumn();
-        public int RepeatCountOnEmptyDataSource { get; set; } = 1;
+        public int RepeatCountOnEmptyDataSource { get; set; }
     }
 
     public class TopMarginBand : Band { }
@@ -528,7 +528,7 @@ namespace DevExpress.XtraReports.UI
             place(Bands.OfType<ReportHeaderBand>().FirstOrDefault(), CurrentDataRow);
             if (rows.Count == 0 && this is XtraReport)
             {
-                int count = DataSource == null ? 1 : Math.Max(detail?.RepeatCountOnEmptyDataSource ?? 1, ((XtraReport)this).ReportPrintOptions.DetailCountOnEmptyDataSource);
+                int count = DataSource == null ? 1 : Math.Max(detail?.RepeatCountOnEmptyDataSource ?? 0, ((XtraReport)this).ReportPrintOptions.DetailCountOnEmptyDataSource);
                 for (int i = 0; i < count; i++) placeDetail(null);
             }
             for (int i = 0; i < rows.Count; i++)
