@@ -738,7 +738,7 @@ namespace zalvaNex.Report
             this.xrPictureBox2.Dpi = 254F;
             this.xrPictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("xrPictureBox2.Image")));
             this.xrPictureBox2.LocationFloat = new DevExpress.Utils.PointFloat(1194.858F, 2283.672F);
-            this.xrPictureBox2.Name = "xrPictureBox2";
+            this.xrPictureBox2.Name = "MasterStamp";
             this.xrPictureBox2.SizeF = new System.Drawing.SizeF(211.6667F, 204.1521F);
             this.xrPictureBox2.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
             // 
@@ -886,7 +886,7 @@ namespace zalvaNex.Report
             this.CourseName.Dpi = 254F;
             this.CourseName.Font = new System.Drawing.Font("바탕", 24F, System.Drawing.FontStyle.Bold);
             this.CourseName.LocationFloat = new DevExpress.Utils.PointFloat(939.8002F, 1283.229F);
-            this.CourseName.Name = "CourseName";
+            this.CourseName.Name = "Course";
             this.CourseName.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
             this.CourseName.SizeF = new System.Drawing.SizeF(533.4F, 124.5658F);
             this.CourseName.StylePriority.UseFont = false;

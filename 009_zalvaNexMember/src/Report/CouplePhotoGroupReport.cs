@@ -811,7 +811,7 @@ namespace zalvaNex.Member.Report {
 			this.RequestParameters = false;
 			this.Version = "16.2";
 			this.DataSourceRowChanged += new DataSourceRowEventHandler(this.DetailReportFamily_DataSourceRowChanged);
-			this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.CouplesReportsBeforePrint);
+			this.Detail.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.CouplesReportsBeforePrint);
 			((System.ComponentModel.ISupportInitialize)(this.xrTable3)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.xrTable2)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.xrTable5)).EndInit();

@@ -14,8 +14,8 @@ namespace zalvaNex.Member.Report
         /// </summary>
         private void MasterReport_DataSourceRowChanged(object sender, DataSourceRowEventArgs e)
         {
-            int iFamilyId = Convert.ToInt32(table.Rows[e.CurrentRow]["FamilyInfoID"]);
-            int iMemberId = Convert.ToInt32(table.Rows[e.CurrentRow]["MemberID"]);
+            int iFamilyId = Convert.ToInt32(((DataTable)DataSource).Rows[e.CurrentRow]["FamilyInfoID"]);
+            int iMemberId = Convert.ToInt32(((DataTable)DataSource).Rows[e.CurrentRow]["MemberID"]);
 
             //子报表 Detail1
 

@@ -385,12 +385,10 @@ namespace zalvaNex.Member.Report
         /// </summary>
         private void MemberVisitReport_DataSourceRowChanged(object sender, DataSourceRowEventArgs e)
         {
-            // Rows are read by position from mDtMember, not from the table bound to the report.
-            // This holds only while the bound table lists the same rows in the same order. After
-            // PassParameters binds a filtered copy, e.CurrentRow indexes that copy, so row 0 here
-            // is the first row of the full table rather than the selected member.
-            int familyInfoID = Convert.ToInt32(this.mDtMember.Rows[e.CurrentRow]["FamilyInfoID"]);
-            int memberID = Convert.ToInt32(this.mDtMember.Rows[e.CurrentRow]["MemberID"]);
+            // Rows are read by position from the table bound to the report, which PassParameters
+            // may have narrowed to one member.
+            int familyInfoID = Convert.ToInt32(((DataTable)this.DataSource).Rows[e.CurrentRow]["FamilyInfoID"]);
+            int memberID = Convert.ToInt32(((DataTable)this.DataSource).Rows[e.CurrentRow]["MemberID"]);
 
             //家人 資料集
             DataTable dtFamily = this.mDtFamily.Clone();
@@ -406,6 +404,7 @@ namespace zalvaNex.Member.Report
             // A new table is built and assigned for each main row, so earlier members' detail rows
             // never carry over into the next sheet.
             this.DetailReportFamily.DataSource = dtFamily;
+            this.DetailReportFamilyNames.DataSource = dtFamily;
 
             //學歷 資料集
             DataTable dtEdu = this.mDtEdu.Clone();

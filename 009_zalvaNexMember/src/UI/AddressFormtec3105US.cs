@@ -56,9 +56,8 @@ namespace zalvaNex.Member.UI
             printTool.ShowPreviewDialog();
         }
         /// <summary>
-        /// Searches only the direct children of Detail, so labelAddress1 and labelMemberName inside
-        /// panel1 are never found. Returns null when there is no match, and throws if the match is
-        /// not an XRLabel.
+        /// Searches only the direct children of Detail. Returns null when there is no match, and
+        /// throws if the match is not an XRLabel.
         /// </summary>
         private DevExpress.XtraReports.UI.XRLabel FindLabel(string labelName)
         {
@@ -136,7 +135,7 @@ namespace zalvaNex.Member.UI
             this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.labelAddress2,
             this.labelZip,
-            this.panel1});
+            this.panel1, this.labelAddress1, this.labelMemberName});
             this.Detail.HeightF = 149F;
             this.Detail.MultiColumn.ColumnSpacing = 16F;
             this.Detail.MultiColumn.ColumnWidth = 244F;
@@ -151,9 +150,6 @@ namespace zalvaNex.Member.UI
             // 
             this.panel1.Borders = DevExpress.XtraPrinting.BorderSide.All;
             this.panel1.CanGrow = false;
-            this.panel1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.labelAddress1,
-            this.labelMemberName});
             this.panel1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
             this.panel1.Name = "panel1";
             this.panel1.SizeF = new System.Drawing.SizeF(244F, 138F);
