@@ -184,7 +184,7 @@ namespace zalvaNex.Tests
         }
 
         [Fact]
-        public void CertificateShowsTheMemberCourseAndIssueNumber()
+        public void CertificateShowsTheMemberCourseAndChurch()
         {
             var report = new EduOpenCertificate { Table = Table("MemberName", new object[] { "김철수" }, new object[] { "박민수" }) };
             report.CreateDataBindings();
