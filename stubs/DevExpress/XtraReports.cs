@@ -147,7 +147,7 @@ namespace DevExpress.XtraReports.UI
             return new Brick
             {
                 Bounds = new RectangleF(x, y, w, h), Font = Font, ForeColor = ForeColor, BackColor = BackColor,
-                BorderColor = BorderColor, Borders = Borders, BorderWidth = BorderWidth, TextAlignment = TextAlignment, Padding = Padding
+                BorderColor = BorderColor, Borders = Borders, BorderWidth = BorderWidth, TextAlignment = TextAlignment, Padding = Padding, Multiline = Multiline
             };
         }
 
