@@ -176,6 +176,8 @@ namespace zalvaNex.Tests
 
                 var week = new SchedulerReportWorkWeek { schedulerStorage = storage, timeInterval = new TimeInterval(day, day.AddDays(7)) };
                 Assert.Contains("09:00 다음날", Texts(week));
+                var timeline = new SchedulerReportTimeline { schedulerStorage = storage, timeInterval = new TimeInterval(day, day.AddDays(7)) };
+                Assert.Contains("5/7 09:00 다음날", Texts(timeline));
             }
             finally
             {

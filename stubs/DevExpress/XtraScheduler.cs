@@ -88,16 +88,15 @@ namespace DevExpress.XtraScheduler.Reporting
         void ISupportInitialize.EndInit() { }
     }
 
-    public class ReportViewBase : Component
+    public class ReportViewBase : Component, ISupportInitialize
     {
-    }
-
-    public class ReportDayView : ReportViewBase, ISupportInitialize
-    {
-        public int VisibleDayCount { get; set; } = 1;
-
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
+    }
+
+    public class ReportDayView : ReportViewBase
+    {
+        public int VisibleDayCount { get; set; } = 1;
     }
 
     public class ReportTimelineView : ReportViewBase
@@ -258,7 +257,7 @@ namespace DevExpress.XtraScheduler.Reporting
     {
         public object HorizontalHeaders { get; set; }
 
-        /// <summary>A row per resource, a column per day, each appointment as a bar over its time.</summary>
+        /// <summary>A row per resource, a column per day, each appointment as a bar over its time (at least to its day's end).</summary>
         internal override float Print(Strip s, float x, float y, System.Data.DataRow row)
         {
             List<DateTime> days = Days();
@@ -273,7 +272,7 @@ namespace DevExpress.XtraScheduler.Reporting
                 {
                     float left = (float)(((a.Start > from ? a.Start : from) - from).TotalDays * w);
                     float right = (float)(((a.End < to ? a.End : to) - from).TotalDays * w);
-                    Cell(s, x + left, line, Math.Max(right - left, w / 4), 22, a.Start.ToString("M/d HH:mm") + " " + a.Subject, TextAlignment.MiddleLeft);
+                    Cell(s, x + left, line, Math.Max(right - left, (float)Math.Floor(left / w + 1) * w - left), 22, a.Start.ToString("M/d HH:mm") + " " + a.Subject, TextAlignment.MiddleLeft);
                     s.Items[s.Items.Count - 1].BackColor = Color.LightYellow;
                     line += 24;
                 }
