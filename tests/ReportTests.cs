@@ -186,18 +186,22 @@ namespace zalvaNex.Tests
         }
 
         [Fact]
-        public void CertificateShowsTheMemberCourseAndChurch()
+        public void CertificateShowsTheMemberCourseChurchAndSeal()
         {
             var report = new EduOpenCertificate { Table = Table("MemberName", new object[] { "김철수" }, new object[] { "박민수" }) };
             report.CreateDataBindings();
             report.LabelCourse = "새가족반";
             report.LabelChurchName = "샘플교회";
+            var seal = new System.IO.MemoryStream();
+            new System.Drawing.Bitmap(3, 3).Save(seal, System.Drawing.Imaging.ImageFormat.Png);
+            report.LabelMasterStamp = seal.ToArray();
             report.CreateDocument();
             Assert.Equal(2, report.Pages.Count);
             List<string> texts = report.Pages[1].Texts.ToList();
             Assert.Contains("박민수", texts);
             Assert.Contains("새가족반", texts);
             Assert.Equal(2, texts.Count(t => t == "샘플교회"));
+            Assert.Contains(report.Pages[1].Items, b => b.Image != null && b.Image.Width == 3);
         }
     }
 }

@@ -85,7 +85,8 @@ namespace zalvaNex
                 default:
                     Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
                     Console.WriteLine("  AlimiContact [id]");
-                    Console.WriteLine("  Labels3105|3105_call|3105US|3107|3107_call|3107US|3107US_name|3108|3108_call|3108US|3108US_name (as LabelsXXXX) groupId");
+                    Console.WriteLine("  Labels3105|Labels3105_call|Labels3105US|Labels3107|Labels3107_call|Labels3107US|Labels3107US_name");
+                    Console.WriteLine("    |Labels3108|Labels3108_call|Labels3108US|Labels3108US_name groupId");
                     Console.WriteLine("  MemberReport|MemberVisitReport|MemberPhotoVisitReport|CoupleReport memberId");
                     Console.WriteLine("  MulCoupleGroupReport|MulCouplePhotoReport groupId");
                     Console.WriteLine("  AttendReport groupId year [category]");

@@ -172,7 +172,7 @@ namespace DevExpress.XtraReports.UI
             {
                 c.ApplyBindings(row);
                 var e = new PrintEventArgs();
-                c.BeforePrint?.Invoke(c, e);
+                c.RaiseBeforePrint(e);
                 if (e.Cancel || !c.Visible) continue;
                 float top = c.LocationFloat.Y + grown.Where(g => g.Key <= c.LocationFloat.Y + 0.01F).Sum(g => g.Value);
                 float h = c.Print(s, x + c.LocationFloat.X, y + top, row);
