@@ -17,10 +17,10 @@ using DevExpress.XtraPrinting;
 namespace DevExpress.XtraReports.UI
 {
     public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter }
-    public enum XRColumnSortOrder { None, Ascending, Descending }
+    public enum XRColumnSortOrder { None, Ascending }
     public enum ColumnDirection { DownThenAcross, AcrossThenDown }
     public enum ColumnLayout { DownThenAcross, AcrossThenDown }
-    public enum MultiColumnMode { None, UseColumnCount, UseColumnWidth }
+    public enum MultiColumnMode { None, UseColumnWidth }
 
     public class StylePriority
     {
@@ -367,7 +367,6 @@ namespace DevExpress.XtraReports.UI
     public class MultiColumn
     {
         public float ColumnSpacing, ColumnWidth;
-        public int ColumnCount = 1;
         public ColumnDirection Direction = ColumnDirection.DownThenAcross;
         public ColumnLayout Layout = ColumnLayout.DownThenAcross;
         public MultiColumnMode Mode = MultiColumnMode.None;
@@ -425,14 +424,12 @@ namespace DevExpress.XtraReports.UI
 
     public class DataSourceRowEventArgs : EventArgs
     {
-        public DataSourceRowEventArgs(int currentRow, int rowCount)
+        public DataSourceRowEventArgs(int currentRow)
         {
             CurrentRow = currentRow;
-            RowCount = rowCount;
         }
 
         public int CurrentRow { get; }
-        public int RowCount { get; }
     }
 
     public delegate void DataSourceRowEventHandler(object sender, DataSourceRowEventArgs e);
@@ -461,17 +458,15 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The DataSource's rows, sorted by the group fields.</summary>
         List<DataRow> Rows()
         {
-            DataTable table = DataSource as DataTable ?? (DataSource as DataView)?.Table ?? (DataSource as DataSet)?.Tables[0];
-            IEnumerable<DataRow> list = DataSource is DataView ? ((DataView)DataSource).Cast<DataRowView>().Select(v => v.Row)
-                : table == null ? Enumerable.Empty<DataRow>() : table.Rows.Cast<DataRow>();
+            DataTable table = DataSource as DataTable;
+            IEnumerable<DataRow> list = table == null ? Enumerable.Empty<DataRow>() : table.Rows.Cast<DataRow>();
             foreach (GroupField f in Bands.OfType<GroupHeaderBand>().SelectMany(g => g.GroupFields))
-            {
-                var ordered = list as IOrderedEnumerable<DataRow>;
-                Func<DataRow, object> key = r => Value(r, f.FieldName);
-                list = f.SortOrder == XRColumnSortOrder.Descending
-                    ? (ordered == null ? list.OrderByDescending(key, ValueComparer.Instance) : ordered.ThenByDescending(key, ValueComparer.Instance))
-                    : (ordered == null ? list.OrderBy(key, ValueComparer.Instance) : ordered.ThenBy(key, ValueComparer.Instance));
-            }
+                if (f.SortOrder == XRColumnSortOrder.Ascending)
+                {
+                    var ordered = list as IOrderedEnumerable<DataRow>;
+                    Func<DataRow, object> key = r => Value(r, f.FieldName);
+                    list = ordered == null ? list.OrderBy(key, ValueComparer.Instance) : ordered.ThenBy(key, ValueComparer.Instance);
+                }
             return list.ToList();
         }
 
@@ -494,10 +489,8 @@ namespace DevExpress.XtraReports.UI
             int column = 0;
             DetailBand detail = Bands.OfType<DetailBand>().FirstOrDefault(b => b.Visible);
             MultiColumn mc = detail?.MultiColumn;
-            int columns = mc == null || mc.Mode == MultiColumnMode.None ? 1
-                : mc.Mode == MultiColumnMode.UseColumnCount ? Math.Max(1, mc.ColumnCount)
-                : Math.Max(1, (int)((width + mc.ColumnSpacing) / (mc.ColumnWidth + mc.ColumnSpacing)));
-            float step = columns == 1 ? 0 : mc.Mode == MultiColumnMode.UseColumnWidth ? mc.ColumnWidth + mc.ColumnSpacing : (width + mc.ColumnSpacing) / columns;
+            int columns = mc == null || mc.Mode == MultiColumnMode.None ? 1 : Math.Max(1, (int)((width + mc.ColumnSpacing) / (mc.ColumnWidth + mc.ColumnSpacing)));
+            float step = columns == 1 ? 0 : mc.ColumnWidth + mc.ColumnSpacing;
             List<GroupHeaderBand> headers = Bands.OfType<GroupHeaderBand>().Where(b => b.Visible).ToList();
             List<GroupField> fields = headers.SelectMany(h => h.GroupFields).ToList();
 
@@ -594,7 +587,7 @@ namespace DevExpress.XtraReports.UI
 
         internal override void OnRowChanged(int row)
         {
-            DataSourceRowChanged?.Invoke(this, new DataSourceRowEventArgs(row, rows.Count));
+            DataSourceRowChanged?.Invoke(this, new DataSourceRowEventArgs(row));
         }
 
         public object GetCurrentColumnValue(string columnName)

@@ -76,8 +76,8 @@ namespace DevExpress.XtraScheduler
 
 namespace DevExpress.XtraScheduler.Reporting
 {
-    public enum TimeIntervalFormatType { Default, Daily, Weekly, Monthly }
-    public enum PrintContentMode { Default, CurrentColumn, AllColumns }
+    public enum TimeIntervalFormatType { Daily, Weekly }
+    public enum PrintContentMode { CurrentColumn, AllColumns }
 
     public class SchedulerStoragePrintAdapter : Component, ISupportInitialize
     {
