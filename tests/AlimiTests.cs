@@ -19,6 +19,7 @@ namespace zalvaNex.Tests
         {
             try { AlimiServer.Server.Start(new Uri(ClientDBDoc.AlimiUrl).Port, Path.Combine(Path.GetTempPath(), "AlimiServerTests")); }
             catch (HttpListenerException) { } // an Alimi server already listens there
+            catch (System.Net.Sockets.SocketException) { } // the same, under Mono
         }
 
         public AlimiTests()

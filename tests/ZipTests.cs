@@ -9,7 +9,8 @@ namespace zalvaNex.Tests
     {
         static ZipTests()
         {
-            JusoServer.Program.Start("http://127.0.0.1:18095/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "juso.tsv"));
+            try { JusoServer.Program.Start("http://127.0.0.1:18095/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "juso.tsv")); }
+            catch (System.Net.Sockets.SocketException) { } // an address server already listens there
         }
 
         [Fact]
