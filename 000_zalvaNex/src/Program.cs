@@ -7,6 +7,7 @@ using DevExpress.XtraPrinting.Localization;
 using DevExpress.XtraScheduler.Localization;
 using zalvaNex.Alimi.UI;
 using zalvaNex.Localization;
+using zalvaNex.Member.Chart;
 using zalvaNex.Zip;
 
 namespace zalvaNex
@@ -40,9 +41,13 @@ namespace zalvaNex
                     if (found.Rows.Count > 0)
                         Console.WriteLine(string.Join("\t", jusoDoc.SearchGeocoding(found.Rows[0]["Address"].ToString())));
                     break;
+                case "EduChart":
+                    new EduChart().ShowDialog();
+                    break;
                 default:
                     Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
                     Console.WriteLine("  AlimiContact [id]");
+                    Console.WriteLine("  EduChart");
                     Console.WriteLine("  Zip <text>");
                     break;
             }
