@@ -11,6 +11,7 @@ using DevExpress.XtraScheduler.Localization;
 using zalvaNex.Alimi.UI;
 using zalvaNex.Common.Biz;
 using zalvaNex.Localization;
+using zalvaNex.Member.Chart;
 using zalvaNex.Zip;
 using zalvaNex.Member.Biz;
 using zalvaNex.Member.Report;
@@ -92,9 +93,13 @@ namespace zalvaNex
                     certificate.LabelDay = DateTime.Today.Day.ToString("00");
                     certificate.ShowReportPreviewDialog();
                     break;
+                case "EduChart":
+                    new EduChart().ShowDialog();
+                    break;
                 default:
                     Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
                     Console.WriteLine("  AlimiContact [id]");
+                    Console.WriteLine("  EduChart");
                     Console.WriteLine("  Zip <text>");
                     Console.WriteLine("  Labels3105|Labels3105_call|Labels3105US|Labels3107|Labels3107_call|Labels3107US|Labels3107US_name");
                     Console.WriteLine("    |Labels3108|Labels3108_call|Labels3108US|Labels3108US_name groupId");
