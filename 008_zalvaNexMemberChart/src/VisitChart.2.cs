@@ -125,6 +125,9 @@ namespace zalvaNex.Member.Chart
                 case ".xls":
                     chart.ExportToXls(fileName);
                     break;
+                case ".rtf":
+                    chart.ExportToRtf(fileName);
+                    break;
                 default:
                     chart.ExportToImage(fileName, format);
                     break;

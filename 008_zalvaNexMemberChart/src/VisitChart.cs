@@ -274,9 +274,9 @@ namespace zalvaNex.Member.Chart
         {
             try
             {
-                // SaveChart takes the file extension, the format name and the save dialog filter,
+                // SaveChart takes the format name, the save dialog filter and the file extension,
                 // in that order.
-                SaveChart("pdf", "PDF", "PDF Files (*.pdf)|*.pdf");
+                SaveChart("PDF", "PDF Files (*.pdf)|*.pdf", ".pdf");
 
             }
             catch (System.Exception   ex)
@@ -290,7 +290,7 @@ namespace zalvaNex.Member.Chart
         {
             try
             {
-                SaveChart("rtf", "RTF", "RTF Files (*.rtf)|*.rtf");
+                SaveChart("RTF", "RTF Files (*.rtf)|*.rtf", ".rtf");
             }
             catch (System.Exception   ex)
             {
@@ -303,7 +303,7 @@ namespace zalvaNex.Member.Chart
         {
             try
             {
-                SaveChart("xls", "Excel", "Excel Files (*.xls)|*.xls");
+                SaveChart("Excel", "Excel Files (*.xls)|*.xls", ".xls");
             }
             catch (System.Exception   ex)
             {
@@ -316,7 +316,7 @@ namespace zalvaNex.Member.Chart
         {
             try
             {
-                SaveChart("htm", "HTML", "HTML Files (*.html)|*.html");
+                SaveChart("HTML", "HTML Files (*.html)|*.html", ".htm");
             }
             catch (System.Exception   ex)
             {

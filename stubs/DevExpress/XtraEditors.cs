@@ -38,7 +38,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A date editor showing the short date; Text takes any date the culture can parse.</summary>
-    public class DateEdit : DateTimePicker
+    public partial class DateEdit : DateTimePicker
     {
         public DateEdit()
         {
