@@ -96,10 +96,14 @@ namespace zalvaNex
                 case "EduChart":
                     new EduChart().ShowDialog();
                     break;
+                case "VisitChart":
+                    System.Windows.Forms.Application.Run(new zalvaNex.Member.Chart.VisitChart());
+                    break;
                 default:
                     Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
                     Console.WriteLine("  AlimiContact [id]");
                     Console.WriteLine("  EduChart");
+                    Console.WriteLine("  VisitChart");
                     Console.WriteLine("  Zip <text>");
                     Console.WriteLine("  Labels3105|Labels3105_call|Labels3105US|Labels3107|Labels3107_call|Labels3107US|Labels3107US_name");
                     Console.WriteLine("    |Labels3108|Labels3108_call|Labels3108US|Labels3108US_name groupId");

@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers: the popup
-// container edit drops down its Properties.PopupControl and asks QueryCloseUp before closing it.
+// container edit drops down its Properties.PopupControl (asking QueryPopUp first) and asks QueryCloseUp
+// before closing it; the date edit tells when its value changes.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -19,6 +20,8 @@ namespace DevExpress.XtraEditors
         }
 
         public event CancelEventHandler QueryCloseUp;
+
+        public event CancelEventHandler QueryPopUp;
 
         /// <summary>Whether the popup control is shown (ClosePopup closes it).</summary>
         public new bool DroppedDown
@@ -45,6 +48,11 @@ namespace DevExpress.XtraEditors
             Control control = Properties.PopupControl;
             if (control == null)
                 return;
+            CancelEventArgs query = new CancelEventArgs();
+            if (QueryPopUp != null)
+                QueryPopUp(this, query);
+            if (query.Cancel)
+                return;
             if (popup == null)
             {
                 popup = new ToolStripDropDown { Padding = Padding.Empty };
@@ -58,6 +66,18 @@ namespace DevExpress.XtraEditors
                 };
             }
             popup.Show(this, new Point(0, Height));
+        }
+    }
+
+    public partial class DateEdit
+    {
+        public event EventHandler EditValueChanged;
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            if (EditValueChanged != null)
+                EditValueChanged(this, e);
         }
     }
 }
