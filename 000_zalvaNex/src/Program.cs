@@ -40,10 +40,14 @@ namespace zalvaNex
                     if (found.Rows.Count > 0)
                         Console.WriteLine(string.Join("\t", jusoDoc.SearchGeocoding(found.Rows[0]["Address"].ToString())));
                     break;
+                case "MemberChart":
+                    new zalvaNex.Member.Chart.MemberChart().ShowDialog();
+                    break;
                 default:
                     Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
                     Console.WriteLine("  AlimiContact [id]");
                     Console.WriteLine("  Zip <text>");
+                    Console.WriteLine("  MemberChart");
                     break;
             }
         }

@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>An edit whose drop-down holds a PopupContainerControl; EditValue is its text.</summary>
-    public class PopupContainerEdit : ComboBox
+    public partial class PopupContainerEdit : ComboBox
     {
         public object EditValue
         {
@@ -64,7 +64,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A drop-down list over Properties.DataSource; EditValue is the ValueMember of the chosen row.</summary>
-    public class LookUpEdit : ComboBox
+    public partial class LookUpEdit : ComboBox
     {
         RepositoryItemLookUpEdit properties;
 
@@ -83,7 +83,7 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class ComboBoxItemCollection
+    public partial class ComboBoxItemCollection
     {
         readonly System.Collections.IList items;
 
