@@ -68,6 +68,7 @@ namespace zalvaNex.Member.Chart
             // 
             // layoutControl1
             // 
+            this.layoutControl1.Size = new System.Drawing.Size(880, 517);
             this.layoutControl1.Controls.Add(this.popupContainerEdit1);
             this.layoutControl1.Controls.Add(this.lookUpEdit1);
             this.layoutControl1.Controls.Add(this.spinEdit1);

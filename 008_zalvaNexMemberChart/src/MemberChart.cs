@@ -124,15 +124,14 @@ namespace zalvaNex.Member.Chart
         
         private void popupBrickButton1_Click(object sender, EventArgs e)
         {
-            // OK and Cancel both keep the focused node as the selection, so Cancel does not undo a
-            // focus change made in the tree.
+            // OK keeps the focused node as the selection; Cancel puts the focus back on it.
             _选择节点 = treeList1.FocusedNode;
             popupContainerEdit1.ClosePopup();
         }
 
         private void popupButtonCancel_Click(object sender, EventArgs e)
         {
-            _选择节点 = treeList1.FocusedNode;
+            treeList1.FocusedNode = _选择节点;
             popupContainerEdit1.ClosePopup();
         }
 
@@ -322,7 +321,7 @@ namespace zalvaNex.Member.Chart
         {
             try
             {
-                ExportChart(DB.BTNPREVIEW, DB.BTNPREVIEWFILTER, DB.PNG);
+                ExportChart(DB.BTNPREVIEW, DB.BTNPREVIEWFILTER, DB.PNG, ImageFormat.Png, false);
             }
             catch (Exception exception)
             {

@@ -39,7 +39,7 @@ namespace DevExpress.XtraEditors
                 return;
             if (popup == null)
             {
-                popup = new ToolStripDropDown { Padding = Padding.Empty };
+                popup = new ToolStripDropDown { Padding = Padding.Empty, Font = control.Font };
                 popup.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty });
                 // ClosePopup closes the combo box's own list, which the stand-in leaves shut, so a
                 // button of the popup closes the popup itself once its handlers have run.
