@@ -1,5 +1,6 @@
-// Stand-in for the DevExpress WinForms suite, written from this project's callers: a chart bound to
-// a DataSource makes its series from the rows, as its series template says (MemberChart, 008).
+// Stand-in for the DevExpress WinForms suite, written from this project's callers: a chart bound to a
+// DataSource makes one series per value of SeriesDataMember, each row a point (ArgumentDataMember,
+// ValueDataMembers), and makes them again when the caller changes those members.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,55 +11,60 @@ namespace DevExpress.XtraCharts
     public partial class ChartControl
     {
         object dataSource;
-        string boundSeriesMember, boundArgumentMember;
+        readonly List<Series> boundSeries = new List<Series>();
+        string boundBy;
 
-        /// <summary>
-        /// A DataTable: one series per value of SeriesDataMember (a single series named after the
-        /// value member when it is empty), each row a point with the SeriesTemplate's argument and values.
-        /// </summary>
         public object DataSource
         {
             get { return dataSource; }
             set { dataSource = value; BindSeries(); }
         }
 
+        string Binding
+        {
+            get { return SeriesDataMember + "\n" + SeriesTemplate.ArgumentDataMember + "\n" + string.Join("\n", SeriesTemplate.ValueDataMembers); }
+        }
+
         void BindSeries()
         {
-            boundSeriesMember = SeriesDataMember;
-            boundArgumentMember = SeriesTemplate.ArgumentDataMember;
+            foreach (Series series in boundSeries)
+                Series.Remove(series);
+            boundSeries.Clear();
+            boundBy = Binding;
             DataTable table = dataSource as DataTable;
-            if (table == null) return;
-            Series.Clear();
-            foreach (DataRow row in table.Rows)
-            {
-                string name = string.IsNullOrEmpty(SeriesDataMember) ? string.Join(";", SeriesTemplate.ValueDataMembers) : Convert.ToString(row[SeriesDataMember]);
-                Series series = Series.Find(s => s.Name == name);
-                if (series == null)
-                    Series.Add(series = new Series(name) { ArgumentDataMember = SeriesTemplate.ArgumentDataMember });
-                object argument = string.IsNullOrEmpty(SeriesTemplate.ArgumentDataMember) ? null : row[SeriesTemplate.ArgumentDataMember];
-                series.Points.Add(new SeriesPoint(argument, SeriesTemplate.ValueDataMembers.ConvertAll(m => Convert.ToDouble(row[m])).ToArray()));
-            }
+            if (dataSource is DataSet && ((DataSet)dataSource).Tables.Count > 0)
+                table = ((DataSet)dataSource).Tables[0];
+            if (table != null && !string.IsNullOrEmpty(SeriesTemplate.ArgumentDataMember))
+                foreach (DataRow row in table.Rows)
+                {
+                    string name = string.IsNullOrEmpty(SeriesDataMember) ? "" : Convert.ToString(row[SeriesDataMember]);
+                    Series series = boundSeries.Find(s => s.Name == name);
+                    if (series == null)
+                        boundSeries.Add(series = new Series(name));
+                    double[] values = SeriesTemplate.ValueDataMembers.ConvertAll(m => row.IsNull(m) ? 0 : Convert.ToDouble(row[m])).ToArray();
+                    series.Points.Add(new SeriesPoint(row[SeriesTemplate.ArgumentDataMember], values));
+                }
+            Series.AddRange(boundSeries);
             Invalidate();
         }
 
-        // A handler that changes SeriesDataMember or the template's ArgumentDataMember gets the
-        // series made again once it has returned.
+        // A change of the members is taken up once the event that made it has been handled.
+        void BindOnIdle(object sender, EventArgs e)
+        {
+            if (dataSource != null && Binding != boundBy)
+                BindSeries();
+        }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            Application.Idle += BindChangedMembers;
+            Application.Idle += BindOnIdle;
         }
 
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            Application.Idle -= BindChangedMembers;
+            Application.Idle -= BindOnIdle;
             base.OnHandleDestroyed(e);
-        }
-
-        void BindChangedMembers(object sender, EventArgs e)
-        {
-            if (dataSource != null && (SeriesDataMember != boundSeriesMember || SeriesTemplate.ArgumentDataMember != boundArgumentMember))
-                BindSeries();
         }
     }
 

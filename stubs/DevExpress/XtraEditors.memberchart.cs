@@ -1,5 +1,6 @@
-// Stand-in for the DevExpress WinForms suite, written from this project's callers: the popup of a
-// PopupContainerEdit, the EditValueChanged of a LookUpEdit, and AddRange of editor items (MemberChart, 008).
+// Stand-in for the DevExpress WinForms suite, written from this project's callers: the popup
+// container edit drops down its Properties.PopupControl (asking QueryPopUp first) and asks QueryCloseUp
+// before closing it; the look-up edit tells when its value changes; editor items are added in a range.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -10,52 +11,61 @@ namespace DevExpress.XtraEditors
 {
     public partial class PopupContainerEdit
     {
-        RepositoryItemPopupContainerEdit popupProperties;
+        RepositoryItemPopupContainerEdit properties;
         ToolStripDropDown popup;
 
         public RepositoryItemPopupContainerEdit Properties
         {
-            get { return popupProperties ?? (popupProperties = new RepositoryItemPopupContainerEdit()); }
+            get { return properties ?? (properties = new RepositoryItemPopupContainerEdit()); }
         }
 
-        /// <summary>Raised before the popup opens; setting Cancel keeps it closed.</summary>
+        public event CancelEventHandler QueryCloseUp;
+
         public event CancelEventHandler QueryPopUp;
 
-        // The drop-down button opens Properties.PopupControl instead of the combo box's own list.
+        /// <summary>Whether the popup control is shown (ClosePopup closes it).</summary>
+        public new bool DroppedDown
+        {
+            get { return popup != null && popup.Visible; }
+            set
+            {
+                if (value)
+                    ShowPopup();
+                else if (popup != null)
+                    popup.Close();
+            }
+        }
+
+        // The edit's own list stays shut: its drop-down is the popup control.
         protected override void OnDropDown(EventArgs e)
         {
             base.OnDropDown(e);
-            BeginInvoke((MethodInvoker)ShowPopup);
+            BeginInvoke(new MethodInvoker(() => { base.DroppedDown = false; DroppedDown = true; }));
         }
 
         void ShowPopup()
         {
-            DroppedDown = false;
-            PopupContainerControl control = Properties.PopupControl;
-            CancelEventArgs args = new CancelEventArgs();
+            Control control = Properties.PopupControl;
+            if (control == null)
+                return;
+            CancelEventArgs query = new CancelEventArgs();
             if (QueryPopUp != null)
-                QueryPopUp(this, args);
-            if (args.Cancel || control == null)
+                QueryPopUp(this, query);
+            if (query.Cancel)
                 return;
             if (popup == null)
             {
-                popup = new ToolStripDropDown { Padding = Padding.Empty, Font = control.Font };
-                popup.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty });
-                // ClosePopup closes the combo box's own list, which the stand-in leaves shut, so a
-                // button of the popup closes the popup itself once its handlers have run.
-                CloseOnButtons(control);
+                popup = new ToolStripDropDown { Padding = Padding.Empty };
+                popup.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty, Padding = Padding.Empty, Font = Font });
+                popup.Closing += (sender, e) =>
+                {
+                    CancelEventArgs args = new CancelEventArgs();
+                    if (QueryCloseUp != null)
+                        QueryCloseUp(this, args);
+                    e.Cancel = args.Cancel;
+                };
             }
             popup.Show(this, new Point(0, Height));
-        }
-
-        void CloseOnButtons(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                if (child is ButtonBase)
-                    child.Click += (sender, e) => popup.Close();
-                CloseOnButtons(child);
-            }
         }
     }
 

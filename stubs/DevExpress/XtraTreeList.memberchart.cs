@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers: nodes appended
-// one by one (unbound mode), their text the first cell of their data (MemberChart, 008).
+// one by one (unbound mode), their text the first cell of their data (MemberChart, AttendChart, 008).
 using System;
 using DevExpress.XtraTreeList.Nodes;
 
