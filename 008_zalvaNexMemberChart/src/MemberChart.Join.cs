@@ -27,18 +27,20 @@ namespace zalvaNex.Member.Chart
         partial void LoadXtragridTreeList()
         {
             _groupData = _groupDoc.FindByAll();
-            Dictionary<int, TreeListNode> nodes = new Dictionary<int, TreeListNode>();
             treeList1.Nodes.Clear();
-            // the rows come parent first (ParentID, RowIndex), so a parent's node exists before its children
-            foreach (DataRow row in _groupData.Tables[0].Rows)
+            AppendGroups(0, null);
+        }
+
+        /// <summary>Appends the groups under parentID (in their RowIndex order) and theirs below them.</summary>
+        void AppendGroups(int parentID, TreeListNode parent)
+        {
+            foreach (DataRow row in _groupData.Tables[0].Select("ParentID = " + parentID))
             {
                 GroupDoc group = new GroupDoc();
                 group.Row2Doc(row);
-                TreeListNode parent;
-                nodes.TryGetValue(group.ParentID, out parent);
                 TreeListNode node = treeList1.AppendNode(new object[] { group.Name }, parent);
                 node.Tag = group.ID;
-                nodes[group.ID] = node;
+                AppendGroups(group.ID, node);
             }
         }
 
