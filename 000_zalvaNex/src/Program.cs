@@ -99,6 +99,9 @@ namespace zalvaNex
                 case "VisitChart":
                     System.Windows.Forms.Application.Run(new zalvaNex.Member.Chart.VisitChart());
                     break;
+                case "MemberChart":
+                    new zalvaNex.Member.Chart.MemberChart().ShowDialog();
+                    break;
                 default:
                     Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
                     Console.WriteLine("  AlimiContact [id]");
@@ -112,6 +115,7 @@ namespace zalvaNex
                     Console.WriteLine("  AttendReport groupId year [category]");
                     Console.WriteLine("  Schedule Daily|WorkWeek|Timeline date");
                     Console.WriteLine("  Certificate eduId");
+                    Console.WriteLine("  MemberChart");
                     break;
             }
         }
