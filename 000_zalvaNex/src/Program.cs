@@ -40,9 +40,13 @@ namespace zalvaNex
                     if (found.Rows.Count > 0)
                         Console.WriteLine(string.Join("\t", jusoDoc.SearchGeocoding(found.Rows[0]["Address"].ToString())));
                     break;
+                case "AttendChart":
+                    new zalvaNex.Member.Chart.AttendChart().ShowDialog();
+                    break;
                 default:
                     Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
                     Console.WriteLine("  AlimiContact [id]");
+                    Console.WriteLine("  AttendChart");
                     Console.WriteLine("  Zip <text>");
                     break;
             }

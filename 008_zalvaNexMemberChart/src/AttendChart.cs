@@ -189,7 +189,7 @@ namespace zalvaNex.Member.Chart
                 while (i < srows.Length)
                 {
                     int index = settingComboBox.Properties.Items.Add(this.settingDoc.Row2Doc(srows[i]).SettingValue);
-                    i += 2;
+                    i++;
                 }
 
                 // The first entry is selected only when at least one setting was added. With no

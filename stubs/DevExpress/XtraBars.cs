@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public class BarListItem : BarItem
+    public partial class BarListItem : BarItem
     {
         public StringCollection Strings { get; } = new StringCollection();
 

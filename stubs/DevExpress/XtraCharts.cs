@@ -12,7 +12,7 @@ using DevExpress.XtraExport;
 
 namespace DevExpress.XtraCharts
 {
-    public class ChartControl : Control
+    public partial class ChartControl : Control
     {
         static readonly Color[] palette = { Color.SteelBlue, Color.IndianRed, Color.SeaGreen, Color.Goldenrod, Color.MediumPurple, Color.Teal, Color.Chocolate, Color.SlateGray };
         readonly List<KeyValuePair<RectangleF, SeriesPoint>> bars = new List<KeyValuePair<RectangleF, SeriesPoint>>();
@@ -151,7 +151,7 @@ namespace DevExpress.XtraCharts
         }
     }
 
-    public class SeriesBase
+    public partial class SeriesBase
     {
         public string ArgumentDataMember { get; set; }
     }

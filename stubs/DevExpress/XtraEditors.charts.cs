@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>An edit whose drop-down holds a PopupContainerControl; EditValue is its text.</summary>
-    public class PopupContainerEdit : ComboBox
+    public partial class PopupContainerEdit : ComboBox
     {
         public object EditValue
         {

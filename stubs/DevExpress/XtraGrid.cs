@@ -116,7 +116,7 @@ namespace DevExpress.XtraGrid.Views.Base
 namespace DevExpress.XtraGrid.Views.Grid
 {
     /// <summary>The grid's rows: a row handle is the index of a shown row.</summary>
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         public int FocusedRowHandle
         {

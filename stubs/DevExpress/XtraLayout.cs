@@ -7,11 +7,11 @@ using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControl : Panel
+    public partial class LayoutControl : Panel
     {
     }
 
-    public class BaseLayoutItem : Component
+    public partial class BaseLayoutItem : Component
     {
         LayoutVisibility visibility;
 
@@ -24,7 +24,7 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class LayoutControlItem : BaseLayoutItem
+    public partial class LayoutControlItem : BaseLayoutItem
     {
         public Control Control { get; set; }
 
@@ -39,7 +39,7 @@ namespace DevExpress.XtraLayout
         }
     }
 
-    public class LayoutGroup : BaseLayoutItem
+    public partial class LayoutGroup : BaseLayoutItem
     {
     }
 
@@ -47,7 +47,7 @@ namespace DevExpress.XtraLayout
     {
     }
 
-    public class TabbedGroup : BaseLayoutItem
+    public partial class TabbedGroup : BaseLayoutItem
     {
         public List<LayoutGroup> TabPages { get; } = new List<LayoutGroup>();
 

@@ -7,7 +7,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
-    public class TreeList : TreeView
+    public partial class TreeList : TreeView
     {
         public TreeList()
         {
