@@ -144,7 +144,7 @@ namespace zalvaNex.Tests
                 Call(chart, "Query_Click");
                 ChartControl secondary = Get<ChartControl>(chart, "secondaryChart");
                 string dec = new DateTime(2024, 12, 1).ToShortDateString() + "～" + new DateTime(2025, 1, 31).ToShortDateString();
-                string jan = new DateTime(2024, 1, 1).ToShortDateString() + "～" + new DateTime(2024, 1, 31).ToShortDateString();
+                string jan = "对比 " + new DateTime(2024, 1, 1).ToShortDateString() + "～" + new DateTime(2024, 1, 31).ToShortDateString();
                 Assert.Equal(dec + ":1구역=7,2구역=4 " + jan + ":1구역=8,2구역=5", Points(secondary));
             }
         }

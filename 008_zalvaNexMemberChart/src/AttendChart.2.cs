@@ -106,7 +106,7 @@ namespace zalvaNex.Member.Chart
         {
             try
             {
-                SaveChart("明细表", "Excel文件(*.xls)|*.xls", 6);
+                SaveChart("明细表", "PDF文件(*.pdf)|*.pdf", 6);
             }
             catch (Exception err)
             {

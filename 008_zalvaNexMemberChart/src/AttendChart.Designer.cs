@@ -177,6 +177,7 @@ namespace zalvaNex.Member.Chart
             this.refreshButton.Click += new System.EventHandler(this.OnRefreshClick);
             this.lineChartButton.Text = "行列互换";
             this.lineChartButton.Location = new System.Drawing.Point(662, 7);
+            this.lineChartButton.Width = 80;
             this.lineChartButton.CheckedChanged += new System.EventHandler(this.OnSwapSeriesMembers);
             this.startDateEdit.Location = new System.Drawing.Point(8, 40);
             this.startDateEdit.Width = 120;
@@ -187,6 +188,7 @@ namespace zalvaNex.Member.Chart
             this.endDateEdit.Width = 120;
             this.tableViewButton.Text = "明细";
             this.tableViewButton.Location = new System.Drawing.Point(282, 39);
+            this.tableViewButton.Width = 75;
             this.tableViewButton.Click += new System.EventHandler(this.Load_Click);
             this.statusLabel.Text = "对比";
             this.statusLabel.AutoSize = true;
@@ -200,6 +202,7 @@ namespace zalvaNex.Member.Chart
             this.queryButton.Click += new System.EventHandler(this.Query_Click);
             this.barChartButton.Text = "行列互换";
             this.barChartButton.Location = new System.Drawing.Point(744, 39);
+            this.barChartButton.Width = 80;
             this.barChartButton.CheckedChanged += new System.EventHandler(this.RefreshChart);
             this.filterPanel.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.filterPopup, this.settingComboBox, this.startYearSpin, this.fromLabel, this.endYearSpin, this.refreshButton,

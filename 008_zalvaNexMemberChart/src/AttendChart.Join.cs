@@ -94,7 +94,7 @@ namespace zalvaNex.Member.Chart
             DataTable attendances = Attendances(dateEdit2.DateTime, dateEdit1.DateTime,
                 dateEdit2.DateTime.ToShortDateString() + "～" + dateEdit1.DateTime.ToShortDateString());
             attendances.Merge(Attendances(dateEdit3.DateTime, dateEdit4.DateTime,
-                dateEdit3.DateTime.ToShortDateString() + "～" + dateEdit4.DateTime.ToShortDateString()));
+                "对比 " + dateEdit3.DateTime.ToShortDateString() + "～" + dateEdit4.DateTime.ToShortDateString()));
             DataTable counts = Count(attendances, "Period", "GroupName");
             compareChart(true).DataSource = counts;
             pivotGridControl5.DataSource = counts;

@@ -56,7 +56,7 @@ namespace DevExpress.XtraEditors
             if (popup == null)
             {
                 popup = new ToolStripDropDown { Padding = Padding.Empty };
-                popup.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty, Padding = Padding.Empty });
+                popup.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty, Padding = Padding.Empty, Font = Font });
                 popup.Closing += (sender, e) =>
                 {
                     CancelEventArgs args = new CancelEventArgs();

@@ -14,8 +14,11 @@ namespace DevExpress.XtraLayout
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            if (Root != null)
-                Controls.Add(Root.CreateView());
+            if (Root == null)
+                return;
+            Control view = Root.CreateView();
+            view.Dock = DockStyle.Fill;
+            Controls.Add(view);
         }
     }
 
