@@ -99,8 +99,14 @@ namespace zalvaNex.Tests
         [Fact]
         public void SettingsGroupsYearsAndPeriodsTheChartsRestOn()
         {
+            // a group moved under a later one keeps the groups under it
+            int mission = Group("선교회", 0, GroupDoc.Type_1vs1);
+            new GroupDoc().CreateByGroupSort(parish + ":" + mission, "|", ":");
             using (var chart = new AttendChart())
             {
+                TreeList tree = Get<TreeList>(chart, "groupTreeList");
+                Assert.Equal(@"선교회\교구\2구역", Node(tree.Nodes, "2구역").FullPath);
+
                 // every saved attendance setting is offered, the first one chosen
                 ComboBoxEdit settings = Get<ComboBoxEdit>(chart, "settingComboBox");
                 Assert.Equal(new[] { "주일예배", "수요예배", "새벽기도" }, settings.Items.Cast<object>().Select(Convert.ToString));
@@ -110,7 +116,6 @@ namespace zalvaNex.Tests
                 // each year of the range is a series of its own
                 Get<SpinEdit>(chart, "startYearSpin").Value = 2024;
                 Get<SpinEdit>(chart, "endYearSpin").Value = 2025;
-                TreeList tree = Get<TreeList>(chart, "groupTreeList");
                 tree.FocusedNode = Node(tree.Nodes, "2구역");
                 Call(chart, "OnSelectNodeClick");
                 Call(chart, "OnRefreshClick");

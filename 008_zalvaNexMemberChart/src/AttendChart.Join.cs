@@ -31,16 +31,16 @@ namespace zalvaNex.Member.Chart
         partial void Init_Grouplist()
         {
             groupDataSet = groupDoc.FindByAll();
-            Dictionary<int, TreeListNode> nodes = new Dictionary<int, TreeListNode>();
-            // the rows come ordered by ParentID, so a parent is in before its children, the roots
-            // (ParentID 0) first
-            foreach (DataRow row in groupDataSet.Tables[0].Rows)
+            AppendGroups(0, null);
+        }
+
+        void AppendGroups(int parentID, TreeListNode parent)
+        {
+            foreach (DataRow row in groupDataSet.Tables[0].Select("ParentID = " + parentID))
             {
-                TreeListNode parent;
-                nodes.TryGetValue(Convert.ToInt32(row["ParentID"]), out parent);
                 TreeListNode node = groupTreeList.AppendNode(new object[] { row["Name"] }, parent);
-                node.Tag = Convert.ToInt32(row["ID"]);
-                nodes[Convert.ToInt32(row["ID"])] = node;
+                node.Tag = row["ID"];
+                AppendGroups(Convert.ToInt32(row["ID"]), node);
             }
         }
 
