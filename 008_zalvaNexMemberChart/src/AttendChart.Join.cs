@@ -21,8 +21,8 @@ namespace zalvaNex.Member.Chart
         partial void RefreshData();
         partial void QueryData();
 
-        // the export formats barListItem1 offers (rows 0-1 unused; columns: title, filter, pivot A
-        // format, label, pivot B format, -, grid format), filled with the designer
+        // the export formats barListItem1 offers (rows 0-1 the list's heading; columns: title, filter,
+        // pivot A format, label, pivot B format, -, grid format), filled with the designer
         string[,] mf0125;
 
         /// <summary>
