@@ -102,11 +102,15 @@ namespace zalvaNex
                 case "MemberChart":
                     new zalvaNex.Member.Chart.MemberChart().ShowDialog();
                     break;
+                case "AttendChart":
+                    new zalvaNex.Member.Chart.AttendChart().ShowDialog();
+                    break;
                 default:
                     Console.WriteLine("zalvaNex.exe [/auto] screen [input], the screens:");
                     Console.WriteLine("  AlimiContact [id]");
                     Console.WriteLine("  EduChart");
                     Console.WriteLine("  VisitChart");
+                    Console.WriteLine("  AttendChart");
                     Console.WriteLine("  Zip <text>");
                     Console.WriteLine("  Labels3105|Labels3105_call|Labels3105US|Labels3107|Labels3107_call|Labels3107US|Labels3107US_name");
                     Console.WriteLine("    |Labels3108|Labels3108_call|Labels3108US|Labels3108US_name groupId");
