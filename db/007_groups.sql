@@ -357,8 +357,8 @@ BEGIN
   WHERE mg.MemberID = MemberID AND mg.GroupID = GroupID;
 END//
 
--- The members of a group, with their family's address (also as the label sheets print it) and,
--- unless NoPhoto, their photo.
+-- The members of a group, with their family's address (also as the label sheets print it, the
+-- name with the spouse's as MemberNameExt) and, unless NoPhoto, their photo.
 CREATE OR REPLACE PROCEDURE tb_Member2Group_List(pGroupID INT, pPhoto BOOLEAN)
 BEGIN
   SELECT mg.GroupID, g.Name AS GroupName, g.Path, mg.MemberID, mg.FolderDuty, mg.Etc1, mg.Etc2, mg.Etc3, mg.Includedt,
@@ -367,6 +367,7 @@ BEGIN
     m.SpouseMemberID, s.MemberName AS SpouseMemberName, f.FamilyPhone, f.AddrZip, f.AddrCity, f.AddrGu, f.AddrDong, f.AddrBunji,
     CONCAT_WS(' ', NULLIF(f.AddrCity, ''), NULLIF(f.AddrGu, ''), NULLIF(f.AddrDong, '')) AS Address1, f.AddrBunji AS Address2,
     f.AddrZip AS Zip, TRIM(CONCAT(m.MemberName, ' ', m.Duty)) AS MemberNameCall,
+    CONCAT(m.MemberName, IFNULL(CONCAT(', ', s.MemberName), '')) AS MemberNameExt,
     IF(pPhoto, p.Photo, NULL) AS Photo, IF(pPhoto, sp.Photo, NULL) AS SpousePhoto
   FROM Member2Group mg JOIN `Groups` g ON g.ID = mg.GroupID JOIN Member m ON m.MemberID = mg.MemberID
   LEFT JOIN Member s ON s.MemberID = m.SpouseMemberID AND s.Deleted = 0
