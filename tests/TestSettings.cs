@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Runtime.CompilerServices;
 using Xunit;
 using zalvaNex.Common.Biz;
@@ -10,13 +11,13 @@ namespace zalvaNex.Tests
 {
     internal static class TestSettings
     {
-        // Under Mono, System.Web (HttpUtility, which JusoDoc calls) empties the config's appSettings
-        // for the rest of the run: the settings are read before any test.
+        // Under Mono, System.Web (HttpUtility, which JusoDoc calls) empties the config for the rest
+        // of the run: the settings and the provider are read before any test.
         [ModuleInitializer]
         internal static void ReadSettings()
         {
-            GC.KeepAlive(ClientDBDoc.ClientName);
             GC.KeepAlive(ClientUserDoc.UserID);
+            DbProviderFactories.GetFactory(ClientDBDoc.ConnectionString.ProviderName);
         }
     }
 }
