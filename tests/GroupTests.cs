@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using MySqlConnector;
 using Xunit;
 using zalvaNex.Common.Biz;
 using zalvaNex.Member.Biz;
@@ -46,14 +45,7 @@ namespace zalvaNex.Tests
 
         protected static void Sql(string sql, params object[] values)
         {
-            using (var connection = new MySqlConnection(ClientDBDoc.ConnectionString.ConnectionString))
-            {
-                connection.Open();
-                var command = new MySqlCommand(sql, connection);
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                command.ExecuteNonQuery();
-            }
+            AlimiTests.Sql(sql, values);
         }
 
         protected static string[] Column(DataSet ds, string column)
