@@ -51,24 +51,37 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRControlCollection : Collection<XRControl>
+    /// <summary>Controls that belong to an owner: each one added takes the owner as its Parent.</summary>
+    public class OwnedCollection<T> : Collection<T> where T : XRControl
     {
-        readonly XRControl owner;
+        protected readonly XRControl owner;
 
-        internal XRControlCollection(XRControl owner)
+        internal OwnedCollection(XRControl owner)
         {
             this.owner = owner;
         }
 
-        public void AddRange(XRControl[] controls)
+        public void AddRange(T[] items)
         {
-            foreach (XRControl c in controls) Add(c);
+            foreach (T item in items) Add(item);
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            item.Parent = owner;
+            base.InsertItem(index, item);
+        }
+    }
+
+    public class XRControlCollection : OwnedCollection<XRControl>
+    {
+        internal XRControlCollection(XRControl owner) : base(owner)
+        {
         }
 
         protected override void InsertItem(int index, XRControl item)
         {
             if (item.Parent != null && item.Parent != owner) item.Parent.Controls.Remove(item);
-            item.Parent = owner;
             base.InsertItem(index, item);
         }
     }
@@ -259,24 +272,10 @@ namespace DevExpress.XtraReports.UI
         public double Weight { get; set; } = 1D;
     }
 
-    public class XRTableCellCollection : Collection<XRTableCell>
+    public class XRTableCellCollection : OwnedCollection<XRTableCell>
     {
-        readonly XRControl owner;
-
-        internal XRTableCellCollection(XRControl owner)
+        internal XRTableCellCollection(XRControl owner) : base(owner)
         {
-            this.owner = owner;
-        }
-
-        public void AddRange(XRTableCell[] cells)
-        {
-            foreach (XRTableCell c in cells) Add(c);
-        }
-
-        protected override void InsertItem(int index, XRTableCell item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
         }
     }
 
@@ -291,24 +290,10 @@ namespace DevExpress.XtraReports.UI
         public XRTableCellCollection Cells { get; }
     }
 
-    public class XRTableRowCollection : Collection<XRTableRow>
+    public class XRTableRowCollection : OwnedCollection<XRTableRow>
     {
-        readonly XRControl owner;
-
-        internal XRTableRowCollection(XRControl owner)
+        internal XRTableRowCollection(XRControl owner) : base(owner)
         {
-            this.owner = owner;
-        }
-
-        public void AddRange(XRTableRow[] rows)
-        {
-            foreach (XRTableRow r in rows) Add(r);
-        }
-
-        protected override void InsertItem(int index, XRTableRow item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
         }
     }
 
@@ -401,24 +386,10 @@ namespace DevExpress.XtraReports.UI
         public List<GroupField> GroupFields { get; } = new List<GroupField>();
     }
 
-    public class BandCollection : Collection<Band>
+    public class BandCollection : OwnedCollection<Band>
     {
-        readonly XRControl owner;
-
-        internal BandCollection(XRControl owner)
+        internal BandCollection(XRControl owner) : base(owner)
         {
-            this.owner = owner;
-        }
-
-        public void AddRange(Band[] bands)
-        {
-            foreach (Band b in bands) Add(b);
-        }
-
-        protected override void InsertItem(int index, Band item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
         }
     }
 
