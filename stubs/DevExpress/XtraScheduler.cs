@@ -242,15 +242,9 @@ namespace DevExpress.XtraScheduler.Reporting
         }
     }
 
-    public class TimelineScaleHeaders : ReportViewControlBase
+    /// <summary>Prints a column per day, as the horizontal date headers do.</summary>
+    public class TimelineScaleHeaders : HorizontalDateHeaders
     {
-        internal override float Print(Strip s, float x, float y, System.Data.DataRow row)
-        {
-            List<DateTime> days = Days();
-            float w = WidthF / days.Count;
-            for (int i = 0; i < days.Count; i++) Cell(s, x + w * i, y, w, HeightF, days[i].ToString("M/d ddd"), TextAlignment.MiddleCenter);
-            return HeightF;
-        }
     }
 
     public class TimelineCells : ReportViewControlBase
