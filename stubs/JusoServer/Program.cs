@@ -1,7 +1,7 @@
 // Stand-in for the road-name address search service and the geocoding service that
 // zalvaNex.Zip.JusoDoc asks, which can't be had here: both are answered on 127.0.0.1 from an
 // address data file (juso.tsv), searched for the text sent.
-//   JusoServer.exe [prefix, default http://127.0.0.1:18090/] [data file, default juso.tsv]
+//   JusoServer.exe [prefix, default http://127.0.0.1:18095/] [data file, default juso.tsv]
 using System;
 using System.IO;
 using System.Linq;
@@ -16,7 +16,7 @@ namespace JusoServer
     {
         public static void Main(string[] args)
         {
-            Start(args.Length > 0 ? args[0] : "http://127.0.0.1:18090/",
+            Start(args.Length > 0 ? args[0] : "http://127.0.0.1:18095/",
                 args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "juso.tsv"));
             Console.WriteLine("JusoServer listening");
             Thread.Sleep(Timeout.Infinite);
