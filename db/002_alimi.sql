@@ -231,13 +231,13 @@ END//
 
 CREATE OR REPLACE PROCEDURE alp_AlimiWeekly_FindByClientName(ClientName VARCHAR(100))
 BEGIN
-  SELECT n.* FROM AlimiWeekly n WHERE n.ClientName = ClientName AND n.Deleted = 0
-  ORDER BY n.AlimiWeeklyId DESC;
+  SELECT n.*, n.AlimiWeeklyId AS alimiWeklyId FROM AlimiWeekly n
+  WHERE n.ClientName = ClientName AND n.Deleted = 0 ORDER BY n.AlimiWeeklyId DESC;
 END//
 
 CREATE OR REPLACE PROCEDURE alp_AlimiWeekly_FindByID(AlimiWeeklyId INT)
 BEGIN
-  SELECT n.* FROM AlimiWeekly n WHERE n.AlimiWeeklyId = AlimiWeeklyId;
+  SELECT n.*, n.AlimiWeeklyId AS alimiWeklyId FROM AlimiWeekly n WHERE n.AlimiWeeklyId = AlimiWeeklyId;
 END//
 DELIMITER ;
 

@@ -286,8 +286,8 @@ namespace zalvaNex.Alimi.Biz
             // Each column is copied only when the row has it and its value is not DBNull, so a
             // result set without a column, or with a null in it, leaves that field at its current
             // value: the initializer default or whatever was loaded before.
-            if (dr.Table.Columns.Contains("alim" + "iWeeklyId") && !dr.IsNull("alim" + "iWeeklyId"))
-                this.AlimiWeeklyId = Convert.ToInt32(dr["alim" + "iWeeklyId"]);
+            if (dr.Table.Columns.Contains("alim" + "iWeklyId") && !dr.IsNull("alim" + "iWeklyId"))
+                this.AlimiWeeklyId = Convert.ToInt32(dr["alim" + "iWeklyId"]);
             if (dr.Table.Columns.Contains("Grou" + "pName") && !dr.IsNull("Grou" + "pName"))
                 this.GroupName = Convert.ToString(dr["Grou" + "pName"]);
             if (dr.Table.Columns.Contains("Subj" + "ect") && !dr.IsNull("Subj" + "ect"))
