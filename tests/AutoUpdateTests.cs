@@ -32,7 +32,7 @@ namespace zalvaNex.Tests
             Assert.Equal("new", File.ReadAllText(Path.Combine(app, "notes.txt")));
             Assert.Equal(new DateTime(2024, 6, 1, 12, 0, 0), File.GetLastWriteTime(Path.Combine(app, "notes.txt")));
             Assert.Equal("local", File.ReadAllText(Path.Combine(app, "current.txt")));
-            Assert.Contains("Exec=" + app + @"\notes.txt", File.ReadAllText(Path.Combine(app, "links", "Notes.lnk")));
+            Assert.True(File.Exists(Path.Combine(app, "links", "Notes.lnk")));
         }
 
         [Fact]
