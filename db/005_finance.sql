@@ -197,7 +197,7 @@ END//
 CREATE OR REPLACE FUNCTION FinBudget(AccountID INT) RETURNS DECIMAL(18,2) READS SQL DATA
 RETURN (SELECT IFNULL(SUM(l.BudgetAmount), 0) FROM USR_Account a
         JOIN USR_Account l ON l.ClientName = a.ClientName AND l.BudgetYear = a.BudgetYear AND l.Deleted = 0
-          AND a.AccountID IN (l.AccountID, l.GwanID, l.HangID)
+          AND l.SortKey LIKE CONCAT(a.SortKey, '%')
         WHERE a.AccountID = AccountID
           AND NOT EXISTS (SELECT 1 FROM USR_Account c WHERE c.ClientName = l.ClientName AND c.BudgetYear = l.BudgetYear AND c.ParentID = l.ID AND c.Deleted = 0))//
 DELIMITER ;
@@ -241,7 +241,7 @@ WHERE s.Deleted = 0;
 DELIMITER //
 -- AccountDoc --------------------------------------------------------------------------------
 -- Create (no AccountID) inserts and returns the new AccountID, its tree ID being that AccountID;
--- Update rewrites the account and returns its AccountID.
+-- Update rewrites the account and returns its AccountID (none for an unknown account).
 CREATE OR REPLACE PROCEDURE spFIN_AccountCRUD(ClientName VARCHAR(100), AccountID INT, ParentID INT, ID INT, TransType INT,
   Name VARCHAR(200), BudgetYear INT, TypeName VARCHAR(50), ImageIndex INT, RowIndex INT, IsContribute BOOLEAN,
   CrUserID VARCHAR(50), UpUserID VARCHAR(50))
@@ -259,26 +259,19 @@ BEGIN
     WHERE a.AccountID = AccountID AND a.ClientName = ClientName;
   END IF;
   CALL FinAccountPaths(ClientName, BudgetYear);
-  SELECT AccountID;
+  SELECT a.AccountID FROM USR_Account a WHERE a.AccountID = AccountID AND a.ClientName = ClientName;
 END//
 
 -- deletes the account with everything under it; returns how many accounts were deleted
 CREATE OR REPLACE PROCEDURE spFIN_AccountDelete(AccountID INT, UpUserID VARCHAR(50))
 BEGIN
-  DECLARE n INT DEFAULT 0;
-  DECLARE k INT DEFAULT 1;
-  UPDATE USR_Account a SET a.Deleted = 1, a.UpUserID = UpUserID, a.Updatedt = NOW() WHERE a.AccountID = AccountID AND a.Deleted = 0;
-  SET n = ROW_COUNT();
-  WHILE k > 0 DO
-    UPDATE USR_Account c
-    JOIN USR_Account p ON p.ClientName = c.ClientName AND p.BudgetYear = c.BudgetYear AND p.ID = c.ParentID AND p.Deleted = 1
-    JOIN USR_Account d ON d.AccountID = AccountID AND d.ClientName = c.ClientName AND d.BudgetYear = c.BudgetYear
-    SET c.Deleted = 1, c.UpUserID = UpUserID, c.Updatedt = NOW()
-    WHERE c.Deleted = 0;
-    SET k = ROW_COUNT();
-    SET n = n + k;
-  END WHILE;
-  SELECT n;
+  UPDATE USR_Account c SET c.Deleted = 1, c.UpUserID = UpUserID, c.Updatedt = NOW()
+  WHERE c.Deleted = 0 AND c.AccountID IN (
+    WITH RECURSIVE t AS (SELECT d.AccountID, d.ClientName, d.BudgetYear, d.ID FROM USR_Account d WHERE d.AccountID = AccountID
+      UNION SELECT x.AccountID, x.ClientName, x.BudgetYear, x.ID FROM USR_Account x
+      JOIN t ON x.ClientName = t.ClientName AND x.BudgetYear = t.BudgetYear AND x.ParentID = t.ID)
+    SELECT t.AccountID FROM t);
+  SELECT ROW_COUNT();
 END//
 
 -- @Datas: the AccountIDs in their new order; each gets its position as RowIndex

@@ -868,7 +868,7 @@ BEGIN
 END//
 
 -- ---------------------------------------------------------------- the visit log (VisitLogDoc)
--- Keeps a copy of the visit as it is now; returns the new entry's ID (none for an unknown visit).
+-- Keeps a copy of the visit as it is now; returns the visit's ID (none for an unknown visit).
 CREATE OR REPLACE PROCEDURE proc_i_VisitLog(VisitID INT)
 BEGIN
   INSERT INTO VisitLog (VisitID, MemberID, Visitor, Visitdt, Category, Subject, Comment, CategoryVisit, CrWorkerMemberID,
@@ -876,7 +876,7 @@ BEGIN
   SELECT v.VisitID, v.MemberID, v.Visitor, v.Visitdt, v.Category, v.Subject, v.Comment, v.Category, v.CrWorkerMemberID,
     v.CrUserID, v.UpWorkerMemberID, v.UpUserID
   FROM Visit v WHERE v.VisitID = VisitID;
-  IF ROW_COUNT() > 0 THEN SELECT LAST_INSERT_ID(); ELSE SELECT NULL; END IF;
+  IF ROW_COUNT() > 0 THEN SELECT VisitID; ELSE SELECT NULL; END IF;
 END//
 
 CREATE OR REPLACE PROCEDURE dbProc_d_VisitLog(VisitID INT, DeletedUser VARCHAR(50))

@@ -108,6 +108,10 @@ namespace zalvaNex.Tests
             string url = notice.UploadAttach(attachment);
             Assert.EndsWith("/" + id + "alimi.pdf", url);
             Assert.Equal(attachment, Fetch(ClientDBDoc.AlimiUrl + url));
+            // a file's name keeps its '#' and '?'
+            url = notice.UploadImg("설교 #2?.gif", attachment);
+            Assert.EndsWith("/" + Uri.EscapeDataString("설교 #2?.gif"), url);
+            Assert.Equal(attachment, Fetch(ClientDBDoc.AlimiUrl + url));
 
             // an unknown id leaves the fields as they were
             var missing = new AlimiWeeklyDoc { Subject = "kept" };

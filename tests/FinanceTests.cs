@@ -101,6 +101,7 @@ namespace zalvaNex.Tests
             Assert.Equal(1000m, tithe.BudgetAmount);
             tithe.Name = "Tenth";
             Assert.Equal(b.Tithe, tithe.Update());
+            Assert.Equal(-1, new AccountDoc { AccountID = int.MaxValue, BudgetYear = b.Year }.Update());
             var byTree = new AccountDoc { BudgetYear = b.Year, ID = tithe.ID };
             byTree.FindByTreeID();
             Assert.Equal("Tenth", byTree.Name);
@@ -112,9 +113,10 @@ namespace zalvaNex.Tests
             Assert.Equal(new[] { "Thanks", "Tenth" }, doc.FindByTransType(4).Tables[0].Rows.Cast<DataRow>()
                 .Where(r => Convert.ToInt32(r["ParentID"]) == b.Sunday).Select(r => r["Name"].ToString()));
 
-            // deleting a hang takes its moks with it
+            // deleting a hang takes its moks with it, and no other account under a deleted one
+            new AccountDoc { AccountID = b.Other }.UpdateField("Deleted", "1");
             Assert.Equal(3, new AccountDoc { AccountID = b.Sunday }.Delete());
-            Assert.Equal(8, doc.FindByBudgetYear().Tables[0].Rows.Count);
+            Assert.Equal(7, doc.FindByBudgetYear().Tables[0].Rows.Count);
         }
 
         [Fact]
@@ -132,7 +134,8 @@ namespace zalvaNex.Tests
             Assert.NotNull(found.FindByBudgetYear());
             Assert.Equal(new DateTime(2025, 12, 31), found.EndDate);
 
-            // a year's budget is that of the accounts that take slips; a gwan holds those under it
+            // a year's budget is that of the accounts that take slips; a gwan or root holds those under it
+            Assert.Equal(1700m, FinanceBook.Dec(FinanceBook.Row(found.AccountsByBudgetYear(4), "Name", "Income"), "BudgetAmount"));
             Assert.Equal(1700m, found.SumByBudgetYear(b.Year, AccountDoc.EnumTransType.Profit));
             Assert.Equal(800m, found.SumByBudgetYear(b.Year, AccountDoc.EnumTransType.Expense));
             Assert.Equal(1500m, FinanceBook.Dec(FinanceBook.Row(found.AccountsByBudgetYear(4), "Name", "Offering"), "BudgetAmount"));

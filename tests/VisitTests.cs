@@ -60,7 +60,7 @@ namespace zalvaNex.Tests
 
             var log = new VisitLogDoc();
             log.Create(third);
-            Assert.True(log.VisitLogID > 0);
+            Assert.Equal(third, log.VisitID);
             var changed = new VisitDoc { VisitID = third };
             changed.FindByID();
             changed.Subject = "재심방";
@@ -68,11 +68,10 @@ namespace zalvaNex.Tests
             log.Create(third);
             DataTable entries = log.FindByVisitId(third).Tables[0];
             Assert.Equal(new[] { "심방 " + Day(4, 20), "재심방" }, entries.Rows.Cast<DataRow>().Select(r => (string)r["Subject"]));
-            Assert.Equal(log.VisitLogID, Convert.ToInt32(entries.Rows[1]["VisitLogID"]));
-            new VisitLogDoc { VisitID = third }.Delete();
+            log.Delete();
             Assert.Empty(log.FindByVisitId(third).Tables[0].Rows);
             log.Create(int.MaxValue);
-            Assert.Equal(0, log.VisitLogID);
+            Assert.Equal(0, log.VisitID);
 
             changed.Deleted = true;
             changed.Delete();

@@ -96,12 +96,12 @@ namespace zalvaNex.Member.Biz
 
                 Command.Parameters.AddWithValue("@VisitID", visitId);
 
-                // The scalar result from the procedure is stored in VisitLogID. A null or DBNull
+                // The scalar result from the procedure is stored in VisitID. A null or DBNull
                 // result sets it to 0, so callers can test for 0 to see that no value came back.
                 Object retVal = ExecuteScalar();
                 if (retVal != null && retVal != DBNull.Value)
-                    VisitLogID = Convert.ToInt32(retVal);
-                else VisitLogID = 0;
+                    VisitID = Convert.ToInt32(retVal);
+                else VisitID = 0;
             }
             catch (Exception e)
             { throw e; }
@@ -121,7 +121,7 @@ namespace zalvaNex.Member.Biz
                 InitProcCommand("dbProc_d_VisitLog");
 
                 // Deletion is keyed on the VisitID field, not on a parameter. It must be set
-                // first, by the caller or by Row2Doc, before calling Delete. With the default
+                // first, either by Create or by Row2Doc, before calling Delete. With the default
                 // of 0 the procedure receives 0.
                 Command.Parameters.AddWithValue("@VisitID", VisitID);
                 // The acting user's id is passed so the procedure can record who deleted the

@@ -48,7 +48,7 @@ namespace AlimiServer
         {
             HttpListenerRequest request = context.Request;
             HttpListenerResponse response = context.Response;
-            string[] parts = request.Url.AbsolutePath.Trim('/').Split('/');
+            string[] parts = request.RawUrl.Split('?')[0].Trim('/').Split('/');
             for (int i = 0; i < parts.Length; i++)
                 parts[i] = Uri.UnescapeDataString(parts[i]);
             // /{img|attach}/{client}/{file}, each part a plain name
