@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraScheduler;
@@ -151,6 +152,17 @@ namespace zalvaNex.Tests
             Assert.DoesNotContain("박민수", first);
             Assert.Contains("2교구", second);
             Assert.Contains("박민수", second);
+        }
+
+        [Fact]
+        public void PreviewShowsItsPageCountAndOrientationInTheProgramsLocalizerTexts()
+        {
+            Program.Setup();
+            var report = new AttendReport { DataSource = Table("GroupID,Path,MemberName,w1", new object[] { 1, "1교구", "김철수", "O" }, new object[] { 2, "2교구", "박민수", "O" }), Year = "2024" };
+            report.CreateDataBindings();
+            report.ShowPreview();
+            using (Form preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "PreviewForm"))
+                Assert.Equal(new[] { "正在生成文件(页数：2)……", "横向" }, preview.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text));
         }
 
         [Fact]

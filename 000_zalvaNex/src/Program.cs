@@ -10,6 +10,7 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Localization;
 using zalvaNex.Alimi.UI;
 using zalvaNex.Common.Biz;
+using zalvaNex.Finance.Biz;
 using zalvaNex.Localization;
 using zalvaNex.Member.Chart;
 using zalvaNex.Zip;
@@ -44,10 +45,15 @@ namespace zalvaNex
                     string text = string.Join(" ", args, 1, args.Length - 1);
                     JusoDoc jusoDoc = new JusoDoc();
                     System.Data.DataTable found = jusoDoc.FindBySearch(text);
-                    foreach (System.Data.DataRow row in found.Rows)
-                        Console.WriteLine(string.Join("\t", row.ItemArray));
+                    Print(found);
                     if (found.Rows.Count > 0)
                         Console.WriteLine(string.Join("\t", jusoDoc.SearchGeocoding(found.Rows[0]["Address"].ToString())));
+                    break;
+                case "Accounts":
+                    Print(new AccountDoc { BudgetYear = int.Parse(args[1]) }.FindByBudgetYear().Tables[0]);
+                    break;
+                case "Members":
+                    Print(new MemberDoc().FindByMemberName(args[1]).Tables[0]);
                     break;
                 case "Labels3105": Labels(new AddressFormtec3105(), args[1]); break;
                 case "Labels3105_call": Labels(new AddressFormtec3105_call(), args[1]); break;
@@ -112,6 +118,8 @@ namespace zalvaNex
                     Console.WriteLine("  VisitChart");
                     Console.WriteLine("  AttendChart");
                     Console.WriteLine("  Zip <text>");
+                    Console.WriteLine("  Accounts year");
+                    Console.WriteLine("  Members name");
                     Console.WriteLine("  Labels3105|Labels3105_call|Labels3105US|Labels3107|Labels3107_call|Labels3107US|Labels3107US_name");
                     Console.WriteLine("    |Labels3108|Labels3108_call|Labels3108US|Labels3108US_name groupId");
                     Console.WriteLine("  MemberReport|MemberVisitReport|MemberPhotoVisitReport|CoupleReport memberId");
@@ -122,6 +130,13 @@ namespace zalvaNex
                     Console.WriteLine("  MemberChart");
                     break;
             }
+        }
+
+        /// <summary>Prints a table's rows, one a line, their values separated by tabs.</summary>
+        static void Print(DataTable table)
+        {
+            foreach (DataRow row in table.Rows)
+                Console.WriteLine(string.Join("\t", row.ItemArray));
         }
 
         /// <summary>The members of a group, with their addresses as the label sheets print them.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers: the grid shows
-// its DataSource through its GridView's columns (all the source's columns when it has none), and
-// exports its rows.
+// its DataSource through its GridView's columns (all the source's columns when it has none) under
+// its group panel, sorts by a column from the column header's menu, and exports its rows.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraExport;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Export;
+using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -24,6 +25,31 @@ namespace DevExpress.XtraGrid
             ReadOnly = true;
             AllowUserToAddRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            // the group panel above the column headers, and a header's menu of the sort orders
+            GridResLocalizer localizer = GridResLocalizer.Active;
+            Label groupPanel = new Label { Height = 24, TextAlign = System.Drawing.ContentAlignment.MiddleLeft, Text = localizer.GetLocalizedString(GridStringId.GridGroupPanelText) };
+            Controls.Add(groupPanel);
+            SizeChanged += (sender, e) => groupPanel.Width = ClientSize.Width;
+            ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            ColumnHeadersHeight += groupPanel.Height;
+            CellPainting += (sender, e) =>
+            {
+                // a header's caption is drawn under the group panel
+                if (e.RowIndex != -1) return;
+                e.PaintBackground(e.ClipBounds, false);
+                e.Graphics.TranslateTransform(0, groupPanel.Height / 2);
+                e.PaintContent(e.ClipBounds);
+                e.Graphics.TranslateTransform(0, -groupPanel.Height / 2);
+                e.Handled = true;
+            };
+            ColumnHeaderMouseClick += (sender, e) =>
+            {
+                if (e.Button != MouseButtons.Right) return;
+                DataGridViewColumn column = Columns[e.ColumnIndex];
+                new ContextMenuStrip { Items = {
+                    new ToolStripMenuItem(localizer.GetLocalizedString(GridStringId.PmSortAsc), null, (s, a) => Sort(column, ListSortDirection.Ascending)),
+                    new ToolStripMenuItem(localizer.GetLocalizedString(GridStringId.PmSortDesc), null, (s, a) => Sort(column, ListSortDirection.Descending)) } }.Show(Cursor.Position);
+            };
         }
 
         public new object DataSource
