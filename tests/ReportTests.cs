@@ -77,6 +77,8 @@ namespace zalvaNex.Tests
             Assert.Equal(names[0].Bounds.X, names[3].Bounds.X);
             Assert.True(names[3].Bounds.Y > names[0].Bounds.Y);
             Assert.Equal(new[] { "이름22", "이름23" }, sheet.Pages[1].Items.Where(b => b.Text.StartsWith("이름")).Select(b => b.Text));
+            // a label that doesn't fit in what is left of page 1 goes whole to page 2
+            Assert.DoesNotContain(sheet.Pages[0].Items, b => b.Text.EndsWith("22") || b.Text.EndsWith("23"));
             Assert.Contains("님", sheet.Pages[0].Texts);
 
             // the US sheet shows the name and the first address line (once hidden in a panel)

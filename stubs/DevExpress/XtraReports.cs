@@ -345,7 +345,9 @@ namespace DevExpress.XtraReports.UI
         internal float PrintBand(Strip s, float x, float y, DataRow row)
         {
             RaiseBeforePrint(new PrintEventArgs());
-            return Math.Max(HeightF, PrintControls(Controls, s, x, y, row));
+            float h = Math.Max(HeightF, PrintControls(Controls, s, x, y, row));
+            if (this is DetailBand) s.Rows.Add(new KeyValuePair<float, float>(y, y + h));
+            return h;
         }
     }
 
@@ -580,8 +582,9 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>
-        /// Lays the report out into Pages: the body is cut at page breaks and where a control
-        /// would cross the bottom margin; the page header repeats on every page.
+        /// Lays the report out into Pages: the body is cut at page breaks, before a detail row that
+        /// fits on a page but not in what is left of this one, and else where a control would cross
+        /// the bottom margin; the page header repeats on every page.
         /// </summary>
         public void CreateDocument()
         {
@@ -609,9 +612,11 @@ namespace DevExpress.XtraReports.UI
                     float at = breaks.Dequeue();
                     if (at > offset) { offset = at; broken = true; }
                 }
-                if (!broken && b.Bounds.Bottom - offset > room && b.Bounds.Y > offset)
+                float top = body.Rows.Where(r => r.Key > offset && r.Key <= b.Bounds.Y && b.Bounds.Y < r.Value && r.Value - offset > room
+                    && r.Value - r.Key <= room).Select(r => r.Key).DefaultIfEmpty(b.Bounds.Bottom - offset > room ? b.Bounds.Y : offset).Min();
+                if (!broken && top > offset)
                 {
-                    offset = b.Bounds.Y;
+                    offset = top;
                     broken = true;
                 }
                 if (broken) newPage();
@@ -660,6 +665,8 @@ namespace DevExpress.XtraReports.UI
     {
         public List<Brick> Items = new List<Brick>();
         public List<float> Breaks = new List<float>();
+        /// <summary>The top and bottom of each detail row printed.</summary>
+        public List<KeyValuePair<float, float>> Rows = new List<KeyValuePair<float, float>>();
     }
 }
 
