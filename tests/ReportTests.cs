@@ -38,7 +38,7 @@ namespace zalvaNex.Tests
             return Table(MemberColumns,
                 new object[] { 1, 10, "김철수", 2, "이영희", "남", "1970-01-01 (55)", "010-1111", "집사", "집사", "서울 1" },
                 new object[] { 2, 10, "이영희", 1, "김철수", "여", "1972-02-02 (53)", "010-2222", "권사", "권사", "서울 1" },
-                new object[] { 3, 20, "박민수", 0, "", "남", "1980-03-03 (45)", "010-3333", "성도", "성도", "부산 2" });
+                new object[] { 3, 20, "박민수", -1, "", "남", "1980-03-03 (45)", "010-3333", "성도", "성도", "부산 2" });
         }
 
         static DataTable Family()
@@ -132,6 +132,8 @@ namespace zalvaNex.Tests
             Assert.Contains("김철수, 이영희", texts);
             Assert.Contains("010-2222", texts);
             Assert.Contains("박민수", texts);
+            // no spouse (-1, as MemberDoc stores it): the title is the member's name alone
+            Assert.DoesNotContain("박민수, ", texts);
             Assert.Contains("010-3333", texts);
             Assert.Contains("부산 2", texts);
             // the second block's card is 박민수's own, after the first couple's

@@ -193,8 +193,8 @@ namespace zalvaNex.Member.Report {
 		void DetailReportFamily_DataSourceRowChanged(object sender, DataSourceRowEventArgs e) {
 			
 			Caption = dtMember.Rows[e.CurrentRow]["MemberNames"].ToString();
-			// The spouse names are appended only when SpouseMemberID is non-zero.
-			if (Convert.ToInt32(dtMember.Rows[e.CurrentRow]["SpouseMemberID"]) != 0) Caption = Caption + @", " + dtMember.Rows[e.CurrentRow]["SpouseMemberNames"];
+			// The spouse names are appended only when there is a spouse (SpouseMemberID above 0).
+			if (Convert.ToInt32(dtMember.Rows[e.CurrentRow]["SpouseMemberID"]) > 0) Caption = Caption + @", " + dtMember.Rows[e.CurrentRow]["SpouseMemberNames"];
 			
 			int FamilyInfoID = Convert.ToInt32(dtMember.Rows[e.CurrentRow]["FamilyInfoID"]);
 			int MemberID = Convert.ToInt32(dtMember.Rows[e.CurrentRow]["MemberID"]);
