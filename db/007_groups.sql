@@ -846,9 +846,11 @@ BEGIN
   ORDER BY v.VisitDate DESC, v.VisitID DESC;
 END//
 
+-- RowNumber: the visit's place in the list, from 1.
 CREATE OR REPLACE PROCEDURE crm_VisitFindByMemberID(MemberID INT)
 BEGIN
-  SELECT v.* FROM (SELECT v.*, ParseDayText(v.Visitdt) AS VisitDate, m.MemberName, m.FamilyInfoID, m.MobilePhone
+  SELECT v.*, ROW_NUMBER() OVER (ORDER BY v.VisitDate DESC, v.VisitID DESC) AS RowNumber
+  FROM (SELECT v.*, ParseDayText(v.Visitdt) AS VisitDate, m.MemberName, m.FamilyInfoID, m.MobilePhone
     FROM Visit v LEFT JOIN Member m ON m.MemberID = v.MemberID WHERE v.Deleted = 0) v WHERE v.MemberID = MemberID ORDER BY v.VisitDate DESC, v.VisitID DESC;
 END//
 

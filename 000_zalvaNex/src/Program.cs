@@ -152,6 +152,9 @@ namespace zalvaNex
             switch (screen)
             {
                 case "MemberReport":
+                    // the member's group (조직) as MemberDoc finds it
+                    dtMember.Columns.Add("MyGroup");
+                    dtMember.Rows[0]["MyGroup"] = member.FindByMyGyogu(memberId);
                     MemberReport memberReport = new MemberReport { DtMember = dtMember, DtFamily = dtFamily, DtEdu = dtEdu, DtGroup = dtGroup };
                     memberReport.PassParameters(memberId, member.FamilyInfoID);
                     memberReport.ShowReportPreviewDialog();
