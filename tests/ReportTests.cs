@@ -7,6 +7,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraScheduler;
 using Xunit;
 using zalvaNex.Common.Biz;
+using zalvaNex.Member.Biz;
 using zalvaNex.Member.Report;
 using zalvaNex.Member.UI;
 using zalvaNex.Report;
@@ -14,7 +15,7 @@ using zalvaNex.Report;
 namespace zalvaNex.Tests
 {
     /// <summary>The reports and label sheets, printed from tables shaped as the Doc classes return them.</summary>
-    public class ReportTests
+    public class ReportTests : ChurchTest
     {
         static DataTable Table(string columns, params object[][] rows)
         {
@@ -192,20 +193,28 @@ namespace zalvaNex.Tests
         [Fact]
         public void CertificateShowsTheMemberCourseChurchAndSeal()
         {
-            var report = new EduOpenCertificate { Table = Table("MemberName", new object[] { "김철수" }, new object[] { "박민수" }) };
-            report.CreateDataBindings();
-            report.LabelCourse = "새가족반";
-            report.LabelChurchName = "샘플교회";
+            var course = new EduDoc { Name = "새가족반", ParentID = 0, Startdt = "2024-03-03", Enddt = "2024-05-26" };
+            course.Create();
+            foreach (int member in new[] { Member("김철수"), Member("박민수") })
+                Sql("INSERT INTO Member2Edu (MemberID, EduID) VALUES (@p0, @p1)", member, course.ID);
+            // the course's texts follow the course; the tests' config gives none of the church's
+            EduOpenCertificate report = Program.Certificate(new[] { "Certificate", course.ID.ToString(), "제3기", "2024", "05" });
             var seal = new System.IO.MemoryStream();
             new System.Drawing.Bitmap(3, 3).Save(seal, System.Drawing.Imaging.ImageFormat.Png);
             report.LabelMasterStamp = seal.ToArray();
             report.CreateDocument();
             Assert.Equal(2, report.Pages.Count);
-            List<string> texts = report.Pages[1].Texts.ToList();
+            List<string> texts = report.Pages[1].Items.Select(b => b.Text).ToList();
             Assert.Contains("박민수", texts);
             Assert.Contains("새가족반", texts);
-            Assert.Equal(2, texts.Count(t => t == "샘플교회"));
+            Assert.Equal(2, texts.Count(t => t == ClientDBDoc.ClientName));
+            Assert.Contains("제3기", texts);
+            Assert.Contains("2024-05", texts);
             Assert.Contains(report.Pages[1].Items, b => b.Image != null && b.Image.Width == 3);
+            // a text not given is empty, never the layout's sample
+            report = Program.Certificate(new[] { "Certificate", course.ID.ToString() });
+            report.CreateDocument();
+            Assert.Empty(report.Pages[0].Items.Select(b => b.Text).Intersect(new[] { "제2기", "2010-01-001", "이몽룡", "대한 기독교", "대한기독교", "장로합동" }));
         }
     }
 }

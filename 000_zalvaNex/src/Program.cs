@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.Data;
+using System.Linq;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraLayout.Localization;
@@ -83,15 +85,7 @@ namespace zalvaNex
                     Schedule(args[1], DateTime.Parse(args[2]));
                     break;
                 case "Certificate":
-                    EduOpenCertificate certificate = new EduOpenCertificate();
-                    certificate.Table = new EduAttendDoc { EduID = int.Parse(args[1]), ChkDate = DateTime.Today }.FindByEduID().Tables[0];
-                    certificate.CreateDataBindings();
-                    certificate.LabelCourse = Convert.ToString(new EduDoc().FindByIds(args[1]).Tables[0].Rows[0]["Name"]);
-                    certificate.LabelChurchName = ClientDBDoc.ClientName;
-                    certificate.LabelYear = DateTime.Today.Year.ToString();
-                    certificate.LabelMonth = DateTime.Today.Month.ToString("00");
-                    certificate.LabelDay = DateTime.Today.Day.ToString("00");
-                    certificate.ShowReportPreviewDialog();
+                    Certificate(args).ShowReportPreviewDialog();
                     break;
                 case "EduChart":
                     new EduChart().ShowDialog();
@@ -118,7 +112,7 @@ namespace zalvaNex
                     Console.WriteLine("  MulCoupleGroupReport|MulCouplePhotoReport groupId");
                     Console.WriteLine("  AttendReport groupId year [category]");
                     Console.WriteLine("  Schedule Daily|WorkWeek|Timeline date");
-                    Console.WriteLine("  Certificate eduId");
+                    Console.WriteLine("  Certificate eduId [term] [number1] [number2]");
                     Console.WriteLine("  MemberChart");
                     break;
             }
@@ -174,6 +168,33 @@ namespace zalvaNex
                     new CouplePhotoGroupReport { DtMember = dtMember, DtSpouse = member.FindDataSetBySpouseID(true).Tables[0], DtFamily = dtFamily, DtGroup = dtGroup }.ShowReportPreviewDialog();
                     break;
             }
+        }
+
+        /// <summary>
+        /// Certificate eduId [term] [number1] [number2]: a certificate per member taking the course.
+        /// The church's texts are the config's appSettings (MasterName, Denomination, Association),
+        /// the course's the arguments after the course: its term and the issue number's parts, which
+        /// the layout's Number shows joined by "-". A text not given stays empty.
+        /// </summary>
+        public static EduOpenCertificate Certificate(string[] args)
+        {
+            EduOpenCertificate certificate = new EduOpenCertificate();
+            certificate.Table = new EduAttendDoc { EduID = int.Parse(args[1]), ChkDate = DateTime.Today }.FindByEduID().Tables[0];
+            certificate.CreateDataBindings();
+            certificate.LabelCourse = Convert.ToString(new EduDoc().FindByIds(args[1]).Tables[0].Rows[0]["Name"]);
+            certificate.LabelChurchName = ClientDBDoc.ClientName;
+            certificate.LabelMasterName = ConfigurationManager.AppSettings["MasterName"] ?? "";
+            certificate.LabelDenomination = ConfigurationManager.AppSettings["Denomination"] ?? "";
+            certificate.LabelAssociation = ConfigurationManager.AppSettings["Association"] ?? "";
+            string[] course = args.Skip(2).Concat(new[] { "", "", "" }).ToArray();
+            certificate.LabelGisu = course[0];
+            certificate.LabelNumber1 = course[1];
+            certificate.LabelNumber2 = course[2];
+            certificate.LabelNumber = string.Join("-", new[] { course[1], course[2] }.Where(n => n.Trim() != ""));
+            certificate.LabelYear = DateTime.Today.Year.ToString();
+            certificate.LabelMonth = DateTime.Today.Month.ToString("00");
+            certificate.LabelDay = DateTime.Today.Day.ToString("00");
+            return certificate;
         }
 
         /// <summary>The signed-in user's schedule as their resource's appointments, printed from the date.</summary>
