@@ -8,6 +8,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraScheduler;
 using Xunit;
 using zalvaNex.Common.Biz;
+using zalvaNex.Member.Biz;
 using zalvaNex.Member.Report;
 using zalvaNex.Member.UI;
 using zalvaNex.Report;
@@ -15,7 +16,7 @@ using zalvaNex.Report;
 namespace zalvaNex.Tests
 {
     /// <summary>The reports and label sheets, printed from tables shaped as the Doc classes return them.</summary>
-    public class ReportTests
+    public class ReportTests : ChurchTest
     {
         static DataTable Table(string columns, params object[][] rows)
         {
@@ -39,7 +40,7 @@ namespace zalvaNex.Tests
             return Table(MemberColumns,
                 new object[] { 1, 10, "김철수", 2, "이영희", "남", "1970-01-01 (55)", "010-1111", "집사", "집사", "서울 1" },
                 new object[] { 2, 10, "이영희", 1, "김철수", "여", "1972-02-02 (53)", "010-2222", "권사", "권사", "서울 1" },
-                new object[] { 3, 20, "박민수", 0, "", "남", "1980-03-03 (45)", "010-3333", "성도", "성도", "부산 2" });
+                new object[] { 3, 20, "박민수", -1, "", "남", "1980-03-03 (45)", "010-3333", "성도", "성도", "부산 2" });
         }
 
         static DataTable Family()
@@ -78,6 +79,8 @@ namespace zalvaNex.Tests
             Assert.Equal(names[0].Bounds.X, names[3].Bounds.X);
             Assert.True(names[3].Bounds.Y > names[0].Bounds.Y);
             Assert.Equal(new[] { "이름22", "이름23" }, sheet.Pages[1].Items.Where(b => b.Text.StartsWith("이름")).Select(b => b.Text));
+            // a label that doesn't fit in what is left of page 1 goes whole to page 2
+            Assert.DoesNotContain(sheet.Pages[0].Items, b => b.Text.EndsWith("22") || b.Text.EndsWith("23"));
             Assert.Contains("님", sheet.Pages[0].Texts);
 
             // the US sheet shows the name and the first address line (once hidden in a panel)
@@ -131,6 +134,8 @@ namespace zalvaNex.Tests
             Assert.Contains("김철수, 이영희", texts);
             Assert.Contains("010-2222", texts);
             Assert.Contains("박민수", texts);
+            // no spouse (-1, as MemberDoc stores it): the title is the member's name alone
+            Assert.DoesNotContain("박민수, ", texts);
             Assert.Contains("010-3333", texts);
             Assert.Contains("부산 2", texts);
             // the second block's card is 박민수's own, after the first couple's
@@ -200,20 +205,28 @@ namespace zalvaNex.Tests
         [Fact]
         public void CertificateShowsTheMemberCourseChurchAndSeal()
         {
-            var report = new EduOpenCertificate { Table = Table("MemberName", new object[] { "김철수" }, new object[] { "박민수" }) };
-            report.CreateDataBindings();
-            report.LabelCourse = "새가족반";
-            report.LabelChurchName = "샘플교회";
+            var course = new EduDoc { Name = "새가족반", ParentID = 0, Startdt = "2024-03-03", Enddt = "2024-05-26" };
+            course.Create();
+            foreach (int member in new[] { Member("김철수"), Member("박민수") })
+                Sql("INSERT INTO Member2Edu (MemberID, EduID) VALUES (@p0, @p1)", member, course.ID);
+            // the course's texts follow the course; the tests' config gives none of the church's
+            EduOpenCertificate report = Program.Certificate(new[] { "Certificate", course.ID.ToString(), "제3기", "2024", "05" });
             var seal = new System.IO.MemoryStream();
             new System.Drawing.Bitmap(3, 3).Save(seal, System.Drawing.Imaging.ImageFormat.Png);
             report.LabelMasterStamp = seal.ToArray();
             report.CreateDocument();
             Assert.Equal(2, report.Pages.Count);
-            List<string> texts = report.Pages[1].Texts.ToList();
+            List<string> texts = report.Pages[1].Items.Select(b => b.Text).ToList();
             Assert.Contains("박민수", texts);
             Assert.Contains("새가족반", texts);
-            Assert.Equal(2, texts.Count(t => t == "샘플교회"));
+            Assert.Equal(2, texts.Count(t => t == ClientDBDoc.ClientName));
+            Assert.Contains("제3기", texts);
+            Assert.Contains("2024-05", texts);
             Assert.Contains(report.Pages[1].Items, b => b.Image != null && b.Image.Width == 3);
+            // a text not given is empty, never the layout's sample
+            report = Program.Certificate(new[] { "Certificate", course.ID.ToString() });
+            report.CreateDocument();
+            Assert.Empty(report.Pages[0].Items.Select(b => b.Text).Intersect(new[] { "제2기", "2010-01-001", "이몽룡", "대한 기독교", "대한기독교", "장로합동" }));
         }
     }
 }
