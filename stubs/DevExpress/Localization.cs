@@ -8,12 +8,6 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum StringId
     {
-        // Asked for by the stand-in's message box. Their numbers in the suite are not known from
-        // the callers; they follow the ids 0-270 that the project's editor localizer casts.
-        XtraMessageBoxOkButtonText = 271,
-        XtraMessageBoxCancelButtonText,
-        XtraMessageBoxYesButtonText,
-        XtraMessageBoxNoButtonText
     }
 
     public class EditResLocalizer
@@ -22,14 +16,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public virtual string GetLocalizedString(StringId id)
         {
-            switch (id)
-            {
-                case StringId.XtraMessageBoxOkButtonText: return "OK";
-                case StringId.XtraMessageBoxCancelButtonText: return "Cancel";
-                case StringId.XtraMessageBoxYesButtonText: return "Yes";
-                case StringId.XtraMessageBoxNoButtonText: return "No";
-                default: return id.ToString();
-            }
+            return id.ToString();
         }
     }
 }

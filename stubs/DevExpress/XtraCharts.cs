@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers: the chart draws
-// its series' points plainly as bars (one group per argument, one bar per series), tells which
-// point lies under a location, prints and exports itself (image, HTML, MHT, PDF; XLS as its points).
+// its series' points plainly as bars (one group per argument, one bar per series), prints and
+// exports itself (image, HTML, MHT, PDF; XLS as its points).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,7 +15,6 @@ namespace DevExpress.XtraCharts
     public partial class ChartControl : Control
     {
         static readonly Color[] palette = { Color.SteelBlue, Color.IndianRed, Color.SeaGreen, Color.Goldenrod, Color.MediumPurple, Color.Teal, Color.Chocolate, Color.SlateGray };
-        readonly List<KeyValuePair<RectangleF, SeriesPoint>> bars = new List<KeyValuePair<RectangleF, SeriesPoint>>();
 
         public ChartControl()
         {
@@ -38,10 +37,9 @@ namespace DevExpress.XtraCharts
             Draw(e.Graphics, ClientRectangle);
         }
 
-        /// <summary>Draws the points into bounds and remembers where each bar went.</summary>
+        /// <summary>Draws the points into bounds.</summary>
         void Draw(Graphics g, Rectangle bounds)
         {
-            bars.Clear();
             List<object> arguments = new List<object>();
             double max = 0;
             foreach (Series series in Series)
@@ -74,17 +72,8 @@ namespace DevExpress.XtraCharts
                             float height = (float)(Math.Max(0, point.Values[0]) / max * plot.Height);
                             RectangleF bar = new RectangleF(plot.Left + group * (arguments.IndexOf(point.Argument) + 0.1f) + width * s, plot.Bottom - height, width, height);
                             g.FillRectangle(brush, bar);
-                            bars.Add(new KeyValuePair<RectangleF, SeriesPoint>(bar, point));
                         }
             }
-        }
-
-        /// <summary>The point whose bar lies under (x, y), if any.</summary>
-        public ChartHitInfo CalcHitInfo(int x, int y)
-        {
-            foreach (KeyValuePair<RectangleF, SeriesPoint> bar in bars)
-                if (bar.Key.Contains(x, y)) return new ChartHitInfo(bar.Value);
-            return new ChartHitInfo(null);
         }
 
         Bitmap Render()
@@ -158,8 +147,6 @@ namespace DevExpress.XtraCharts
 
     public class Series : SeriesBase
     {
-        public Series() { }
-
         public Series(string name) { Name = name; }
 
         public string Name { get; set; }
@@ -186,13 +173,6 @@ namespace DevExpress.XtraCharts
         public object Argument { get; }
 
         public double[] Values { get; set; }
-    }
-
-    public class ChartHitInfo
-    {
-        public ChartHitInfo(SeriesPoint seriesPoint) { SeriesPoint = seriesPoint; }
-
-        public SeriesPoint SeriesPoint { get; }
     }
 
     public class ChartOptionsPrint

@@ -121,8 +121,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItem
     {
-        public RepositoryItemComboBox() : this(new ComboBoxItemCollection(new System.Collections.ArrayList())) { }
-
         public RepositoryItemComboBox(ComboBoxItemCollection items) { Items = items; }
 
         public ComboBoxItemCollection Items { get; }

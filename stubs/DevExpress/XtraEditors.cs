@@ -4,7 +4,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -60,7 +59,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A modal message box whose button captions come from the active editor localizer.</summary>
+    /// <summary>A modal message box.</summary>
     public static class XtraMessageBox
     {
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
@@ -86,7 +85,7 @@ namespace DevExpress.XtraEditors
                 FlowLayoutPanel buttonRow = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Dock = DockStyle.Bottom };
                 foreach (DialogResult result in results)
                 {
-                    Button button = new Button { DialogResult = result, Text = EditResLocalizer.Active.GetLocalizedString(ButtonText(result)) };
+                    Button button = new Button { DialogResult = result, Text = result.ToString() };
                     buttonRow.Controls.Add(button);
                     if (form.AcceptButton == null)
                         form.AcceptButton = button;
@@ -98,17 +97,6 @@ namespace DevExpress.XtraEditors
                 // the size of its text and buttons (Mono sizes an AutoSize form to nothing)
                 form.ClientSize = new System.Drawing.Size(Math.Max(label.PreferredSize.Width, buttonRow.PreferredSize.Width), label.PreferredSize.Height + buttonRow.PreferredSize.Height);
                 return form.ShowDialog();
-            }
-        }
-
-        private static StringId ButtonText(DialogResult result)
-        {
-            switch (result)
-            {
-                case DialogResult.Cancel: return StringId.XtraMessageBoxCancelButtonText;
-                case DialogResult.Yes: return StringId.XtraMessageBoxYesButtonText;
-                case DialogResult.No: return StringId.XtraMessageBoxNoButtonText;
-                default: return StringId.XtraMessageBoxOkButtonText;
             }
         }
     }

@@ -3,7 +3,6 @@
 // ExportTo* methods (plain text, HTML, MHT, RTF, Excel XML, XLSX, and PDF as a page image).
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -30,22 +29,6 @@ namespace DevExpress.XtraExport
     /// <summary>A table of texts (header row first) written in the format of an ExportTo* call.</summary>
     internal static class FileExport
     {
-        internal static List<string[]> Rows(DataTable table)
-        {
-            List<string[]> rows = new List<string[]>();
-            string[] header = new string[table.Columns.Count];
-            for (int c = 0; c < header.Length; c++) header[c] = table.Columns[c].Caption;
-            rows.Add(header);
-            foreach (DataRow row in table.Rows)
-            {
-                if (row.RowState == DataRowState.Deleted) continue;
-                string[] cells = new string[header.Length];
-                for (int c = 0; c < cells.Length; c++) cells[c] = Convert.ToString(row[c]);
-                rows.Add(cells);
-            }
-            return rows;
-        }
-
         internal static void Text(string fileName, List<string[]> rows)
         {
             StringBuilder sb = new StringBuilder();

@@ -26,9 +26,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             int row = FocusedRowHandle;
             if (row == focusedRow)
                 return;
-            DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs args = new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(focusedRow, row);
             focusedRow = row;
-            focusedRowChanged?.Invoke(this, args);
+            focusedRowChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs());
         }
     }
 }
@@ -37,14 +36,6 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
-            FocusedRowHandle = focusedRowHandle;
-        }
-
-        public int PrevFocusedRowHandle { get; }
-        public int FocusedRowHandle { get; }
     }
 
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);

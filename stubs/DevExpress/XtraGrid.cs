@@ -75,8 +75,7 @@ namespace DevExpress.XtraGrid
             Columns.Clear();
             if (!AutoGenerateColumns)
                 foreach (GridColumn column in view.Columns)
-                    if (column.Visible)
-                        Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption ?? column.FieldName, Name = column.FieldName });
+                    Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption ?? column.FieldName, Name = column.FieldName });
             base.DataSource = source;
         }
 
@@ -109,7 +108,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public string Caption { get; set; }
         public string FieldName { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class GridColumnCollection : List<GridColumn>

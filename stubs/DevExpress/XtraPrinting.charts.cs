@@ -1,7 +1,6 @@
 // Stand-in for the DevExpress WinForms suite, written from this project's callers: the printing
 // system and the printable component link, which previews a control (a chart, a grid) under its
-// page header. Below them, the XtraPrinting types the chart forms use that the reports branch
-// owns (ChangeEventArgs, PageHeaderFooter, PageHeaderArea, BrickAlignment), until theirs exist.
+// page header, and the page header's types.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -67,24 +66,14 @@ namespace DevExpress.XtraPrinting
         }
     }
 
-    // ---- owned by the reports branch; written here until theirs exist ----
-
+    /// <summary>The arguments of the printing system's change events, which nothing here raises.</summary>
     public class ChangeEventArgs : EventArgs
     {
-        readonly IDictionary<string, object> values;
-
-        public ChangeEventArgs(string eventName, IDictionary<string, object> values)
-        {
-            EventName = eventName;
-            this.values = values;
-        }
-
         public string EventName { get; }
 
         public object ValueOf(string name)
         {
-            object value;
-            return values != null && values.TryGetValue(name, out value) ? value : null;
+            return null;
         }
     }
 
@@ -99,12 +88,10 @@ namespace DevExpress.XtraPrinting
         {
             Content = content;
             Font = font;
-            LineAlignment = lineAlignment;
         }
 
         public string[] Content { get; }
         public Font Font { get; }
-        public BrickAlignment LineAlignment { get; }
     }
 
     public class PageFooterArea
@@ -116,10 +103,8 @@ namespace DevExpress.XtraPrinting
         public PageHeaderFooter(PageHeaderArea header, PageFooterArea footer)
         {
             Header = header;
-            Footer = footer;
         }
 
         public PageHeaderArea Header { get; }
-        public PageFooterArea Footer { get; }
     }
 }

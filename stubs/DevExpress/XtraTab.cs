@@ -7,12 +7,9 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabControl : TabControl
     {
-        XtraTabPage previous;
-
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { SelectedTab = value; }
         }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
@@ -20,8 +17,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, SelectedTabPage));
-            previous = SelectedTabPage;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(SelectedTabPage));
         }
     }
 
@@ -31,13 +27,11 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
+        public TabPageChangedEventArgs(XtraTabPage page)
         {
-            PrevPage = prevPage;
             Page = page;
         }
 
-        public XtraTabPage PrevPage { get; }
         public XtraTabPage Page { get; }
     }
 
