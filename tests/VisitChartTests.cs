@@ -1,7 +1,10 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
@@ -78,6 +81,35 @@ namespace zalvaNex.Tests
                 Click(form, "RefreshChart");
                 Assert.Equal("3: 0,3", Points(form)[2]);
                 Assert.Equal(2, Get<DataSet>(form, "dataSet").Tables[0].Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void EachEntryOfTheExportListWritesItsFile()
+        {
+            string file = null;
+            using (VisitChart form = new VisitChart())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                // the save dialog gets the file's name; "open it?" is answered no
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        ComboBox name = box.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (name != null) name.Text = file;
+                        (name != null ? box.AcceptButton : box.CancelButton).PerformClick();
+                    }
+                };
+                timer.Start();
+                string[,] formats = Get<string[,]>(form, "exportFormats");
+                for (int i = 0; i < formats.GetLength(0); i++)
+                {
+                    file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + Path.GetExtension(formats[i, 1]));
+                    typeof(VisitChart).GetMethod("OnExportListItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new ListItemClickEventArgs(i) });
+                    Assert.True(File.Exists(file), formats[i, 0]);
+                    File.Delete(file);
+                }
             }
         }
 
