@@ -78,13 +78,14 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>An item shown on bars; each of its links (tool strip items) follows its caption, hint and Enabled.</summary>
+    /// <summary>An item shown on bars; each of its links (tool strip items) follows its caption, hint, Enabled and Visibility.</summary>
     public class BarItem : Component
     {
         private readonly List<ToolStripItem> links = new List<ToolStripItem>();
         private string caption;
         private string hint;
         private bool enabled = true;
+        private BarItemVisibility visibility;
 
         public string Caption
         {
@@ -108,7 +109,11 @@ namespace DevExpress.XtraBars
 
         public int ImageIndex { get; set; } = -1;
 
-        public BarItemVisibility Visibility { get; set; }
+        public BarItemVisibility Visibility
+        {
+            get { return visibility; }
+            set { visibility = value; foreach (ToolStripItem link in links) link.Visible = value == BarItemVisibility.Always; }
+        }
 
         public event ItemClickEventHandler ItemClick;
 
@@ -124,6 +129,7 @@ namespace DevExpress.XtraBars
             link.Text = caption;
             link.ToolTipText = hint;
             link.Enabled = enabled;
+            link.Visible = visibility == BarItemVisibility.Always;
             links.Add(link);
             return link;
         }
