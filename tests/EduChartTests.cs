@@ -65,6 +65,18 @@ namespace zalvaNex.Tests
         }
 
         [Fact]
+        public void ACourseListedBeforeItsParentHangsUnderIt()
+        {
+            // moved under a newer course, 새가족반 comes after 1기 (FindByAll orders by ParentID)
+            int school = Course("새가족반", 0);
+            Course("1기", school);
+            int newer = Course("교육부", 0);
+            new EduDoc { ID = school, ParentID = newer, Name = "새가족반" }.Update();
+            using (EduChart chart = new EduChart())
+                Assert.Equal(@"교육부\새가족반\1기", Get<TreeList>(chart, "treeList1").Nodes.Cast<TreeListNode>().Single().Nodes[0].Nodes[0].FullPath);
+        }
+
+        [Fact]
         public void ChartsEachMembersAttendanceByMonthInTheChosenCourse()
         {
             using (EduChart chart = Chart())

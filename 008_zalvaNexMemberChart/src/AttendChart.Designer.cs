@@ -17,7 +17,7 @@ namespace zalvaNex.Member.Chart
         /// The filters on top (group popup, setting, years, dates), the tabs below: the yearly chart
         /// with the member list, the monthly table, and the comparison of two periods.
         /// </summary>
-        partial void InitializeComponent()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);

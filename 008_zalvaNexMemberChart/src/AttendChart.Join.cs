@@ -14,13 +14,6 @@ namespace zalvaNex.Member.Chart
     // these join them. The designer is AttendChart.Designer.cs; the data methods follow.
     public partial class AttendChart
     {
-        partial void InitializeComponent();
-        partial void Init_Grouplist();
-        partial void Init_SpecialSetting();
-        partial void DataBinds();
-        partial void RefreshData();
-        partial void QueryData();
-
         // the export formats barListItem1 offers (rows 0-1 the list's heading; columns: title, filter,
         // pivot A format, label, pivot B format, -, grid format), filled with the designer
         string[,] mf0125;
@@ -28,27 +21,17 @@ namespace zalvaNex.Member.Chart
         /// <summary>
         /// The group tree: every group of the client under its parent, each node's Tag its group ID.
         /// </summary>
-        partial void Init_Grouplist()
+        private void Init_Grouplist()
         {
             groupDataSet = groupDoc.FindByAll();
-            AppendGroups(0, null);
-        }
-
-        void AppendGroups(int parentID, TreeListNode parent)
-        {
-            foreach (DataRow row in groupDataSet.Tables[0].Select("ParentID = " + parentID))
-            {
-                TreeListNode node = groupTreeList.AppendNode(new object[] { row["Name"] }, parent);
-                node.Tag = row["ID"];
-                AppendGroups(Convert.ToInt32(row["ID"]), node);
-            }
+            treeManager.BuildTree(groupTreeList, groupDataSet.Tables[0]);
         }
 
         /// <summary>
         /// What the charts show: the yearly chart a series per year with the groups along its axis,
         /// the comparison a series per period; both count attendances.
         /// </summary>
-        partial void Init_SpecialSetting()
+        private void Init_SpecialSetting()
         {
             primaryChart.SeriesDataMember = "Yr";
             primaryChart.SeriesTemplate.ArgumentDataMember = "GroupName";
@@ -62,7 +45,7 @@ namespace zalvaNex.Member.Chart
         /// The yearly chart: the attendances of each year from the start year to the end year, by
         /// group, in the chosen setting (category).
         /// </summary>
-        partial void DataBinds()
+        private void DataBinds()
         {
             int startYear = (int)startYearSpin.Value, endYear = (int)endYearSpin.Value;
             DataTable attendances = Attendances(new DateTime(startYear, 1, 1), new DateTime(endYear, 12, 31), "");
@@ -77,7 +60,7 @@ namespace zalvaNex.Member.Chart
         /// The period's detail: each member's attendances in the member list, and the monthly table
         /// by group.
         /// </summary>
-        partial void RefreshData()
+        private void RefreshData()
         {
             DataTable attendances = Attendances(dateEdit2.DateTime, dateEdit1.DateTime, "");
             memberDataSet = new DataSet();
@@ -89,7 +72,7 @@ namespace zalvaNex.Member.Chart
         /// <summary>
         /// The period against the comparison period: each one's attendances by group.
         /// </summary>
-        partial void QueryData()
+        private void QueryData()
         {
             DataTable attendances = Attendances(dateEdit2.DateTime, dateEdit1.DateTime,
                 dateEdit2.DateTime.ToShortDateString() + "～" + dateEdit1.DateTime.ToShortDateString());

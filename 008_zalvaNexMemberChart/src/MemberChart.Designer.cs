@@ -16,7 +16,7 @@ namespace zalvaNex.Member.Chart
         /// <summary>
         /// 设计器支持所需的方法
         /// </summary>
-        partial void InitializeComponent()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();

@@ -13,42 +13,23 @@ namespace zalvaNex.Member.Chart
     // is in MemberChart.Designer.cs; the data methods follow.
     public partial class MemberChart
     {
-        partial void InitializeComponent();
-        partial void LoadXtragridTreeList();
-        partial void SettingValue();
-        partial void LoadChartData();
-
         ProgressBarControl progressBar { get { return progressBarControl1; } }
         ChartControl CurrentChartControl { get { return ChartControlRender; } }
 
         /// <summary>
         /// 加载组织树: every group of the client under its parent, each node's Tag its group ID.
         /// </summary>
-        partial void LoadXtragridTreeList()
+        private void LoadXtragridTreeList()
         {
             _groupData = _groupDoc.FindByAll();
-            treeList1.Nodes.Clear();
-            AppendGroups(0, null);
-        }
-
-        /// <summary>Appends the groups under parentID (in their RowIndex order) and theirs below them.</summary>
-        void AppendGroups(int parentID, TreeListNode parent)
-        {
-            foreach (DataRow row in _groupData.Tables[0].Select("ParentID = " + parentID))
-            {
-                GroupDoc group = new GroupDoc();
-                group.Row2Doc(row);
-                TreeListNode node = treeList1.AppendNode(new object[] { group.Name }, parent);
-                node.Tag = group.ID;
-                AppendGroups(group.ID, node);
-            }
+            _TreeManager.BuildTree(treeList1, _groupData.Tables[0]);
         }
 
         /// <summary>
         /// 按类型设置: the chart of the load type is shown, the other hidden; the month range
         /// starts as the whole year.
         /// </summary>
-        partial void SettingValue()
+        private void SettingValue()
         {
             bool pie = ChartControlRender == chartControlPie;
             layoutControlItem5.Visibility = pie ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -63,7 +44,7 @@ namespace zalvaNex.Member.Chart
         /// column chart per month of their entry date, from the first year and month to the last;
         /// the pie chart all of them.
         /// </summary>
-        partial void LoadChartData()
+        private void LoadChartData()
         {
             try
             {

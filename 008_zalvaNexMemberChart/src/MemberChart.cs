@@ -313,9 +313,9 @@ namespace zalvaNex.Member.Chart
         }
 
         /// <summary>
-        /// The preview, save, mail and print handlers differ only in the title, filter and
-        /// extension constants they pass to ExportChart. Each one shows any exception in a message
-        /// box instead of letting it escape.
+        /// The preview, save, mail and print handlers differ in the title, filter and extension
+        /// constants they pass to ExportChart, the preview also in its ImageFormat.Png. Each one
+        /// shows any exception in a message box instead of letting it escape.
         /// </summary>
         private void barButtonItemPreview_ItemClick(object sender, ItemClickEventArgs e)
         {

@@ -10,7 +10,7 @@ namespace zalvaNex.Member.Chart
         /// <summary>
         /// 设计器支持所需的方法 - 不要使用代码编辑器修改此方法的内容。
         /// </summary>
-        partial void InitializeComponent()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using DevExpress.XtraCharts;
 using DevExpress.XtraTreeList.Nodes;
@@ -10,8 +9,6 @@ namespace zalvaNex.Member.Chart
     // (the designer is in VisitChart.Designer.cs).
     public partial class VisitChart
     {
-        partial void InitializeComponent();
-
         private ChartControl VisitChartControl { get { return chart; } }
 
         /// <summary>
@@ -20,18 +17,7 @@ namespace zalvaNex.Member.Chart
         private void InitializeFilters()
         {
             groupData = groupDoc.FindByAll();
-            Dictionary<int, TreeListNode> nodes = new Dictionary<int, TreeListNode>();
-            foreach (DataRow row in groupData.Tables[0].Rows)
-                nodes[Convert.ToInt32(row["ID"])] = new TreeListNode { Text = row["Name"].ToString(), Tag = row["ID"] };
-            nodeTreeList.Nodes.Clear();
-            foreach (DataRow row in groupData.Tables[0].Rows)
-            {
-                TreeListNode parent;
-                if (nodes.TryGetValue(Convert.ToInt32(row["ParentID"]), out parent))
-                    parent.Nodes.Add(nodes[Convert.ToInt32(row["ID"])]);
-                else
-                    nodeTreeList.Nodes.Add(nodes[Convert.ToInt32(row["ID"])]);
-            }
+            treeManager.BuildTree(nodeTreeList, groupData.Tables[0]);
             nodeTreeList.ExpandAll();
         }
 
