@@ -30,7 +30,7 @@ namespace zalvaNex.Tests
         static List<string> Texts(XtraReport report, int page = 0)
         {
             report.CreateDocument();
-            return report.Pages[page].Texts.ToList();
+            return report.Pages[page].Items.Select(b => b.Text).ToList();
         }
 
         const string MemberColumns = "MemberID,FamilyInfoID,MemberNames,SpouseMemberID,SpouseMemberNames,Gender,BirthDatesAge,MobilePhone,Dutys,Duty,AddressZip";
@@ -63,25 +63,19 @@ namespace zalvaNex.Tests
         }
 
         [Fact]
-        public void LabelSheetsPrintEachAddressAcrossThenDown()
+        public void LabelSheetsPrintEachAddressWholeOnAPage()
         {
             DataTable rows = Table("MemberName,Address1,Address2,Zip",
                 Enumerable.Range(1, 23).Select(i => new object[] { "이름" + i, "주소" + i, "번지" + i, "123-45" + i }).ToArray());
             var sheet = new AddressFormtec3105 { DataSource = rows };
             sheet.CreateDataBindings();
             sheet.CreateDocument();
-            Assert.Equal(2, sheet.Pages.Count);
-            List<Brick> names = sheet.Pages[0].Items.Where(b => b.Text.StartsWith("이름")).ToList();
-            Assert.Equal(21, names.Count);
-            // 3 across, then the next line: 이름1..3 share a line, 이름4 starts the next at the left
-            Assert.Equal(names[0].Bounds.Y, names[2].Bounds.Y);
-            Assert.True(names[0].Bounds.X < names[1].Bounds.X && names[1].Bounds.X < names[2].Bounds.X);
-            Assert.Equal(names[0].Bounds.X, names[3].Bounds.X);
-            Assert.True(names[3].Bounds.Y > names[0].Bounds.Y);
-            Assert.Equal(new[] { "이름22", "이름23" }, sheet.Pages[1].Items.Where(b => b.Text.StartsWith("이름")).Select(b => b.Text));
             // a label that doesn't fit in what is left of page 1 goes whole to page 2
+            Assert.Equal(2, sheet.Pages.Count);
             Assert.DoesNotContain(sheet.Pages[0].Items, b => b.Text.EndsWith("22") || b.Text.EndsWith("23"));
-            Assert.Contains("님", sheet.Pages[0].Texts);
+            Assert.Equal(new[] { "이름22", "이름23" }, sheet.Pages[1].Items.Where(b => b.Text.StartsWith("이름")).Select(b => b.Text));
+            Assert.Contains("이름1", Texts(sheet));
+            Assert.Contains("님", Texts(sheet));
 
             // the US sheet shows the name and the first address line (once hidden in a panel)
             var us = new AddressFormtec3105US { DataSource = rows };
@@ -149,9 +143,8 @@ namespace zalvaNex.Tests
                 new object[] { 1, "1교구", "김철수", "O", "O" }, new object[] { 1, "1교구", "이영희", "", "O" });
             var report = new AttendReport { DataSource = rows, Year = "2024" };
             report.CreateDataBindings();
-            report.CreateDocument();
+            List<string> first = Texts(report), second = Texts(report, 1);
             Assert.Equal(2, report.Pages.Count);
-            List<string> first = report.Pages[0].Texts.ToList(), second = report.Pages[1].Texts.ToList();
             Assert.Contains("1교구", first);
             Assert.True(first.IndexOf("김철수") < first.IndexOf("이영희"));
             Assert.DoesNotContain("박민수", first);

@@ -148,6 +148,19 @@ namespace zalvaNex.Member.Chart
             //Visit
             visitDoc = new VisitDoc();
 
+            // Each row pairs a data field name with its display caption. Column 0 is the field and
+            // column 1 is the caption.
+            string[,]  strVisitFields = {
+                {"VISITDATE", "回访日期"},
+                {"VISIT_CONTENT", "回访内容"},
+                {"VISIT_LEVEL", "回访等级"},
+                {"TITHE_AMOUNT", "回访金额"},
+                {"ASKING_QUESTION", "回访问题"},
+                {"SOLVE_QUESTION", "解决情况"},
+                {"VISITER", "记录人"},
+                {"VISIT_TYPE","回访类型" },
+                {"VISIT_WAY","回访方式" },
+            };
             // Each row is an entry of the export list: its caption, the save dialog's filter and the
             // extension that picks the grid's exporter ("XML": the XML provider).
             exportFormats = new string[,] {

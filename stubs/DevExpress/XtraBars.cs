@@ -1,5 +1,5 @@
-// Stand-in for the DevExpress WinForms suite, written from this project's callers: bar items with
-// their captions, visibility and click events (the rest of XtraBars is in XtraBars.preach.cs).
+// Stand-in for the DevExpress WinForms suite, written from this project's callers: the bar list
+// item's strings and click event, and the application menu (the bar items are in XtraBars.preach.cs).
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
-// Stand-in for the DevExpress WinForms suite, written from this project's callers: the bar manager
-// of the sermon editor (010), whose bars show their items as tool strip buttons, the paint style
-// controller, and the dock control that the caller draws itself. Same shapes as XtraBars.cs
-// (charts) where that file has the type.
+// Stand-in for the DevExpress WinForms suite, written from this project's callers: the bar manager,
+// whose bars show their items as tool strip buttons, the paint style controller, and the dock
+// control that the caller draws itself.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,10 +20,6 @@ namespace DevExpress.XtraBars
     {
         private readonly BarAndDockingController controller = new BarAndDockingController();
         private Control form;
-
-        public BarManager()
-        {
-        }
 
         public BarManager(IContainer container)
         {

@@ -2,7 +2,6 @@
 // is a tree view whose focused node is its selected node.
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
@@ -13,8 +12,6 @@ namespace DevExpress.XtraTreeList
         {
             HideSelection = false;
         }
-
-        public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
 
         public TreeListNode FocusedNode
         {
@@ -34,12 +31,6 @@ namespace DevExpress.XtraTreeList.Nodes
 namespace DevExpress.XtraTreeList.Columns
 {
     public class TreeListColumn : Component
-    {
-        public string Caption { get; set; }
-        public string FieldName { get; set; }
-    }
-
-    public class TreeListColumnCollection : System.Collections.Generic.List<TreeListColumn>
     {
     }
 }
