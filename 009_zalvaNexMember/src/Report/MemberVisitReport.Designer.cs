@@ -158,6 +158,7 @@ namespace zalvaNex.Member.Report
                 }
             }
             double[] family = { 0.7, 1, 0.7, 0.6, 1.2, 1.2 };
+            double[] familyNames = { 1, 0.7, 0.6, 1.2, 1.2, 0.8 };
 
             // ReportHeader
             this.lblMemberNames.Borders = BorderSide.Bottom;
@@ -228,9 +229,9 @@ namespace zalvaNex.Member.Report
             // DetailReportFamilyNames: the family's names and duties
             Label(this.xrLabel37, "가족명단:", 0F, 10F, 69.79166F, true);
             Table(this.xrTable4, this.xrTableRow4, 33F, true, new XRTableCell[] { this.xrTableCell13, this.xrTableCell14, this.xrTableCell15, this.xrTableCell16, this.xrTableCell17, this.xrTableCell23 },
-                new[] { "이름", "관계", "성별", "생년월일", "휴대폰", "직분" }, family);
+                new[] { "이름", "관계", "성별", "생년월일", "휴대폰", "직분" }, familyNames);
             Table(this.xrTable5, this.xrTableRow5, 0F, false, new XRTableCell[] { this.xrTableCell18, this.xrTableCell19, this.xrTableCell20, this.xrTableCell21, this.xrTableCell22, this.cellFamilyDuty },
-                null, family);
+                null, familyNames);
             this.xrTableCell18.DataBindings.Add(new XRBinding("Text", null, "MemberName"));
             this.xrTableCell19.DataBindings.Add(new XRBinding("Text", null, "FamilyRelation"));
             this.xrTableCell20.DataBindings.Add(new XRBinding("Text", null, "Gender"));
