@@ -56,6 +56,7 @@ namespace AutoUpdate
         private long remainData = 0;
         private bool IsLoaded=false;
         private bool showMessage = true;
+        private bool IsAborted = false;
 
         private System.Threading.Thread thread;
 
@@ -347,7 +348,7 @@ namespace AutoUpdate
             IsLoaded = true;
 
             if( IsSetup ) {
-                this.Text = "프로그램 설치 중...";
+                this.Invoke((MethodInvoker)delegate { this.Text = "프로그램 설치 중..."; });
             }
 
             string UpdateUrlIs = "";
@@ -366,11 +367,12 @@ namespace AutoUpdate
                 }
                 Net.OnStateChanged += new AutoUpdateNet.StateChanged(Net_StateChanged);
                 UpdateFile(Toc, out PathFileToRun);
+                showMessage = false;
             } catch( System.Exception Exc ) {
                 MessageBox.Show(Exc.ToString(), "알림10", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
-            ExecuteMainUnloadForm(PathFileToRun);
+            if (!IsAborted) ExecuteMainUnloadForm(PathFileToRun);
 
             showMessage = false; // 끝났으므로 종료할 때 남은 파일을 묻지 않는다
             Application.Exit();
@@ -389,6 +391,10 @@ namespace AutoUpdate
         /// </summary>
         private void Net_StateChanged(string PathFile, DownloadState State, long FileSize, int readSize)
         {
+            if (this.InvokeRequired) {
+                this.Invoke(new AutoUpdateNet.StateChanged(Net_StateChanged), new object[] { PathFile, State, FileSize, readSize });
+                return;
+            }
             if( State == DownloadState.Started ) {
                 FileSizeCur = FileSize;
                 this.lblMsg1.Text = PathFile + " ... 다운로드 시작.";
@@ -396,8 +402,8 @@ namespace AutoUpdate
                 this.progressBar1.Maximum = Convert.ToInt32(FileSize);
                 this.progressBar1.Value   = 0;
             } else if( State == DownloadState.Downloading ) {
-                progressBar1.Value = Convert.ToInt32(FileSize);
-                progressBar2.Value+= Convert.ToInt32(readSize);
+                progressBar1.Value = Math.Min(progressBar1.Maximum, Convert.ToInt32(FileSize));
+                progressBar2.Value = Math.Min(progressBar2.Maximum, progressBar2.Value + Convert.ToInt32(readSize));
                 this.lblMsg1.Text = PathFile + " " + Convert.ToString(Convert.ToInt32(FileSize/(double)FileSizeCur*100.0)) + "% "+FileSize.ToString("###,###")+"/"+FileSizeCur.ToString("###,###")+" Bytes";
                 remainData += readSize;
                 this.labelRemainData.Text = remainData.ToString("###,###")+"Bytes";
@@ -440,7 +446,7 @@ namespace AutoUpdate
                     }
                 }
             }
-            tmrClose.Enabled = true;
+            this.Invoke((MethodInvoker)delegate { tmrClose.Enabled = true; });
         }
 
         /// <summary>
@@ -590,6 +596,7 @@ namespace AutoUpdate
 				iIdx++;
 			}
 
+			this.Invoke((MethodInvoker)delegate {
 			labelTotalCnt.Text	  = totalCnt.ToString()+"개";
 			labelTotalData.Text	  = totalData.ToString("###,###")+"Bytes";
 			labelRemainCnt.Text	  = remainCnt.ToString()+"개";
@@ -597,6 +604,7 @@ namespace AutoUpdate
 			this.progressBar2.Minimum = 0;
 			this.progressBar2.Maximum = Convert.ToInt32(this.totalData);
 			this.progressBar2.Value   = 0;
+			});
 
 			iIdx=0;
 			cntIdx = root.ChildNodes.Count;
@@ -687,6 +695,7 @@ namespace AutoUpdate
 					Process[] ps = Process.GetProcessesByName(DoctorGu.DrFile.GetFileName(MainPathFile).Replace(".exe", ""));
 					if (ps.Length > 0) {
 						MessageBox.Show("업데이트해야할 파일이 있습니다. 실행중인 프로그램을 종료한 후 다시 실행하세요", "알림5", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						IsAborted = true;
 						Application.Exit();
 						return;
 					}
@@ -710,7 +719,7 @@ namespace AutoUpdate
 			}
 
 				try {
-					this.Opacity = 100;
+					this.Invoke((MethodInvoker)delegate { this.Opacity = 100; });
 					if( !IsSelfUpdate ) {
 						switch( overwriteby.ToLower() ) {
 							case "version":
@@ -722,7 +731,7 @@ namespace AutoUpdate
 					Net.DownloadFile(UrlFrom, UrlTo, filename, true);
 					if (totalCnt > remainCnt) {
 						remainCnt++;
-						this.labelRemainCnt.Text = remainCnt.ToString()+"개";
+						this.Invoke((MethodInvoker)delegate { this.labelRemainCnt.Text = remainCnt.ToString()+"개"; });
 					}
 
 					if( !IsSelfUpdate ) {
@@ -791,13 +800,13 @@ namespace AutoUpdate
 
 				if( IsSelfUpdate ) {
 					Util.WaitForFileCreation(UrlTo);
-					this.lblMsg1.Text = this.lblMsg1.Text  + "...";
+					this.Invoke((MethodInvoker)delegate { this.lblMsg1.Text = this.lblMsg1.Text  + "..."; });
 					PathFileToRun = UrlTo;
 					return;
 				}
 				iIdx++;
 			}
-			this.progressBar2.Value = Convert.ToInt32(totalData);
+			this.Invoke((MethodInvoker)delegate { this.progressBar2.Value = Convert.ToInt32(totalData); });
 
 
 		}
