@@ -274,12 +274,13 @@ namespace zalvaNex.Alimi.Biz
 
         /// <summary>
         /// Each field is copied only when its column exists and is non-null, so partial result sets
-        /// leave the other fields untouched. AlimiMemberId is never read from the row.
+        /// leave the other fields untouched.
         /// </summary>
         public void Row2Doc(System.Data.DataRow dr)
         {
             if (dr.Table.Columns.Contains("Alimi2MemberId") && !dr.IsNull("Alimi2MemberId")) this.Alimi2MemberId = Convert.ToInt32(dr["Alimi2MemberId"]);
             if (dr.Table.Columns.Contains("AlimiMsgId") && !dr.IsNull("AlimiMsgId")) this.AlimiMsgId = Convert.ToInt32(dr["AlimiMsgId"]);
+            if (dr.Table.Columns.Contains("AlimiMemberId") && !dr.IsNull("AlimiMemberId")) this.AlimiMemberId = Convert.ToInt32(dr["AlimiMemberId"]);
             if (dr.Table.Columns.Contains("MemberId") && !dr.IsNull("MemberId")) this.MemberId = Convert.ToInt32(dr["MemberId"]);
             if (dr.Table.Columns.Contains("Createdt") && !dr.IsNull("Createdt")) this.Createdt = Convert.ToDateTime(dr["Createdt"]);
             if (dr.Table.Columns.Contains("Updatedt") && !dr.IsNull("Updatedt")) this.Updatedt = Convert.ToDateTime(dr["Updatedt"]);
