@@ -308,9 +308,11 @@ namespace zalvaNex.Member.Biz
         public string GetCertFilePath(string certfiledata)
         {
             // GetTempFileName already creates an empty .tmp file, and the returned name is a
-            // different path: "tmp5A.tmp" becomes "tmp5A.pdf". The .tmp file stays behind, and the
+            // different path: "tmp5A.tmp" becomes "tmp5A.pdf". The .tmp file is deleted here, and the
             // caller owns the .pdf file, including deleting it.
-            string ret = Path.GetTempFileName().Replace(".tmp", ".pdf");
+            string tmpfile = Path.GetTempFileName();
+            string ret = tmpfile.Replace(".tmp", ".pdf");
+            File.Delete(tmpfile);
             try
             {
                 // CreateNew throws if the .pdf path already exists, so a name clash surfaces as an
