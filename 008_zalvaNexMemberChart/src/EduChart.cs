@@ -337,8 +337,9 @@ namespace zalvaNex.Member.Chart
         {
             // The filter text is built from the codec's own description and extension rather than
             // fixed strings.
-            string formatDescription = string.Format("Image Files (*.{0})", imageCodecInfo.FormatDescription);
-            string kzm = imageCodecInfo.FilenameExtension;
+            string formatDescription = string.Format("Image Files (*.{0})", imageCodecInfo != null ? imageCodecInfo.FormatDescription : format.ToString().ToUpper());
+            string kzm = imageCodecInfo != null ? imageCodecInfo.FilenameExtension
+                : (format.Equals(ImageFormat.Icon) ? "*.ICO" : "*." + format.ToString().ToUpper());
             ExportTo(formatDescription, string.Format("{0}|{1}", formatDescription, kzm),
                      "ExportedImage", format, true);
         }
