@@ -772,7 +772,7 @@ namespace zalvaNex.Member.Chart
 		private void SearchVisitList()
 		{
 			ShowLoadWaitDialog(component.GetString("IsLoading"));
-			backgroundWorker1.RunWorkerAsync();
+			backgroundWorker1.RunWorkerAsync(new object[] { txtEndNoVisit.Text, dteEnd.Text, spinDays.Text, spinEditNoVisit.Text, cbVisitNum.Text, cboStaff.Text, editDept.Tag });
 		}
 
 		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
@@ -780,17 +780,24 @@ namespace zalvaNex.Member.Chart
 			// This runs on the background worker thread. The date and number fields are parsed
 			// from their text, so empty or non-numeric input throws here. editDept.Tag is passed
 			// as the department filter in the quoted, comma-joined form built by btnOk_Click.
-			vlist = visit.GetVisistChartInfoByDeptAndTime(Context.DepartmentName, DateTime.Parse(txtEndNoVisit.Text), DateTime.Parse(dteEnd.Text), int.Parse(spinDays.Text), int.Parse(spinEditNoVisit.Text), cbVisitNum.Text, cboStaff.Text, editDept.Tag.ToString());
-			if (vlist == null)
-			{
-				MessageBox.Show("没有相关数据,请重新设置查询条件", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-			}
+			object[] args = (object[])e.Argument;
+			e.Result = visit.GetVisistChartInfoByDeptAndTime(Context.DepartmentName, DateTime.Parse((string)args[0]), DateTime.Parse((string)args[1]), int.Parse((string)args[2]), int.Parse((string)args[3]), (string)args[4], (string)args[5], args[6].ToString());
 		}
 
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			base.UseWaitCursor = false;
 			CloseLoadWaitDialog();
+			if (e.Error != null)
+			{
+				Messages.ShowInformation(Messages.ExceptionMsg);
+				return;
+			}
+			vlist = (List<VisitInfo>)e.Result;
+			if (vlist == null)
+			{
+				MessageBox.Show("没有相关数据,请重新设置查询条件", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
 			if (vlist != null && vlist.Count > 0)
 			{
 				gridControl1.DataSource = vlist;
@@ -811,7 +818,7 @@ namespace zalvaNex.Member.Chart
 					// The stored CONDITION code is replaced by its display text from
 					// SharedDictionary. Every code in the result must exist as a key, or the
 					// lookup throws. Row i is written from vlist[i].
-					gridView1.SetRowCellValue(i, colCONDITION, SharedDictionary.VISIT_CONDITION[vlist[i].CONDITION].ToString());
+					gridView1.SetRowCellValue(gridView1.GetRowHandle(i), colCONDITION, SharedDictionary.VISIT_CONDITION[vlist[i].CONDITION].ToString());
 				}
 				chartControl1.Invalidate();
 			}
