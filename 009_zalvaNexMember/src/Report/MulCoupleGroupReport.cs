@@ -114,8 +114,10 @@ namespace zalvaNex.Member.Report
                 DataSet groupSet = this.Member2Group.FindByFamilyInfoID(this.MemberDoc.FamilyInfoID);
                 xacGrReport.DtGroup = groupSet.Tables[0];
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex.ToString());
+                e.Cancel = true;
             }
         }
 
