@@ -106,8 +106,10 @@ namespace zalvaNex.Member.Report
                 xacGrReport.DtSpouse = this.MemberDoc.FindDataSetBySpouseID(true).Tables[0];
                 xacGrReport.DtFamily = this.MemberDoc.FindByFamilyInfoID().Tables[0];
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex.ToString());
+                e.Cancel = true;
             }
         }
 
