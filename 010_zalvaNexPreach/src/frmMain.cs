@@ -24,6 +24,7 @@ namespace zalvaNex.Preach
 {
     public partial class frmMain : DevExpress.XtraEditors.XtraForm
     {
+        private bool lastSaveSucceeded;
         public PreachDoc PreachDoc
         {
             get { return preachDoc; }
@@ -57,13 +58,17 @@ namespace zalvaNex.Preach
         {
             if (Modified)
             {
-                // Cancel keeps the form open. Yes saves first, and No discards, and both of those
-                // let the caller go on.
+                // Cancel keeps the form open. Yes saves first and lets the caller go on only when
+                // the save succeeds, and No discards and lets the caller go on.
                 var dlgRet = XtraMessageBox.Show(":弳ǳ.\n ֽϱ?", ":", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (dlgRet == System.Windows.Forms.DialogResult.Cancel)
                     return false;
                 if (dlgRet == System.Windows.Forms.DialogResult.Yes)
+                {
                     SavePreach(null, null);
+                    if (!lastSaveSucceeded)
+                        return false;
+                }
             }
             return true;
         }
@@ -76,7 +81,7 @@ namespace zalvaNex.Preach
         #endregion
         private void HandleFormClosing(object sender, CancelEventArgs e)
         {
-            // Cancels the close only when the user picks Cancel in the save question.
+            // Cancels the close when the user picks Cancel in the save question, or when the save fails.
             e.Cancel = !SaveQuestion();
         }
 
@@ -128,6 +133,7 @@ namespace zalvaNex.Preach
 
             LinearGradientBrush br = new LinearGradientBrush(rect, Color.DarkBlue, Color.White, 45f);
             e.Graphics.FillRectangle(br, e.Bounds);
+            br.Dispose();
 
             rect = RotateTextBounds(e.Graphics, e.Bounds);
 
@@ -139,6 +145,7 @@ namespace zalvaNex.Preach
             rect.X = rect.X - 1;
             rect.Y = rect.Y - 1;
             e.Graphics.DrawString(sText, f2, Brushes.White, rect);
+            f2.Dispose();
             // Resets the transform so the rotation does not carry over into later painting with
             // this Graphics.
             e.Graphics.ResetTransform();
@@ -178,6 +185,7 @@ namespace zalvaNex.Preach
         {
             try
             {
+                lastSaveSucceeded = false;
                 this.Cursor = Cursors.WaitCursor;
                 preachDoc.Bible = this.bibleEdit.Text;
                 // The date is read from the editor's DateTime and stored as a short date string in
@@ -191,6 +199,7 @@ namespace zalvaNex.Preach
                 for (int i = 0; i < this.bodyEditor.Lines.Count(); i+=1)
                     preachDoc.PreachTxt += this.bodyEditor.Lines[i] + "\n";
                 preachDoc.Update();
+                lastSaveSucceeded = true;
                 this.Modified = false;
                 var dlgRet = XtraMessageBox.Show("ϴ.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
