@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.Xml;
 
 using System.IO;
 using System.Windows.Forms;
@@ -80,19 +82,19 @@ namespace zalvaNex.Zip
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
 
                 string body = string.Empty;
-                string[] str;
                 using (HttpWebResponse webResponse = (HttpWebResponse)req.GetResponse())
                 using (StreamReader reader = new StreamReader(webResponse.GetResponseStream()))
                 {
                     body = reader.ReadToEnd(); // Response받음                    
                 }
-                // The body is split on carriage returns, and the fifth and sixth pieces are read
-                // as latitude and longitude. If there are fewer pieces or they are not numeric,
+                // The body is parsed as XML, and the first result's location lat and lng are read
+                // as latitude and longitude. If they are missing or not numeric,
                 // the exception is swallowed and zeros remain.
-                str = body.ToString().Split('\r');
+                XmlDocument xml = new XmlDocument();
+                xml.LoadXml(body);
 
-                    position[0] = Convert.ToDouble(str[4]);
-                    position[1] = Convert.ToDouble(str[5]);
+                    position[0] = Convert.ToDouble(xml.SelectSingleNode("//result/geometry/location/lat").InnerText, CultureInfo.InvariantCulture);
+                    position[1] = Convert.ToDouble(xml.SelectSingleNode("//result/geometry/location/lng").InnerText, CultureInfo.InvariantCulture);
 
             }
             catch (Exception)

@@ -50,11 +50,11 @@ namespace JusoServer
             StringBuilder body = new StringBuilder();
             if (context.Request.Url.AbsolutePath.EndsWith("/geocode/xml"))
             {
-                // one element a line, the coordinates of the first address found on lines 4 and 5
-                body.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r<GeocodeResponse>\r<status>" + (found.Length > 0 ? "OK" : "ZERO_RESULTS") + "</status>\r<location>");
+                // the coordinates of the first address found, as the first result's location
+                body.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<GeocodeResponse>\n<status>" + (found.Length > 0 ? "OK" : "ZERO_RESULTS") + "</status>");
                 if (found.Length > 0)
-                    body.Append("\r" + found[0][6] + "\r" + found[0][7]);
-                body.Append("\r</location>\r</GeocodeResponse>");
+                    body.Append("\n<result><geometry><location><lat>" + found[0][6] + "</lat><lng>" + found[0][7] + "</lng></location></geometry></result>");
+                body.Append("\n</GeocodeResponse>");
             }
             else
             {
