@@ -110,6 +110,10 @@ namespace zalvaNex.Tests
                     Assert.True(File.Exists(file), formats[i, 0]);
                     File.Delete(file);
                 }
+                // GDI+ has no icon encoder; the icon button still writes its file
+                file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ico");
+                Get<BarButtonItem>(form, "exportIconItem").PerformClick();
+                Assert.True(File.Exists(file));
             }
         }
 
