@@ -129,31 +129,31 @@ namespace zalvaNex.Alimi.Biz
                 // renamed one makes the call fail at execution.
                 InitProcCommand("spAlimiMsgDocCreate");
 
-                SqlParameter prmClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
                 Command.Parameters.AddWithValue("@GroupName", GroupName);
-                SqlParameter prmSubject = Command.Parameters.AddWithValue("@Subject", Subject);
-                SqlParameter prmMsg = Command.Parameters.AddWithValue("@Msg", Msg);
+                Command.Parameters.AddWithValue("@Subject", Subject);
+                Command.Parameters.AddWithValue("@Msg", Msg);
                 Command.Parameters.AddWithValue("@ImgName", ImgName);
-                SqlParameter prmImgUrl = Command.Parameters.AddWithValue("@ImgUrl", ImgUrl);
-                SqlParameter prmLink1 = Command.Parameters.AddWithValue("@Link1", Link1);
-                SqlParameter prmLink2 = Command.Parameters.AddWithValue("@Link2", Link2);
-                SqlParameter prmAttachName = Command.Parameters.AddWithValue("@AttachName", AttachName);
+                Command.Parameters.AddWithValue("@ImgUrl", ImgUrl);
+                Command.Parameters.AddWithValue("@Link1", Link1);
+                Command.Parameters.AddWithValue("@Link2", Link2);
+                Command.Parameters.AddWithValue("@AttachName", AttachName);
                 Command.Parameters.AddWithValue("@AttachUrl", AttachUrl);
-                SqlParameter prmMovie = Command.Parameters.AddWithValue("@Movie", Movie);
-                SqlParameter prmGroupPath = Command.Parameters.AddWithValue("@GroupPath", GroupPath);
+                Command.Parameters.AddWithValue("@Movie", Movie);
+                Command.Parameters.AddWithValue("@GroupPath", GroupPath);
                 
-                SqlParameter prmMovieSubject = Command.Parameters.AddWithValue("@MovieSubject", MovieSubject);
-                SqlParameter prmLink1Subject = Command.Parameters.AddWithValue("@Link1Subject", Link1Subject);
-                SqlParameter prmMoveThumbnail = Command.Parameters.AddWithValue("@MoveThumbnail", MoveThumbnail);
+                Command.Parameters.AddWithValue("@MovieSubject", MovieSubject);
+                Command.Parameters.AddWithValue("@Link1Subject", Link1Subject);
+                Command.Parameters.AddWithValue("@MoveThumbnail", MoveThumbnail);
 
-                SqlParameter prmGroupId = Command.Parameters.AddWithValue("@GroupId", GroupId);
+                Command.Parameters.AddWithValue("@GroupId", GroupId);
 
-                SqlParameter prmSender = Command.Parameters.AddWithValue("@Sender", Sender);
-                SqlParameter prmSenderPhone = Command.Parameters.AddWithValue("@SenderPhone", SenderPhone);
+                Command.Parameters.AddWithValue("@Sender", Sender);
+                Command.Parameters.AddWithValue("@SenderPhone", SenderPhone);
 
                 // The creating user comes from the shared current-user value, not from the
                 // CreateUser field, so setting CreateUser here has no effect.
-                SqlParameter prmCreateUser = Command.Parameters.AddWithValue("@CreateUser", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@CreateUser", zalvaNex.Common.Biz.ClientUserDoc.UserID);
 
                 // Convert.ToInt32 on a null result gives 0, so a procedure returning nothing
                 // leaves AlimiMsgId as 0 without an error.
@@ -183,27 +183,27 @@ namespace zalvaNex.Alimi.Biz
             {
                 InitProcCommand("spAlimiMsgDocUpdate");
 
-                SqlParameter prmAlimiMsgId = Command.Parameters.AddWithValue("@AlimiMsgId", AlimiMsgId);
+                Command.Parameters.AddWithValue("@AlimiMsgId", AlimiMsgId);
                 Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
                 Command.Parameters.AddWithValue("@GroupName", GroupName);
-                SqlParameter prmSubject = Command.Parameters.AddWithValue("@Subject", Subject);
-                SqlParameter prmMsg = Command.Parameters.AddWithValue("@Msg", Msg);
+                Command.Parameters.AddWithValue("@Subject", Subject);
+                Command.Parameters.AddWithValue("@Msg", Msg);
                 Command.Parameters.AddWithValue("@ImgName", ImgName);
                 Command.Parameters.AddWithValue("@ImgUrl", ImgUrl);
-                SqlParameter prmLink1 = Command.Parameters.AddWithValue("@Link1", Link1);
-                SqlParameter prmLink2 = Command.Parameters.AddWithValue("@Link2", Link2);
+                Command.Parameters.AddWithValue("@Link1", Link1);
+                Command.Parameters.AddWithValue("@Link2", Link2);
                 Command.Parameters.AddWithValue("@AttachName", AttachName);
-                SqlParameter prmAttachUrl = Command.Parameters.AddWithValue("@AttachUrl", AttachUrl);
-                SqlParameter prmMovie = Command.Parameters.AddWithValue("@Movie", Movie);
-                SqlParameter prmGroupPath = Command.Parameters.AddWithValue("@GroupPath", GroupPath);
+                Command.Parameters.AddWithValue("@AttachUrl", AttachUrl);
+                Command.Parameters.AddWithValue("@Movie", Movie);
+                Command.Parameters.AddWithValue("@GroupPath", GroupPath);
                 
                 Command.Parameters.AddWithValue("@GroupId", GroupId);
 
-                SqlParameter prmMovieSubject = Command.Parameters.AddWithValue("@MovieSubject", MovieSubject);
+                Command.Parameters.AddWithValue("@MovieSubject", MovieSubject);
                 Command.Parameters.AddWithValue("@Link1Subject", Link1Subject);
                 Command.Parameters.AddWithValue("@MoveThumbnail", MoveThumbnail);
 
-                SqlParameter prmSender = Command.Parameters.AddWithValue("@Sender", Sender);
+                Command.Parameters.AddWithValue("@Sender", Sender);
                 Command.Parameters.AddWithValue("@SenderPhone", SenderPhone);
 
                 // As in Create, the editor is taken from the current user, not from the UpdateUser
@@ -233,8 +233,8 @@ namespace zalvaNex.Alimi.Biz
             try
             {
                 InitProcCommand("spAlimiMsgDocDelete");
-                SqlParameter prmAlimiMsgId = Command.Parameters.AddWithValue("@AlimiMsgId", alimiMsgId);
-                SqlParameter prmUpdateUser = Command.Parameters.AddWithValue("@UpdateUser", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@AlimiMsgId", alimiMsgId);
+                Command.Parameters.AddWithValue("@UpdateUser", zalvaNex.Common.Biz.ClientUserDoc.UserID);
 
                 ExecuteNonQuery();
             }
@@ -284,7 +284,7 @@ namespace zalvaNex.Alimi.Biz
             try
             {
                 InitProcCommand("spAlimiMsgDocFindByAlimiMsgId");
-                SqlParameter prmAlimiMsgId = Command.Parameters.AddWithValue("@AlimiMsgId", alimiMsgId);
+                Command.Parameters.AddWithValue("@AlimiMsgId", alimiMsgId);
                 DataSet ds = ExecuteDataSet();
                 // Guards both against a procedure that returns no table and against an empty
                 // result.

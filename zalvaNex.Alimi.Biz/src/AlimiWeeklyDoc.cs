@@ -123,19 +123,19 @@ namespace zalvaNex.Alimi.Biz
 
                 // Parameters are bound by name, not by position, so the order they are added in
                 // does not matter. Each name must still match a parameter of the stored procedure.
-                SqlParameter parm1 = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
                 Command.Parameters.AddWithValue("GroupName", this.GroupName);
                 Command.Parameters.AddWithValue("Subject", this.Subject);
-                SqlParameter parmMsg = Command.Parameters.AddWithValue("Msg", this.Msg);
+                Command.Parameters.AddWithValue("Msg", this.Msg);
 
                 Command.Parameters.AddWithValue("ImgName", this.ImgName);
-                SqlParameter parmImgUrl = Command.Parameters.AddWithValue("ImgUrl", this.ImgUrl);
+                Command.Parameters.AddWithValue("ImgUrl", this.ImgUrl);
 
                 Command.Parameters.AddWithValue("Link1", this.Link1);
-                SqlParameter parmLink2 = Command.Parameters.AddWithValue("Link2", this.Link2);
+                Command.Parameters.AddWithValue("Link2", this.Link2);
 
                 Command.Parameters.AddWithValue("AttachName", this.AttachName);
-                SqlParameter parmAttachUrl = Command.Parameters.AddWithValue("AttachUrl", this.AttachUrl);
+                Command.Parameters.AddWithValue("AttachUrl", this.AttachUrl);
 
                 // Create sends the post fields only. Createdt, Updatedt and Deleted are not
                 // passed, and the creator is taken from the current user rather than from
@@ -144,14 +144,14 @@ namespace zalvaNex.Alimi.Biz
 
                 Command.Parameters.AddWithValue("GroupPath", this.GroupPath);
 
-                SqlParameter parmMovieSubject = Command.Parameters.AddWithValue("MovieSubject", this.MovieSubject);
-                SqlParameter parmLink1Subject = Command.Parameters.AddWithValue("Link1Subject", this.Link1Subject);
+                Command.Parameters.AddWithValue("MovieSubject", this.MovieSubject);
+                Command.Parameters.AddWithValue("Link1Subject", this.Link1Subject);
 
-                SqlParameter parmMoveThumbnail = Command.Parameters.AddWithValue("MoveThumbnail", this.MoveThumbnail);
+                Command.Parameters.AddWithValue("MoveThumbnail", this.MoveThumbnail);
 
-                SqlParameter parmGroupId = Command.Parameters.AddWithValue("GroupId", this.GroupId);
+                Command.Parameters.AddWithValue("GroupId", this.GroupId);
                 Command.Parameters.AddWithValue("Sender", this.Sender);
-                SqlParameter parmSenderPhone = Command.Parameters.AddWithValue("SenderPhone", this.SenderPhone);
+                Command.Parameters.AddWithValue("SenderPhone", this.SenderPhone);
 
                 // Both the creator and the updater come from the logged-in user in ClientUserDoc,
                 // not from this object's CreateUser or UpdateUser fields.
@@ -176,34 +176,34 @@ namespace zalvaNex.Alimi.Biz
 
                // Update finds the row by AlimiWeeklyId, so the ID must be loaded or created first.
                // With the default 0, the procedure is called for ID 0.
-               SqlParameter parmAlimiWeeklyId = Command.Parameters.AddWithValue("AlimiWeeklyId", this.AlimiWeeklyId);
-               SqlParameter parm1 = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
-                SqlParameter parmGroupName = Command.Parameters.AddWithValue("GroupName", this.GroupName);
-                SqlParameter parmSubject = Command.Parameters.AddWithValue("Subject", this.Subject);
-                SqlParameter parmMsg = Command.Parameters.AddWithValue("Msg", this.Msg);
+               Command.Parameters.AddWithValue("AlimiWeeklyId", this.AlimiWeeklyId);
+               Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("GroupName", this.GroupName);
+                Command.Parameters.AddWithValue("Subject", this.Subject);
+                Command.Parameters.AddWithValue("Msg", this.Msg);
 
-                SqlParameter parmImgName = Command.Parameters.AddWithValue("ImgName", this.ImgName);
-                SqlParameter parmImgUrl = Command.Parameters.AddWithValue("ImgUrl", this.ImgUrl);
+                Command.Parameters.AddWithValue("ImgName", this.ImgName);
+                Command.Parameters.AddWithValue("ImgUrl", this.ImgUrl);
 
-                SqlParameter parmLink1 = Command.Parameters.AddWithValue("Link1", this.Link1);
-                SqlParameter parmLink2 = Command.Parameters.AddWithValue("Link2", this.Link2);
+                Command.Parameters.AddWithValue("Link1", this.Link1);
+                Command.Parameters.AddWithValue("Link2", this.Link2);
 
-                SqlParameter parmAttachName = Command.Parameters.AddWithValue("AttachName", this.AttachName);
+                Command.Parameters.AddWithValue("AttachName", this.AttachName);
                 Command.Parameters.AddWithValue("AttachUrl", this.AttachUrl);
 
                 Command.Parameters.AddWithValue("Movie", this.Movie);
 
-                SqlParameter parmGroupPath = Command.Parameters.AddWithValue("GroupPath", this.GroupPath);
+                Command.Parameters.AddWithValue("GroupPath", this.GroupPath);
 
-                SqlParameter parmGroupId = Command.Parameters.AddWithValue("GroupId", this.GroupId);
-                SqlParameter parmMovieSubject = Command.Parameters.AddWithValue("MovieSubject", this.MovieSubject);
-                SqlParameter parmLink1Subject = Command.Parameters.AddWithValue("Link1Subject", this.Link1Subject);
+                Command.Parameters.AddWithValue("GroupId", this.GroupId);
+                Command.Parameters.AddWithValue("MovieSubject", this.MovieSubject);
+                Command.Parameters.AddWithValue("Link1Subject", this.Link1Subject);
                 Command.Parameters.AddWithValue("MoveThumbnail", this.MoveThumbnail);
 
-                SqlParameter parmSender = Command.Parameters.AddWithValue("Sender", this.Sender);
-                SqlParameter parmSenderPhone = Command.Parameters.AddWithValue("SenderPhone", this.SenderPhone);
+                Command.Parameters.AddWithValue("Sender", this.Sender);
+                Command.Parameters.AddWithValue("SenderPhone", this.SenderPhone);
 
-                SqlParameter parmUpdateUser = Command.Parameters.AddWithValue("UpdateUser", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("UpdateUser", ClientUserDoc.UserID);
                 // Returns whatever scalar the procedure selects, converted to int. A null result
                 // gives 0.
                 intRet = Convert.ToInt32(ExecuteScalar());
@@ -222,8 +222,8 @@ namespace zalvaNex.Alimi.Biz
             try
             {
                 InitProcCommand("alp_AlimiWeekly_Del");
-                SqlParameter parmAlimiWeeklyId = Command.Parameters.AddWithValue("AlimiWeeklyId", AlimiWeeklyId);
-                SqlParameter parmUpdateUser = Command.Parameters.AddWithValue("UpdateUser", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("AlimiWeeklyId", AlimiWeeklyId);
+                Command.Parameters.AddWithValue("UpdateUser", ClientUserDoc.UserID);
 
                 // The affected-row count is not checked, so deleting an ID that does not exist
                 // raises no error here.
@@ -244,7 +244,7 @@ namespace zalvaNex.Alimi.Biz
             try
             {
                 InitProcCommand("alp_AlimiWeekly_FindByClientName");
-                SqlParameter parmClientName = Command.Parameters.AddWithValue(
+                Command.Parameters.AddWithValue(
                     "ClientName", ClientDBDoc.ClientName);
                 myDS = ExecuteDataSet();
             }
