@@ -188,25 +188,25 @@ namespace zalvaNex.Files.Biz{
 
 				// Create sends neither ID nor Receiver, ReceiverName, FolderPath or DeUserID. The
 				// new ID comes back as the scalar result.
-				SqlParameter parameterTheClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
-				SqlParameter parameterParentID=Command.Parameters.AddWithValue("ParentID",ParentID);
-				SqlParameter parameterIp=Command.Parameters.AddWithValue("Ip",Ip);
-				SqlParameter parameterDiskPath=Command.Parameters.AddWithValue("DiskPath",DiskPath);
-				SqlParameter parameterFileName=Command.Parameters.AddWithValue("FileName",FileName);
-				SqlParameter parameterExt=Command.Parameters.AddWithValue("Ext",Ext);
-				SqlParameter parameterFileType=Command.Parameters.AddWithValue("FileType",FileType);
-				SqlParameter parameterFileCategory=Command.Parameters.AddWithValue("FileCategory",FileCategory);
-				SqlParameter parameterFileSize=Command.Parameters.AddWithValue("FileSize",FileSize);
-				SqlParameter parameterSender=Command.Parameters.AddWithValue("Sender",Sender);
-				SqlParameter parameterOwnerUserID=Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
-				SqlParameter parameterSendDate=Command.Parameters.AddWithValue("SendDate",SendDate);
-				SqlParameter parameterRecvDate=Command.Parameters.AddWithValue("RecvDate",RecvDate);
-				SqlParameter parameterSubject=Command.Parameters.AddWithValue("Subject",Subject);
-				SqlParameter parameterComment=Command.Parameters.AddWithValue("Comment",Comment);
-				SqlParameter parameterCrUser=Command.Parameters.AddWithValue("CrUser",CrUser);
-				SqlParameter parameterUpUser=Command.Parameters.AddWithValue("UpUser",UpUser);
-				SqlParameter parameterStatus=Command.Parameters.AddWithValue("Status",Status);
-				SqlParameter parameterSendMessage=Command.Parameters.AddWithValue("SendMessage",SendMessage);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("ParentID",ParentID);
+				Command.Parameters.AddWithValue("Ip",Ip);
+				Command.Parameters.AddWithValue("DiskPath",DiskPath);
+				Command.Parameters.AddWithValue("FileName",FileName);
+				Command.Parameters.AddWithValue("Ext",Ext);
+				Command.Parameters.AddWithValue("FileType",FileType);
+				Command.Parameters.AddWithValue("FileCategory",FileCategory);
+				Command.Parameters.AddWithValue("FileSize",FileSize);
+				Command.Parameters.AddWithValue("Sender",Sender);
+				Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
+				Command.Parameters.AddWithValue("SendDate",SendDate);
+				Command.Parameters.AddWithValue("RecvDate",RecvDate);
+				Command.Parameters.AddWithValue("Subject",Subject);
+				Command.Parameters.AddWithValue("Comment",Comment);
+				Command.Parameters.AddWithValue("CrUser",CrUser);
+				Command.Parameters.AddWithValue("UpUser",UpUser);
+				Command.Parameters.AddWithValue("Status",Status);
+				Command.Parameters.AddWithValue("SendMessage",SendMessage);
 
 				object result=ExecuteScalar();
 
@@ -242,26 +242,26 @@ namespace zalvaNex.Files.Biz{
 
 				// Update sends ID and DeUserID but not CrUser, so the creating user cannot be
 				// changed through this call. Receiver and ReceiverName are only sent by SendFile.
-				SqlParameter parameterTheClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
-				SqlParameter parameterParentID=Command.Parameters.AddWithValue("ParentID",ParentID);
-				SqlParameter parameterID=Command.Parameters.AddWithValue("ID",ID);
-				SqlParameter parameterIp=Command.Parameters.AddWithValue("Ip",Ip);
-				SqlParameter parameterDiskPath=Command.Parameters.AddWithValue("DiskPath",DiskPath);
-				SqlParameter parameterFileName=Command.Parameters.AddWithValue("FileName",FileName);
-				SqlParameter parameterExt=Command.Parameters.AddWithValue("Ext",Ext);
-				SqlParameter parameterFileType=Command.Parameters.AddWithValue("FileType",FileType);
-				SqlParameter parameterFileCategory=Command.Parameters.AddWithValue("FileCategory",FileCategory);
-				SqlParameter parameterFileSize=Command.Parameters.AddWithValue("FileSize",FileSize);
-				SqlParameter parameterSender=Command.Parameters.AddWithValue("Sender",Sender);
-				SqlParameter parameterOwnerUserID=Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
-				SqlParameter parameterSendDate=Command.Parameters.AddWithValue("SendDate",SendDate);
-				SqlParameter parameterRecvDate=Command.Parameters.AddWithValue("RecvDate",RecvDate);
-				SqlParameter parameterSubject=Command.Parameters.AddWithValue("Subject",Subject);
-				SqlParameter parameterComment=Command.Parameters.AddWithValue("Comment",Comment);
-				SqlParameter parameterUpUser=Command.Parameters.AddWithValue("UpUser",UpUser);
-				SqlParameter parameterDeUserID=Command.Parameters.AddWithValue("DeUserID",DeUserID);
-				SqlParameter parameterStatus=Command.Parameters.AddWithValue("Status",Status);
-				SqlParameter parameterSendMessage=Command.Parameters.AddWithValue("SendMessage",SendMessage);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("ParentID",ParentID);
+				Command.Parameters.AddWithValue("ID",ID);
+				Command.Parameters.AddWithValue("Ip",Ip);
+				Command.Parameters.AddWithValue("DiskPath",DiskPath);
+				Command.Parameters.AddWithValue("FileName",FileName);
+				Command.Parameters.AddWithValue("Ext",Ext);
+				Command.Parameters.AddWithValue("FileType",FileType);
+				Command.Parameters.AddWithValue("FileCategory",FileCategory);
+				Command.Parameters.AddWithValue("FileSize",FileSize);
+				Command.Parameters.AddWithValue("Sender",Sender);
+				Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
+				Command.Parameters.AddWithValue("SendDate",SendDate);
+				Command.Parameters.AddWithValue("RecvDate",RecvDate);
+				Command.Parameters.AddWithValue("Subject",Subject);
+				Command.Parameters.AddWithValue("Comment",Comment);
+				Command.Parameters.AddWithValue("UpUser",UpUser);
+				Command.Parameters.AddWithValue("DeUserID",DeUserID);
+				Command.Parameters.AddWithValue("Status",Status);
+				Command.Parameters.AddWithValue("SendMessage",SendMessage);
 
 				int result=ExecuteNonQuery();
 			}
@@ -282,8 +282,8 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_Delete");
 
-				SqlParameter parameterID=Command.Parameters.AddWithValue("ID",ID);
-				SqlParameter parameterDeUserID=Command.Parameters.AddWithValue("DeUserID",DeUserID);
+				Command.Parameters.AddWithValue("ID",ID);
+				Command.Parameters.AddWithValue("DeUserID",DeUserID);
 
 				int result=ExecuteNonQuery();
 			}
@@ -310,8 +310,8 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_ExistByFileName");
 
-				SqlParameter parameterParentID=Command.Parameters.AddWithValue("ParentID",ParentID);
-				SqlParameter parameterFileName=Command.Parameters.AddWithValue("FileName",FileName);
+				Command.Parameters.AddWithValue("ParentID",ParentID);
+				Command.Parameters.AddWithValue("FileName",FileName);
 
 				object objResult=ExecuteScalar();
 
@@ -345,8 +345,8 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_ExistByFileName");
 
-				SqlParameter parameterParentID=Command.Parameters.AddWithValue("ParentID",parentID);
-				SqlParameter parameterFileName=Command.Parameters.AddWithValue("FileName",fileName);
+				Command.Parameters.AddWithValue("ParentID",parentID);
+				Command.Parameters.AddWithValue("FileName",fileName);
 
 				object objResult=ExecuteScalar();
 
@@ -380,7 +380,7 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_SizeByAll");
 
-				SqlParameter parameterTheClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
 
 				object objResult=ExecuteScalar();
 
@@ -414,7 +414,7 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FindByID");
 
-				SqlParameter parameterID=Command.Parameters.AddWithValue("ID",ID);
+				Command.Parameters.AddWithValue("ID",ID);
 
 				ds=ExecuteDataSet();
 
@@ -457,9 +457,9 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FindRootByFileCategory");
 
-				SqlParameter parameterClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
-				SqlParameter parameterFileCategory=Command.Parameters.AddWithValue("FileCategory",FileCategory);
-				SqlParameter parameterOwnerUserID=Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("FileCategory",FileCategory);
+				Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
 
 				ds=ExecuteDataSet();
 
@@ -497,9 +497,9 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FilesByFileCategory");
 
-				SqlParameter parameterClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
-				SqlParameter parameterFileCategory=Command.Parameters.AddWithValue("FileCategory",FileCategory);
-				SqlParameter parameterOwnerUserID=Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("FileCategory",FileCategory);
+				Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
 
 				result=ExecuteDataSet();
 
@@ -527,7 +527,7 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FindByParentID");
 
-				SqlParameter parameterParentID=Command.Parameters.AddWithValue("ParentID",ParentID);
+				Command.Parameters.AddWithValue("ParentID",ParentID);
 
 				result=ExecuteDataSet();
 
@@ -554,9 +554,9 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FoldersByUserID");
 
-				SqlParameter parameterClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
-				SqlParameter parameterOwnerUserID=Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
-				SqlParameter parameterFileCategory=Command.Parameters.AddWithValue("FileCategory",FileCategory);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
+				Command.Parameters.AddWithValue("FileCategory",FileCategory);
 
 				result=ExecuteDataSet();
 
@@ -581,8 +581,8 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FoldersByFILECategory");
 
-				SqlParameter parameterClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
-				SqlParameter parameterFileCategory=Command.Parameters.AddWithValue("FileCategory",FileCategory);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("FileCategory",FileCategory);
 
 				result=ExecuteDataSet();
 
@@ -607,7 +607,7 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_UsersByClientName");
 
-				SqlParameter parameterClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
 
 				result=ExecuteDataSet();
 			}
@@ -635,12 +635,12 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_Send");
 
-				SqlParameter parameterClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
-				SqlParameter parameterID=Command.Parameters.AddWithValue("ID",ID);
-				SqlParameter parameterSendMessage=Command.Parameters.AddWithValue("SendMessage",SendMessage);
-				SqlParameter parameterSender=Command.Parameters.AddWithValue("Sender",Sender);
-				SqlParameter parameterReceiver=Command.Parameters.AddWithValue("Receiver",Receiver);
-				SqlParameter parameterReceiverName=Command.Parameters.AddWithValue("ReceiverName",ReceiverName);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("ID",ID);
+				Command.Parameters.AddWithValue("SendMessage",SendMessage);
+				Command.Parameters.AddWithValue("Sender",Sender);
+				Command.Parameters.AddWithValue("Receiver",Receiver);
+				Command.Parameters.AddWithValue("ReceiverName",ReceiverName);
 
 				result=ExecuteDataSet();
 			}
@@ -668,7 +668,7 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FilesSend_FindBySendFileID");
 
-				SqlParameter parameterSendfileID=Command.Parameters.AddWithValue("SendFileID",SendFileID);
+				Command.Parameters.AddWithValue("SendFileID",SendFileID);
 
 				result=ExecuteDataSet();
 			}
@@ -694,7 +694,7 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FilesSend_DeleteByID");
 
-				SqlParameter parameterID=Command.Parameters.AddWithValue("ID",ID);
+				Command.Parameters.AddWithValue("ID",ID);
 
 				int result=ExecuteNonQuery();
 			}
@@ -715,7 +715,7 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FilesSend_ReadByID");
 
-				SqlParameter parameterID=Command.Parameters.AddWithValue("ID",ID);
+				Command.Parameters.AddWithValue("ID",ID);
 
 				int result=ExecuteNonQuery();
 			}
@@ -737,9 +737,9 @@ namespace zalvaNex.Files.Biz{
 
 				InitProcCommand("Files_FindByName");
 
-				SqlParameter parameterFileName=Command.Parameters.AddWithValue("FileName",FileName);
-				SqlParameter parameterClientName=Command.Parameters.AddWithValue("ClientName",ClientName);
-				SqlParameter parameterOwnerUserID=Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
+				Command.Parameters.AddWithValue("FileName",FileName);
+				Command.Parameters.AddWithValue("ClientName",ClientName);
+				Command.Parameters.AddWithValue("OwnerUserID",OwnerUserID);
 
 				result=ExecuteDataSet();
 			}
