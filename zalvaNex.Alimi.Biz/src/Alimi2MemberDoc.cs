@@ -147,7 +147,7 @@ namespace zalvaNex.Alimi.Biz
                 this.InitProcCommand("Alimi2Member_Delete");
                 Command.Parameters.AddWithValue("Alimi2MemberId", certinfoid);
                 // The affected-row count is discarded, so deleting a missing id passes silently.
-                int rn = ExecuteNonQuery();
+                ExecuteNonQuery();
 
             }
             catch (Exception ex)

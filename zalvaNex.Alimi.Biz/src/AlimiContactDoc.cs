@@ -114,7 +114,7 @@ namespace zalvaNex.Alimi.Biz
                 this.InitProcCommand("AlimiContact_Delete");
                 Command.Parameters.AddWithValue("AlimiContactId", alimiContactId);
                 Command.Parameters.AddWithValue("UserId", ClientUserDoc.UserID);
-                int rn = ExecuteNonQuery();
+                ExecuteNonQuery();
 
             }
             catch (Exception ex)

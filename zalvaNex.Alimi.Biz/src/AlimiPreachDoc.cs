@@ -224,7 +224,7 @@ namespace zalvaNex.Alimi.Biz
 				Command.Parameters.AddWithValue("@AlimiPreachId", AlimiPreachId);
 				Command.Parameters.AddWithValue("@UpdateUser", zalvaNex.Common.Biz.ClientUserDoc.UserID);
 
-				int ret = ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch (Exception ex)
 			{

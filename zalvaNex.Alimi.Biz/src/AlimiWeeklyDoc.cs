@@ -227,7 +227,7 @@ namespace zalvaNex.Alimi.Biz
 
                 // The affected-row count is not checked, so deleting an ID that does not exist
                 // raises no error here.
-                int retval = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
 
             catch (Exception e) { throw e; }

@@ -165,7 +165,7 @@ namespace zalvaNex.Files.Biz{
 				Command.Parameters.AddWithValue("ClientName",ClientDBDoc.ClientName);
 				Command.Parameters.AddWithValue("OwnerUserID",ClientUserDoc.UserID);
 
-				int result=ExecuteNonQuery();
+				ExecuteNonQuery();
 			
 			}
 			catch(Exception ex)
@@ -263,7 +263,7 @@ namespace zalvaNex.Files.Biz{
 				Command.Parameters.AddWithValue("Status",Status);
 				Command.Parameters.AddWithValue("SendMessage",SendMessage);
 
-				int result=ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch(Exception ex)
 			{
@@ -285,7 +285,7 @@ namespace zalvaNex.Files.Biz{
 				Command.Parameters.AddWithValue("ID",ID);
 				Command.Parameters.AddWithValue("DeUserID",DeUserID);
 
-				int result=ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch(Exception ex)
 			{
@@ -696,7 +696,7 @@ namespace zalvaNex.Files.Biz{
 
 				Command.Parameters.AddWithValue("ID",ID);
 
-				int result=ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch(Exception ex)
 			{
@@ -717,7 +717,7 @@ namespace zalvaNex.Files.Biz{
 
 				Command.Parameters.AddWithValue("ID",ID);
 
-				int result=ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch(Exception ex)
 			{
