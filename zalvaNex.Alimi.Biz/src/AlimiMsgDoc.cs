@@ -109,8 +109,6 @@ namespace zalvaNex.Alimi.Biz
         {
             get
             {
-                string domainname = GetAlimiDomain();
-                // The domain is fetched again here; the local above is not used for the result.
                 return GetAlimiDomain() + ImgUrl;
             }
 

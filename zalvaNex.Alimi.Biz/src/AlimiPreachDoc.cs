@@ -100,8 +100,6 @@ namespace zalvaNex.Alimi.Biz
 		{
 			get
 			{
-				string domain = GetAlimiDomain();
-
 				// The domain and ImgUrl are joined with no separator, so ImgUrl must already be a
 				// path that fits directly after the domain.
 				return GetAlimiDomain() + ImgUrl;

@@ -104,7 +104,6 @@ namespace zalvaNex.Alimi.Biz
         {
             get
             {
-                string domain = base.GetAlimiDomain();
                 // The domain is joined to ImgUrl with no separator, so ImgUrl must carry any
                 // leading slash it needs. An empty ImgUrl returns the bare domain.
                 return base.GetAlimiDomain() + this.ImgUrl;
