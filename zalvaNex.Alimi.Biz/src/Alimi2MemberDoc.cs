@@ -137,15 +137,15 @@ namespace zalvaNex.Alimi.Biz
         }
 
         /// <summary>
-        /// Deletes the recipient row whose id is given as certinfoid.
+        /// Deletes the recipient row whose id is given as alimi2MemberId.
         /// </summary>
-        public void Delete(int certinfoid)
+        public void Delete(int alimi2MemberId)
         {
             OpenDB();
             try
             {
                 this.InitProcCommand("Alimi2Member_Delete");
-                Command.Parameters.AddWithValue("Alimi2MemberId", certinfoid);
+                Command.Parameters.AddWithValue("Alimi2MemberId", alimi2MemberId);
                 // The affected-row count is discarded, so deleting a missing id passes silently.
                 ExecuteNonQuery();
 
