@@ -112,7 +112,7 @@ namespace zalvaNex.Alimi.Biz
         /// </summary>
         public int Update()
         {
-            int rn = 0;
+            int result = 0;
             OpenDB();
             try
             {
@@ -123,7 +123,7 @@ namespace zalvaNex.Alimi.Biz
                 Command.Parameters.AddWithValue("AlimiMemberId", AlimiMemberId);
                 Command.Parameters.AddWithValue("MemberId", MemberId);
                    
-                rn = Convert.ToInt32(ExecuteScalar());
+                result = Convert.ToInt32(ExecuteScalar());
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace zalvaNex.Alimi.Biz
             {
                 CloseDB();
             }
-            return rn;
+            return result;
         }
 
         /// <summary>

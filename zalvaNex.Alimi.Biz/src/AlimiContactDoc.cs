@@ -52,7 +52,7 @@ namespace zalvaNex.Alimi.Biz
         }
         public int Update()
         {
-            int rn = 0;
+            int result = 0;
             OpenDB();
             try
             {
@@ -62,7 +62,7 @@ namespace zalvaNex.Alimi.Biz
                 Command.Parameters.AddWithValue("ContactName", ContactName);
                 Command.Parameters.AddWithValue("Phone", Phone);
                 Command.Parameters.AddWithValue("UserId", ClientUserDoc.UserID);
-                rn = Convert.ToInt32(ExecuteScalar());
+                result = Convert.ToInt32(ExecuteScalar());
             }
             catch (Exception ex)
             {
@@ -72,7 +72,7 @@ namespace zalvaNex.Alimi.Biz
             {
                 CloseDB();
             }
-            return rn;
+            return result;
         }
         /// <summary>
         /// Sets the display position of one contact. The Rn value is passed as given, with no range
