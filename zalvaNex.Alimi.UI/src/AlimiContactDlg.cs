@@ -33,8 +33,7 @@ namespace zalvaNex.Alimi.UI
 				this.alimiContactDoc.FindByID(alimiContactId);
 				this.nameTextEdit.Text = this.alimiContactDoc.ContactName;
 				this.phoneTextEdit.Text = this.alimiContactDoc.Phone;
-				bool flag = alimiContactId > 0;
-				if (flag)
+				if (alimiContactId > 0)
 				{
 					this.saveButton.Text = StringPool.GetString(9422);
 				}
@@ -58,16 +57,14 @@ namespace zalvaNex.Alimi.UI
 				this.Cursor = Cursors.WaitCursor;
 				// The name is checked before the phone, so only the first empty field is reported
 				// and focused. Whitespace-only text passes both checks.
-				bool flag = string.IsNullOrEmpty(this.nameTextEdit.Text);
-				if (flag)
+				if (string.IsNullOrEmpty(this.nameTextEdit.Text))
 				{
 					XtraMessageBox.Show(StringPool.GetString(13136), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.nameTextEdit.Focus();
 				}
 				else
 				{
-					bool flag2 = string.IsNullOrEmpty(this.phoneTextEdit.Text);
-					if (flag2)
+					if (string.IsNullOrEmpty(this.phoneTextEdit.Text))
 					{
 						DialogResult dialogResult = XtraMessageBox.Show(StringPool.GetString(13161), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						bool flag3 = this.phoneTextEdit.Focus();
@@ -78,8 +75,7 @@ namespace zalvaNex.Alimi.UI
 						this.alimiContactDoc.Phone = this.phoneTextEdit.Text;
 						// A positive id updates the existing row; zero or a negative id creates a
 						// new one.
-						bool flag4 = this.alimiContactDoc.AlimiContactId > 0;
-						if (flag4)
+						if (this.alimiContactDoc.AlimiContactId > 0)
 						{
 							int num = this.alimiContactDoc.Update();
 						}
@@ -107,8 +103,7 @@ namespace zalvaNex.Alimi.UI
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
