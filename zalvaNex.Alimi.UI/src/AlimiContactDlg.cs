@@ -42,7 +42,7 @@ namespace zalvaNex.Alimi.UI
 			{
 				// Load errors are shown to the user and not rethrown. The dialog stays open with
 				// whatever fields were already filled.
-				DialogResult dialogResult = XtraMessageBox.Show(ex.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				XtraMessageBox.Show(ex.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			finally
 			{
@@ -66,8 +66,8 @@ namespace zalvaNex.Alimi.UI
 				{
 					if (string.IsNullOrEmpty(this.phoneTextEdit.Text))
 					{
-						DialogResult dialogResult = XtraMessageBox.Show(StringPool.GetString(13161), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-						bool flag3 = this.phoneTextEdit.Focus();
+						XtraMessageBox.Show(StringPool.GetString(13161), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						this.phoneTextEdit.Focus();
 					}
 					else
 					{
@@ -77,7 +77,7 @@ namespace zalvaNex.Alimi.UI
 						// new one.
 						if (this.alimiContactDoc.AlimiContactId > 0)
 						{
-							int num = this.alimiContactDoc.Update();
+							this.alimiContactDoc.Update();
 						}
 						else
 						{
