@@ -421,7 +421,7 @@ namespace AutoUpdate
                 //업데이트된 실행파일 실행
                 if (PathFileToRun != "") {
                     try {
-                        Process p = Process.Start(PathFileToRun);
+                        Process.Start(PathFileToRun);
                     } catch (System.Exception Exc) {
                         MessageBox.Show(Exc.ToString(), "알림3", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
@@ -429,7 +429,7 @@ namespace AutoUpdate
                 } else if (File.Exists(MainPathFile)) {
                     //메인 실행파일 실행
                     try {
-                        Process p = Process.Start(MainPathFile, "/auto");
+                        Process.Start(MainPathFile, "/auto");
                     } catch (System.Exception) {
                         //실행파일이 다른 형식의 파일일 경우 File not found.라는 오류 발생
                         File.Delete(MainPathFile);
@@ -550,10 +550,7 @@ namespace AutoUpdate
 								}
 							}
 
-							string nNumS1 = nNum1.ToString();
-							string nNumS2 = nNum2.ToString();
-
-							update = nNumS1.CompareTo(nNumS2) > 0;
+							update = nNum1.CompareTo(nNum2) > 0;
 
 							break;
 						case "date":
@@ -667,10 +664,7 @@ namespace AutoUpdate
 								}
 							}
 
-							string nNumS1 = nNum1.ToString();
-							string nNumS2 = nNum2.ToString();
-
-							update = nNumS1.CompareTo(nNumS2) > 0;
+							update = nNum1.CompareTo(nNum2) > 0;
 
 							break;
 						case "date":
