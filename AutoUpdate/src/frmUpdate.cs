@@ -403,7 +403,7 @@ namespace AutoUpdate
                 this.progressBar1.Value   = 0;
             } else if( State == DownloadState.Downloading ) {
                 progressBar1.Value = Math.Min(progressBar1.Maximum, Convert.ToInt32(FileSize));
-                progressBar2.Value = Math.Min(progressBar2.Maximum, progressBar2.Value + Convert.ToInt32(readSize));
+                progressBar2.Value = Math.Min(progressBar2.Maximum, progressBar2.Value + readSize);
                 this.lblMsg1.Text = PathFile + " " + Convert.ToString(Convert.ToInt32(FileSize/(double)FileSizeCur*100.0)) + "% "+FileSize.ToString("###,###")+"/"+FileSizeCur.ToString("###,###")+" Bytes";
                 remainData += readSize;
                 this.labelRemainData.Text = remainData.ToString("###,###")+"Bytes";
