@@ -513,7 +513,7 @@ namespace AutoUpdate
 
 				bool update = false;
 				string date="";
-				string tocDate="";
+				string curDate="";
 				if (IsSetup) {
 					update = true;
 				} else {
@@ -556,11 +556,11 @@ namespace AutoUpdate
 						case "date":
 							date = element.GetAttribute("yyyymmddhhnnss");
 							if(File.Exists(UrlTo)) {
-								tocDate = DoctorGu.DrDateTime.GetDateTimeFormat(File.GetLastWriteTime(UrlTo), "yyyymmddhhnnss");
+								curDate = DoctorGu.DrDateTime.GetDateTimeFormat(File.GetLastWriteTime(UrlTo), "yyyymmddhhnnss");
 							} else {
-								tocDate ="19000101010101";
+								curDate ="19000101010101";
 							}
-							update = date.Substring(0,12).CompareTo(tocDate.Substring(0,12)) > 0;
+							update = date.Substring(0,12).CompareTo(curDate.Substring(0,12)) > 0;
 
 							break;
 					}
@@ -627,7 +627,7 @@ namespace AutoUpdate
 
 				bool update = false;
 				string date="";
-				string tocDate="";
+				string curDate="";
 				if (IsSetup) {
 					update = true;
 				} else {
@@ -670,11 +670,11 @@ namespace AutoUpdate
 						case "date":
 							date = element.GetAttribute("yyyymmddhhnnss");
 							if(File.Exists(UrlTo)) {
-								tocDate = DoctorGu.DrDateTime.GetDateTimeFormat(File.GetLastWriteTime(UrlTo), "yyyymmddhhnnss");
+								curDate = DoctorGu.DrDateTime.GetDateTimeFormat(File.GetLastWriteTime(UrlTo), "yyyymmddhhnnss");
 							} else {
-								tocDate ="19000101010101";
+								curDate ="19000101010101";
 							}
-							update = date.Substring(0,12).CompareTo(tocDate.Substring(0,12)) > 0;
+							update = date.Substring(0,12).CompareTo(curDate.Substring(0,12)) > 0;
 
 							break;
 					}
