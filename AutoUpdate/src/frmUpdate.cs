@@ -503,9 +503,9 @@ namespace AutoUpdate
 				string msgbeforerun = element.GetAttribute("msgbeforerun");
 
 					string UrlFrom = UpdateUrl + "/" + filename;
-					string UrlTo = path + @"\" + filename;
+					string PathTo = path + @"\" + filename;
 
-					CreateDir(UrlTo);
+					CreateDir(PathTo);
 					if (!Directory.Exists(path)) Directory.CreateDirectory(path);
 					string ext = DoctorGu.DrFile.GetExtFromFileExt(filename);
 
@@ -522,8 +522,8 @@ namespace AutoUpdate
 						case "version":
 							tocVersion = element.GetAttribute("version");
 
-							if(File.Exists(UrlTo)) {
-								curVersion = FileVersionInfo.GetVersionInfo(UrlTo).FileVersion;
+							if(File.Exists(PathTo)) {
+								curVersion = FileVersionInfo.GetVersionInfo(PathTo).FileVersion;
 							} else {
 								curVersion="0.0.0.0";
 							}
@@ -555,8 +555,8 @@ namespace AutoUpdate
 							break;
 						case "date":
 							date = element.GetAttribute("yyyymmddhhnnss");
-							if(File.Exists(UrlTo)) {
-								curDate = DoctorGu.DrDateTime.GetDateTimeFormat(File.GetLastWriteTime(UrlTo), "yyyymmddhhnnss");
+							if(File.Exists(PathTo)) {
+								curDate = DoctorGu.DrDateTime.GetDateTimeFormat(File.GetLastWriteTime(PathTo), "yyyymmddhhnnss");
 							} else {
 								curDate ="19000101010101";
 							}
@@ -587,7 +587,7 @@ namespace AutoUpdate
 						webResponse.Close();
 				}
 
-				IsSelfUpdate=string.Compare(UrlTo, Application.ExecutablePath, true) == 0;
+				IsSelfUpdate=string.Compare(PathTo, Application.ExecutablePath, true) == 0;
 				if(IsSelfUpdate) break;
 
 				iIdx++;
@@ -617,9 +617,9 @@ namespace AutoUpdate
 				bool askbeforerun = Convert.ToBoolean(Convert.ToInt32(element.GetAttribute("askbeforerun")));
 				string msgbeforerun = element.GetAttribute("msgbeforerun");
 					string UrlFrom = UpdateUrl + "/" + filename;
-					string UrlTo = path + @"\" + filename;
+					string PathTo = path + @"\" + filename;
 
-					CreateDir(UrlTo);
+					CreateDir(PathTo);
 					if (!Directory.Exists(path)) Directory.CreateDirectory(path);
 					string ext = DoctorGu.DrFile.GetExtFromFileExt(filename);
 
@@ -636,8 +636,8 @@ namespace AutoUpdate
 						case "version":
 							tocVersion = element.GetAttribute("version");
 
-							if(File.Exists(UrlTo)) {
-								curVersion = FileVersionInfo.GetVersionInfo(UrlTo).FileVersion;
+							if(File.Exists(PathTo)) {
+								curVersion = FileVersionInfo.GetVersionInfo(PathTo).FileVersion;
 							} else {
 								curVersion ="0.0.0.0";
 							}
@@ -669,8 +669,8 @@ namespace AutoUpdate
 							break;
 						case "date":
 							date = element.GetAttribute("yyyymmddhhnnss");
-							if(File.Exists(UrlTo)) {
-								curDate = DoctorGu.DrDateTime.GetDateTimeFormat(File.GetLastWriteTime(UrlTo), "yyyymmddhhnnss");
+							if(File.Exists(PathTo)) {
+								curDate = DoctorGu.DrDateTime.GetDateTimeFormat(File.GetLastWriteTime(PathTo), "yyyymmddhhnnss");
 							} else {
 								curDate ="19000101010101";
 							}
@@ -698,17 +698,17 @@ namespace AutoUpdate
 					MessageBox.Show(Exc.ToString(), "알림6", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 
-			IsSelfUpdate=string.Compare(UrlTo, Application.ExecutablePath, true) == 0;
+			IsSelfUpdate=string.Compare(PathTo, Application.ExecutablePath, true) == 0;
 			if(IsSelfUpdate) 
-				UrlTo = AppPath + @"\IAU2.exe";
+				PathTo = AppPath + @"\IAU2.exe";
 
 			try {
 				if (register) {
-					if (File.Exists(UrlTo))
-						DoctorGu.DrRegComponent.Unregister(UrlTo);
+					if (File.Exists(PathTo))
+						DoctorGu.DrRegComponent.Unregister(PathTo);
 				}
 			} catch(System.Exception Exc) {
-				error = UrlTo + "가(이) 다음 이유로 레지스트리에서 삭제되지 못했습니다." + "\n\n" + Exc.Message;
+				error = PathTo + "가(이) 다음 이유로 레지스트리에서 삭제되지 못했습니다." + "\n\n" + Exc.Message;
 				MessageBox.Show(error, "알림7", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 
@@ -717,12 +717,12 @@ namespace AutoUpdate
 					if( !IsSelfUpdate ) {
 						switch( overwriteby.ToLower() ) {
 							case "version":
-								UrlTo = UrlTo + ".Tmp";
+								PathTo = PathTo + ".Tmp";
 								break;
 						}
 					}
 
-					Net.DownloadFile(UrlFrom, UrlTo, filename, true);
+					Net.DownloadFile(UrlFrom, PathTo, filename, true);
 					if (totalCnt > remainCnt) {
 						remainCnt++;
 						this.Invoke((MethodInvoker)delegate { this.labelRemainCnt.Text = remainCnt.ToString()+"개"; });
@@ -733,11 +733,11 @@ namespace AutoUpdate
 						switch( overwriteby.ToLower() ) {
 							case "version":
 								//정상적인 파일 생성 확인
-								if (FileVersionInfo.GetVersionInfo(UrlTo).FileVersion != null &&
-									!FileVersionInfo.GetVersionInfo(UrlTo).FileVersion.Equals("")) {
-									File.Copy(UrlTo, UrlTo.Replace(".Tmp", ""), true);
-									File.Delete(UrlTo);
-									UrlTo = UrlTo.Replace(".Tmp", "");
+								if (FileVersionInfo.GetVersionInfo(PathTo).FileVersion != null &&
+									!FileVersionInfo.GetVersionInfo(PathTo).FileVersion.Equals("")) {
+									File.Copy(PathTo, PathTo.Replace(".Tmp", ""), true);
+									File.Delete(PathTo);
+									PathTo = PathTo.Replace(".Tmp", "");
 								}
 								break;
 						}
@@ -767,17 +767,17 @@ namespace AutoUpdate
 				if( !IsSetup ) {
 					switch( overwriteby.ToLower() ) {
 						case "date":
-							File.SetLastWriteTime(UrlTo, DoctorGu.DrDateTime.GetDateFromYYYYMMDDHHNNSS(date));
+							File.SetLastWriteTime(PathTo, DoctorGu.DrDateTime.GetDateFromYYYYMMDDHHNNSS(date));
 							break;
 					}
 				}
 
 				try {
 					if (register) {
-						DoctorGu.DrRegComponent.Register(UrlTo);
+						DoctorGu.DrRegComponent.Register(PathTo);
 					}
 				} catch(System.Exception Exc) {
-					error = UrlTo + "가(이) 다음 이유로 레지스트리에 등록되지 못했습니다." + "\n\n" + Exc.Message;
+					error = PathTo + "가(이) 다음 이유로 레지스트리에 등록되지 못했습니다." + "\n\n" + Exc.Message;
 					MessageBox.Show(error, "알림8", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 
@@ -787,15 +787,15 @@ namespace AutoUpdate
 						result = MessageBox.Show(msgbeforerun, "물음9", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 					}
 					if (result == DialogResult.Yes) {
-						PathFileToRun = UrlTo;
+						PathFileToRun = PathTo;
 						return;
 					}
 				}
 
 				if( IsSelfUpdate ) {
-					Util.WaitForFileCreation(UrlTo);
+					Util.WaitForFileCreation(PathTo);
 					this.Invoke((MethodInvoker)delegate { this.lblMsg1.Text = this.lblMsg1.Text  + "..."; });
-					PathFileToRun = UrlTo;
+					PathFileToRun = PathTo;
 					return;
 				}
 				iIdx++;
