@@ -10,8 +10,9 @@ using zalvaNex.Member.Biz;
 
 namespace zalvaNex.Member.Chart
 {
-    // AttendChart.3.cs names by their designer names the members AttendChart.cs and .2.cs hold;
-    // these join them. The designer is AttendChart.Designer.cs; the data methods follow.
+    // AttendChart.DetailCompare.cs names by their designer names the members AttendChart.cs and
+    // .PrintExport.cs hold; these join them. The designer is AttendChart.Designer.cs; the data
+    // methods follow.
     public partial class AttendChart
     {
         // the export formats barListItem1 offers (rows 0-1 the list's heading; columns: title, filter,

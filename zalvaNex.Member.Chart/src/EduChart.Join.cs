@@ -8,8 +8,8 @@ using zalvaNex.Member.Biz;
 
 namespace zalvaNex.Member.Chart
 {
-    // EduChart.2.cs names two members of EduChart.cs otherwise; these join them. The data methods
-    // follow.
+    // EduChart.Export.cs names two members of EduChart.cs otherwise; these join them. The data
+    // methods follow.
     public partial class EduChart
     {
         ProgressBarControl progressBar { get { return progressBarControl1; } }

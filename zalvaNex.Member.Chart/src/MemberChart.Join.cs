@@ -9,8 +9,8 @@ using zalvaNex.Member.Biz;
 
 namespace zalvaNex.Member.Chart
 {
-    // MemberChart.2.cs names two members of MemberChart.cs otherwise; these join them. The designer
-    // is in MemberChart.Designer.cs; the data methods follow.
+    // MemberChart.Export.cs names two members of MemberChart.cs otherwise; these join them. The
+    // designer is in MemberChart.Designer.cs; the data methods follow.
     public partial class MemberChart
     {
         ProgressBarControl progressBar { get { return progressBarControl1; } }

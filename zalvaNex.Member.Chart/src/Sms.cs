@@ -1,4 +1,5 @@
-// AttendChart.3.cs imports zalvaNex.Sms and uses nothing from it; declared so the using resolves.
+// AttendChart.DetailCompare.cs imports zalvaNex.Sms and uses nothing from it; declared so the
+// using resolves.
 namespace zalvaNex.Sms
 {
 }

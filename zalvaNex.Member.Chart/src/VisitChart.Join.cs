@@ -5,7 +5,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace zalvaNex.Member.Chart
 {
-    // Members VisitChart.cs and VisitChart.2.cs call that neither piece holds: the data methods
+    // Members VisitChart.cs and VisitChart.Export.cs call that neither piece holds: the data methods
     // (the designer is in VisitChart.Designer.cs).
     public partial class VisitChart
     {
