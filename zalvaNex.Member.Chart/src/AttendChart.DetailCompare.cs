@@ -30,11 +30,11 @@ namespace zalvaNex.Member.Chart
                     ewProcess.StartInfo.Verb = "Open";
                     ewProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
 
-                    bool bl = ewProcess.Start();
+                    ewProcess.Start();
                 }
                 catch
                 {
-                    System.Windows.Forms.DialogResult d = DevExpress.XtraEditors.XtraMessageBox.Show(this, "无法打开文件。", System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "无法打开文件。", System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // The progress bar is reset whether the user declines, the file opens, or opening
@@ -114,7 +114,7 @@ namespace zalvaNex.Member.Chart
             // shown in the list.
             for (int i = 2; i < mf0125.GetLength(0); i++)
             {
-                int idx = barListItem1.Strings.Add(mf0125.GetValue(i, 3).ToString());
+                barListItem1.Strings.Add(mf0125.GetValue(i, 3).ToString());
             }
         }
 

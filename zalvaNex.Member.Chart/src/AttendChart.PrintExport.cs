@@ -83,7 +83,7 @@ namespace zalvaNex.Member.Chart
             {
                 // Any failure, including a bad filter text or a print error, is shown here instead
                 // of being passed to the caller.
-                DialogResult result = XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -97,7 +97,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception err)
             {
-                DialogResult result = XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -110,7 +110,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception err)
             {
-                DialogResult result = XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -123,7 +123,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception err)
             {
-                DialogResult result = XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -136,7 +136,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception err)
             {
-                DialogResult result = XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -151,7 +151,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception err)
             {
-                DialogResult result = XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -164,7 +164,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception err)
             {
-                DialogResult result = XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -181,7 +181,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception err)
             {
-                DialogResult result = XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -194,7 +194,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception err)
             {
-                DialogResult result = XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, err.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

@@ -188,7 +188,7 @@ namespace zalvaNex.Member.Chart
                 int i = 0;
                 while (i < srows.Length)
                 {
-                    int index = settingComboBox.Properties.Items.Add(this.settingDoc.Row2Doc(srows[i]).SettingValue);
+                    settingComboBox.Properties.Items.Add(this.settingDoc.Row2Doc(srows[i]).SettingValue);
                     i++;
                 }
 
@@ -206,7 +206,7 @@ namespace zalvaNex.Member.Chart
             catch (Exception exp)
             {
                 // The full exception text, including the stack trace, is shown to the user.
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(exp.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                DevExpress.XtraEditors.XtraMessageBox.Show(exp.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

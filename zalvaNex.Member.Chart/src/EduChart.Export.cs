@@ -18,13 +18,13 @@ namespace zalvaNex.Member.Chart
                     // file's extension, not a fixed executable.
                     p.StartInfo.Verb = "Open";
                     p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-                    bool result = p.Start();
+                    p.Start();
                 }
                 catch
                 {
                     // Any launch failure is caught here and answered with this setup hint, so no
                     // exception leaves the method.
-                    DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, "任何应用程序都无法执行默认的" + ".csv" + "操作" + " 请将所需工具添加到 ‘文件夹选项’ 中的 windows 程序列表中", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "任何应用程序都无法执行默认的" + ".csv" + "操作" + " 请将所需工具添加到 ‘文件夹选项’ 中的 windows 程序列表中", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             // Runs whether the dialog returned OK, the launch succeeded or it failed, so the bar

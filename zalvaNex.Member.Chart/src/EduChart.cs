@@ -182,7 +182,7 @@ namespace zalvaNex.Member.Chart
             catch (Exception ex)
             {
                 // Any failure is shown with its full exception text rather than being rethrown.
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
                     Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -198,7 +198,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ex)
             {
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
                     Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -212,7 +212,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ex)
             {
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
                     Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -226,7 +226,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ex)
             {
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
                     Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -240,7 +240,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ex)
             {
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
                     Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -259,7 +259,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ex)
             {
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
                                                                                  Application.ProductName,
                                                                                  MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -274,7 +274,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ex)
             {
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
                                                                                  Application.ProductName,
                                                                                  MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -292,7 +292,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ex)
             {
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
                                                                                  Application.ProductName,
                                                                                  MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -306,7 +306,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ex)
             {
-                DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.ToString(),
                                                                                  Application.ProductName,
                                                                                  MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -138,11 +138,11 @@ namespace zalvaNex.Member.Chart
                     // shell associates with that file type.
                     p.StartInfo.Verb = "Open";
                     p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-                    bool start = p.Start();
+                    p.Start();
                 }
                 catch
                 {
-                    DialogResult resMSWord = XtraMessageBox.Show(this, @"Can't find MS Word. Would you like to view this file using the standard text editor?", Application.ProductName,
+                    XtraMessageBox.Show(this, @"Can't find MS Word. Would you like to view this file using the standard text editor?", Application.ProductName,
                         MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 }
             }

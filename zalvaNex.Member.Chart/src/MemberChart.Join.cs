@@ -85,7 +85,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ex)
             {
-                DialogResult result = XtraMessageBox.Show(ex.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(ex.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

@@ -183,7 +183,7 @@ namespace zalvaNex.Member.Chart
             {
                 // Any failure while loading the type list is shown with its full text. The finally
                 // block still restores the cursor.
-                DialogResult result = XtraMessageBox.Show(ex.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(ex.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -307,7 +307,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception exception)
             {
-                DialogResult result = XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -325,7 +325,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception exception)
             {
-                DialogResult result = XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -338,7 +338,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception exception)
             {
-                DialogResult result = XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -351,7 +351,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception exception)
             {
-                DialogResult result = XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -364,7 +364,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception exception)
             {
-                DialogResult result = XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -381,7 +381,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception exception)
             {
-                DialogResult result = XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -394,7 +394,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception exception)
             {
-                DialogResult result = XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -411,7 +411,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception exception)
             {
-                DialogResult result = XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -424,7 +424,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception exception)
             {
-                DialogResult result = XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
+                XtraMessageBox.Show(this, exception.ToString(), Application.ProductName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -24,7 +24,7 @@ namespace zalvaNex.Member.Chart
             catch (Exception ee)
             {
                 // The full exception text, including the stack trace, is shown to the user.
-                DialogResult DialogResult = XtraMessageBox.Show(this, ee.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(this, ee.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
 
@@ -37,7 +37,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ee)
             {
-                DialogResult DialogResult = XtraMessageBox.Show(this, ee.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(this, ee.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
 
@@ -243,7 +243,7 @@ namespace zalvaNex.Member.Chart
                 }
                 catch
                 {
-                    DialogResult DialogResult = XtraMessageBox.Show(this, "Unable to open the document", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    XtraMessageBox.Show(this, "Unable to open the document", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 }
             }
@@ -279,7 +279,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ee)
             {
-                DialogResult DialogResult = XtraMessageBox.Show(this, ee.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(this, ee.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -295,7 +295,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ee)
             {
-                DialogResult DialogResult = XtraMessageBox.Show(this, ee.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(this, ee.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -373,7 +373,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ee)
             {
-                DialogResult DialogResult = XtraMessageBox.Show(ee.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(ee.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -434,7 +434,7 @@ namespace zalvaNex.Member.Chart
             }
             catch (Exception ee)
             {
-                DialogResult DialogResult = XtraMessageBox.Show(ee.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(ee.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
