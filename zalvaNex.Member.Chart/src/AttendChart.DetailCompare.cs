@@ -44,16 +44,16 @@ namespace zalvaNex.Member.Chart
 
         private ChartControl compareChart(bool now)
         {
-            return ((ChartControl)chartControl2);
+            return chartControl2;
         }
 
         private void RefreshChart(object sender, EventArgs e)
         {
             // Swaps series and argument members, so a second call restores the original layout.
-            string argusm = ((ChartControl)chartControl2).SeriesTemplate.ArgumentDataMember;
-            string valusm = ((ChartControl)chartControl2).SeriesDataMember;
-            ((ChartControl)chartControl2).SeriesDataMember = argusm;
-            ((ChartControl)chartControl2).SeriesTemplate.ArgumentDataMember = valusm;
+            string argusm = chartControl2.SeriesTemplate.ArgumentDataMember;
+            string valusm = chartControl2.SeriesDataMember;
+            chartControl2.SeriesDataMember = argusm;
+            chartControl2.SeriesTemplate.ArgumentDataMember = valusm;
 
         }
 
@@ -62,11 +62,11 @@ namespace zalvaNex.Member.Chart
         /// </summary>
         private void init(object sender, EventArgs e)
         {
-            ((DevExpress.XtraEditors.DateEdit)dateEdit2).DateTime = DateTime.Now.AddMonths(-12);
-            ((DevExpress.XtraEditors.DateEdit)dateEdit1).DateTime = DateTime.Now;
+            dateEdit2.DateTime = DateTime.Now.AddMonths(-12);
+            dateEdit1.DateTime = DateTime.Now;
 
-            ((DevExpress.XtraEditors.DateEdit)dateEdit3).DateTime = DateTime.Now.AddMonths(-12);
-            ((DevExpress.XtraEditors.DateEdit)dateEdit4).DateTime = DateTime.Now;
+            dateEdit3.DateTime = DateTime.Now.AddMonths(-12);
+            dateEdit4.DateTime = DateTime.Now;
 
             FillExportList();
         }
