@@ -17,20 +17,20 @@ namespace zalvaNex.Member.Chart
 {
     public partial class AttendChart : DevExpress.XtraEditors.XtraForm
     {
-        private void OpenItemPath(string fpath)
+        private void OpenItemPath(string filePath)
         {
             if (DevExpress.XtraEditors.XtraMessageBox.Show("是否要打开文件？", "提示", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
             {
                 try
                 {
-                    System.Diagnostics.Process ewProcess = new System.Diagnostics.Process();
-                    ewProcess.StartInfo.FileName = fpath;
+                    System.Diagnostics.Process process = new System.Diagnostics.Process();
+                    process.StartInfo.FileName = filePath;
                     // With the shell used to start it, the file opens in the program registered
                     // for its type.
-                    ewProcess.StartInfo.Verb = "Open";
-                    ewProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+                    process.StartInfo.Verb = "Open";
+                    process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
 
-                    ewProcess.Start();
+                    process.Start();
                 }
                 catch
                 {
@@ -50,10 +50,10 @@ namespace zalvaNex.Member.Chart
         private void RefreshChart(object sender, EventArgs e)
         {
             // Swaps series and argument members, so a second call restores the original layout.
-            string argusm = chartControl2.SeriesTemplate.ArgumentDataMember;
-            string valusm = chartControl2.SeriesDataMember;
-            chartControl2.SeriesDataMember = argusm;
-            chartControl2.SeriesTemplate.ArgumentDataMember = valusm;
+            string argumentDataMember = chartControl2.SeriesTemplate.ArgumentDataMember;
+            string seriesDataMember = chartControl2.SeriesDataMember;
+            chartControl2.SeriesDataMember = argumentDataMember;
+            chartControl2.SeriesTemplate.ArgumentDataMember = seriesDataMember;
 
         }
 
@@ -84,27 +84,27 @@ namespace zalvaNex.Member.Chart
             { }
             else
             {
-                string outfpath = genOutpath(mf0125.GetValue(idx, 0).ToString(), mf0125.GetValue(idx, 1).ToString());
+                string filePath = genOutpath(mf0125.GetValue(idx, 0).ToString(), mf0125.GetValue(idx, 1).ToString());
                 // An empty path means no file is written and no open prompt is shown.
-                if (string.Equals(outfpath, string.Empty)) return;
+                if (string.Equals(filePath, string.Empty)) return;
 
                 // Tab 1 exports pivotGridControl4 using column 2 of mf0125, tab 2 exports
                 // pivotGridControl5 using column 4, and any other tab exports the grid view gv
                 // using column 6.
                 if (((DevExpress.XtraLayout.TabbedGroup)layoutControlGroup4).SelectedTabPageIndex == 1)
                 {
-                    GridExport2Excel(outfpath, mf0125.GetValue(idx, 2).ToString(), pivotGridControl4);
+                    GridExport2Excel(filePath, mf0125.GetValue(idx, 2).ToString(), pivotGridControl4);
                 }
                 else if (((DevExpress.XtraLayout.TabbedGroup)layoutControlGroup4).SelectedTabPageIndex == 2)
                 {
-                    GridExport2Excel(outfpath, mf0125.GetValue(idx, 4).ToString(), pivotGridControl5);
+                    GridExport2Excel(filePath, mf0125.GetValue(idx, 4).ToString(), pivotGridControl5);
                 }
                 else
                 {
-                    GridviewExport2Excel(outfpath, mf0125.GetValue(idx, 6).ToString(), gv);
+                    GridviewExport2Excel(filePath, mf0125.GetValue(idx, 6).ToString(), gv);
                 }
 
-                OpenItemPath(outfpath);
+                OpenItemPath(filePath);
             }
         }
 
@@ -136,29 +136,29 @@ namespace zalvaNex.Member.Chart
                     // Row2Doc must run before MemberID is read, since MemberID comes from the row
                     // it loads.
                     MemberDoc.Row2Doc(gridView9.GetDataRow(gridView9.FocusedRowHandle));
-                    openform2(MemberDoc.MemberID);
+                    OpenMemberForm(MemberDoc.MemberID);
 
                 }
             }
         }
 
-        private void openform2(int id)
+        private void OpenMemberForm(int memberID)
         {
             try
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                zalvaNex.Member.UI.MemberForm f = new zalvaNex.Member.UI.MemberForm();
+                zalvaNex.Member.UI.MemberForm memberForm = new zalvaNex.Member.UI.MemberForm();
                 // A fresh GUID name keeps each opened member form distinct, even for the same
                 // member.
-                f.Name = Guid.NewGuid().ToString();
-                f.Text = f.Name;
-                f.Tag = f.Name;
+                memberForm.Name = Guid.NewGuid().ToString();
+                memberForm.Text = memberForm.Name;
+                memberForm.Tag = memberForm.Name;
 
-                f.LoadData(id);
+                memberForm.LoadData(memberID);
 
-                f.MdiParent = this.ParentForm;
-                f.Show();
+                memberForm.MdiParent = this.ParentForm;
+                memberForm.Show();
             }
             catch (Exception ex) { DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
             finally { this.Cursor = Cursors.Default; }

@@ -338,9 +338,9 @@ namespace zalvaNex.Member.Chart
             // The filter text is built from the codec's own description and extension rather than
             // fixed strings.
             string formatDescription = string.Format("Image Files (*.{0})", imageCodecInfo != null ? imageCodecInfo.FormatDescription : format.ToString().ToUpper());
-            string kzm = imageCodecInfo != null ? imageCodecInfo.FilenameExtension
+            string extension = imageCodecInfo != null ? imageCodecInfo.FilenameExtension
                 : (format.Equals(ImageFormat.Icon) ? "*.ICO" : "*." + format.ToString().ToUpper());
-            ExportTo(formatDescription, string.Format("{0}|{1}", formatDescription, kzm),
+            ExportTo(formatDescription, string.Format("{0}|{1}", formatDescription, extension),
                      "ExportedImage", format, true);
         }
 
@@ -348,9 +348,9 @@ namespace zalvaNex.Member.Chart
         /// <summary>
         /// Document exports have no image format, and they pass null for it.
         /// </summary>
-        private void ExportTo(string filterDescription, string exportType, string transport)
+        private void ExportTo(string filterDescription, string filter, string exportType)
         {
-            ExportTo(filterDescription, exportType, transport, null, true);
+            ExportTo(filterDescription, filter, exportType, null, true);
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace zalvaNex.Member.Chart
         /// cancelled save dialog writes nothing and opens nothing. Format is read only by the image
         /// case, so the document exports pass null.
         /// </summary>
-        private void ExportTo(string filterDescription, string exportType, string transport, ImageFormat format, bool b成交趋势)
+        private void ExportTo(string filterDescription, string filter, string exportType, ImageFormat format, bool b成交趋势)
         {
             //取得控件
             ChartControl chart = GetChartControl(true);
@@ -366,20 +366,20 @@ namespace zalvaNex.Member.Chart
             if (chart == null) return;
 
 
-            string FileName = ShowSaveFileDialog(filterDescription, exportType);
-            if (FileName != "")
+            string fileName = ShowSaveFileDialog(filterDescription, filter);
+            if (fileName != "")
             {
                 Cursor actual = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
 
                 //导出
-                switch (transport)
+                switch (exportType)
                 {
                     case "ExportedMHT":
-                        chart.ExportToMht(FileName);
+                        chart.ExportToMht(fileName);
                         break;
                     case "ExportedHTML":
-                        chart.ExportToHtml(FileName);
+                        chart.ExportToHtml(fileName);
                         break;
                     case "ExportedPDF":
                         {
@@ -390,7 +390,7 @@ namespace zalvaNex.Member.Chart
                             chart.OptionsPrint.SizeMode = DevExpress.XtraCharts.Printing.PrintSizeMode.Zoom;
                             try
                             {
-                                chart.ExportToPdf(FileName);
+                                chart.ExportToPdf(fileName);
 
                             }
                             finally
@@ -401,11 +401,11 @@ namespace zalvaNex.Member.Chart
                         }
                         break;
                     case "ExportedXLS":
-                        chart.ExportToXls(FileName);
+                        chart.ExportToXls(fileName);
                         break;
 
                     case "ExportedImage":
-                        chart.ExportToImage(FileName, format);
+                        chart.ExportToImage(fileName, format);
                         break;
 
                     default:
@@ -416,7 +416,7 @@ namespace zalvaNex.Member.Chart
                 Cursor.Current = actual;
 
                 //打开导出文件
-                OpenExternalFile(FileName);
+                OpenExternalFile(fileName);
             }
 
 
@@ -456,24 +456,24 @@ namespace zalvaNex.Member.Chart
 
 
 
-        private string ShowSaveFileDialog(string filterDescription, string exportType)
+        private string ShowSaveFileDialog(string filterDescription, string filter)
         {
             SaveFileDialog dialog = new SaveFileDialog();
 
-            string s = Application.ProductName;
+            string name = Application.ProductName;
 
             // Keeps only the text after the last backslash. For "Suite\EduChart" this gives
             // "EduChart". With no backslash LastIndexOf returns -1, so i is 0 and the name is used
             // whole.
-            int i = s.LastIndexOf("\\") + 1;
+            int i = name.LastIndexOf("\\") + 1;
 
             if (i > 0)
-                s = s.Substring(i, s.Length - i);
+                name = name.Substring(i, name.Length - i);
 
             dialog.Title = "Select the file to use for " + filterDescription;
 
-            dialog.FileName = s;
-            dialog.Filter = exportType;
+            dialog.FileName = name;
+            dialog.Filter = filter;
             // An empty string means the dialog was cancelled, and callers test for exactly that.
             if (dialog.ShowDialog() == DialogResult.OK) return dialog.FileName;
 

@@ -14,7 +14,7 @@ namespace zalvaNex.Member.Chart
 {
     public partial class MemberChart : DevExpress.XtraEditors.XtraForm
     {
-        private void ExportChart(string fileTitle, string filter, string ext, ImageFormat frmt, bool openAfter)
+        private void ExportChart(string fileTitle, string filter, string ext, ImageFormat format, bool openAfter)
         {
             ChartControl chartControl = GetChartControl(true);
             if (chartControl == null) return;
@@ -54,7 +54,7 @@ namespace zalvaNex.Member.Chart
                     // Any extension other than htm, mht, pdf or xls is written as an image in the
                     // given format.
                     default:
-                        chartControl.ExportToImage(fileName, frmt);
+                        chartControl.ExportToImage(fileName, format);
                         break;
                 }
                 // The cursor is not restored if an export throws, since this step is outside any
@@ -65,19 +65,19 @@ namespace zalvaNex.Member.Chart
         }
 
         /// <summary>
-        /// Here fileTitle is the target path and filter is the extension with its leading dot; an
-        /// unmatched extension writes nothing but still toggles the cursor.
+        /// The extension, with its leading dot, picks the format; an unmatched extension writes
+        /// nothing but still toggles the cursor.
         /// </summary>
-        private void ExportGridView(string fileTitle, string filter, BaseView _gridView)
+        private void ExportGridView(string fileName, string extension, BaseView gridView)
         {
             Cursor oldCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
-            if (filter == ".rtf") _gridView.ExportToRtf(fileTitle);
-            if (filter == ".mht") _gridView.ExportToMht(fileTitle);
-            if (filter == ".htm") _gridView.ExportToHtml(fileTitle);
-            if (filter == ".txt") _gridView.ExportToText(fileTitle);
-            if (filter == ".xls") _gridView.ExportToXls(fileTitle);
-            if (filter == ".xlsx") _gridView.ExportToXlsx(fileTitle);
+            if (extension == ".rtf") gridView.ExportToRtf(fileName);
+            if (extension == ".mht") gridView.ExportToMht(fileName);
+            if (extension == ".htm") gridView.ExportToHtml(fileName);
+            if (extension == ".txt") gridView.ExportToText(fileName);
+            if (extension == ".xls") gridView.ExportToXls(fileName);
+            if (extension == ".xlsx") gridView.ExportToXlsx(fileName);
 
             Cursor.Current = oldCursor;
         }
@@ -86,8 +86,8 @@ namespace zalvaNex.Member.Chart
         {
             SaveFileDialog sfd = new SaveFileDialog();
             string fileName = Application.ProductName;
-            int I = fileName.LastIndexOf(".") + 1;
-            if (I > 0) fileName = fileName.Substring(I, fileName.Length - I);
+            int nameStart = fileName.LastIndexOf(".") + 1;
+            if (nameStart > 0) fileName = fileName.Substring(nameStart, fileName.Length - nameStart);
             sfd.Title = "Save " + fileTitle;
             sfd.FileName = fileName;
             sfd.Filter = filter;

@@ -45,8 +45,8 @@ namespace zalvaNex.Member.Chart
         //取得导出的格式类型
         private ImageCodecInfo FindImageCodec(ImageFormat imageFormat)
         {
-            ImageCodecInfo[] Encoders = ImageCodecInfo.GetImageEncoders();
-            foreach (ImageCodecInfo encoder in Encoders)
+            ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
+            foreach (ImageCodecInfo encoder in encoders)
             {
                 Guid guid = encoder.FormatID;
                 // Encoders are matched to the requested format by format GUID.
@@ -208,8 +208,8 @@ namespace zalvaNex.Member.Chart
             if (info.EventName == "PageChanged")
             {
                 // The page index is used directly as the bar position.
-                int val = Convert.ToInt32(info.ValueOf("PageIndex"));
-                SetProgress(val);
+                int pageIndex = Convert.ToInt32(info.ValueOf("PageIndex"));
+                SetProgress(pageIndex);
             }
 
         }
@@ -265,13 +265,13 @@ namespace zalvaNex.Member.Chart
             {
                 // endDate2 is the range start and endDate the end. Both are sent as short date
                 // strings in the current culture.
-                DataSet datset = this.visitDoc.Visitors(this.endDate2.DateTime.ToShortDateString(), this.endDate.DateTime.ToShortDateString());
+                DataSet visitors = this.visitDoc.Visitors(this.endDate2.DateTime.ToShortDateString(), this.endDate.DateTime.ToShortDateString());
                 this.groupCombo.Properties.Items.Clear();
                 // "全部" is always item 0, ahead of the visitor names.
                 this.groupCombo.Properties.Items.Add("全部");
-                for (int count = 0; count < datset.Tables[0].Rows.Count; count++)
+                for (int count = 0; count < visitors.Tables[0].Rows.Count; count++)
                 {
-                    this.groupCombo.Properties.Items.Add(datset.Tables[0].Rows[count]["ClientUserName"].ToString());
+                    this.groupCombo.Properties.Items.Add(visitors.Tables[0].Rows[count]["ClientUserName"].ToString());
                 }
 
                 // This preselects the current user's name, which may not appear in the list.
@@ -301,24 +301,24 @@ namespace zalvaNex.Member.Chart
         }
         private void OnExportListItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
         {
-            int val = e.Index;
+            int index = e.Index;
             // Index is negative when the click hits no item.
-            if (val < 0)
+            if (index < 0)
                 return;
-            string fileName = ShowSaveDialog(exportFormats.GetValue(val, 0).ToString(), exportFormats.GetValue(val, 1).ToString());
+            string fileName = ShowSaveDialog(exportFormats.GetValue(index, 0).ToString(), exportFormats.GetValue(index, 1).ToString());
             if (String.IsNullOrEmpty(fileName))
                 return;
             // Column 2 of an exportFormats row selects the exporter. "XML" goes through the
             // provider path. Any other value must exactly equal one of the extension strings
             // tested in ExportGridByType, otherwise no file is written.
-            if (exportFormats.GetValue(val, 2).Equals("XML"))
+            if (exportFormats.GetValue(index, 2).Equals("XML"))
             {
                 ExportGrid(new ExportXmlProvider(fileName), dataGrid.MainView);
                 OpenExportedFile(fileName);
             }
             else
             {
-                ExportGridByType(fileName, exportFormats.GetValue(val, 2).ToString(), dataGrid.MainView);
+                ExportGridByType(fileName, exportFormats.GetValue(index, 2).ToString(), dataGrid.MainView);
                 OpenExportedFile(fileName);
             }
         }
@@ -329,8 +329,8 @@ namespace zalvaNex.Member.Chart
         {
             // Items are added in row order, so a clicked item's Index is also its row in
             // exportFormats.
-            for (int ii = 0; ii <= exportFormats.GetLength(0) - 1; ii++)
-                this.exportListItem.Strings.Add(exportFormats.GetValue(ii, 0).ToString());
+            for (int i = 0; i <= exportFormats.GetLength(0) - 1; i++)
+                this.exportListItem.Strings.Add(exportFormats.GetValue(i, 0).ToString());
         }
         private void ExportGridByType(string fileName, string fileType, BaseView view)
         {
@@ -422,15 +422,15 @@ namespace zalvaNex.Member.Chart
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                zalvaNex.Member.UI.MemberForm _MemberForm = new zalvaNex.Member.UI.MemberForm();
+                zalvaNex.Member.UI.MemberForm memberForm = new zalvaNex.Member.UI.MemberForm();
                 // Each instance gets a distinct Name, so several member forms can be open at once.
-                _MemberForm.Name = Guid.NewGuid().ToString();
-                _MemberForm.Text = _MemberForm.Text;
-                _MemberForm.Tag = _MemberForm.Text;
-                _MemberForm.LoadData(memberID);
+                memberForm.Name = Guid.NewGuid().ToString();
+                memberForm.Text = memberForm.Text;
+                memberForm.Tag = memberForm.Text;
+                memberForm.LoadData(memberID);
                 // The form opens as an MDI child of this form's parent.
-                _MemberForm.MdiParent = this.ParentForm;
-                _MemberForm.Show();
+                memberForm.MdiParent = this.ParentForm;
+                memberForm.Show();
             }
             catch (Exception ee)
             {
