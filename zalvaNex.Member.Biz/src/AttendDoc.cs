@@ -73,22 +73,22 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_Insert");
-                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
                 // Yr, Mo, We and Dy are always derived from ChkDate here, so any values already
                 // held in the Yr, Mo, We and Dy fields are ignored.
-                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
-                SqlParameter paramOf4 = Command.Parameters.AddWithValue("@Mo", (object)ChkDate.Month);
+                Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
+                Command.Parameters.AddWithValue("@Mo", (object)ChkDate.Month);
                 // We must be computed the same way in Creates, Update and Delete, because Delete
                 // selects rows by Yr and We.
-                SqlParameter paramOf5 = Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
-                SqlParameter paramOf6 = Command.Parameters.AddWithValue("@Dy", (object)ChkDate.Day);
-                SqlParameter paramOf7 = Command.Parameters.AddWithValue("@Category", (object)Category);
-                SqlParameter paramOf8 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
-                SqlParameter paramOf9 = Command.Parameters.AddWithValue("@CrWorkerMemberID", (object)CrWorkerMemberID);
-                SqlParameter paramOf10 = Command.Parameters.AddWithValue("@CrUserID", (object)CrUserID);
-                SqlParameter paramOf11 = Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
-                SqlParameter paramOf12 = Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
+                Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
+                Command.Parameters.AddWithValue("@Dy", (object)ChkDate.Day);
+                Command.Parameters.AddWithValue("@Category", (object)Category);
+                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                Command.Parameters.AddWithValue("@CrWorkerMemberID", (object)CrWorkerMemberID);
+                Command.Parameters.AddWithValue("@CrUserID", (object)CrUserID);
+                Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
+                Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
                 int num =ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -112,18 +112,18 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_Update");
-                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@AttendChkID", (object)AttendChkID);
-                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
-                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
-                SqlParameter paramOf4 = Command.Parameters.AddWithValue("@Mo", (object)ChkDate.Month);
-                SqlParameter paramOf5 = Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
-                SqlParameter paramOf6 = Command.Parameters.AddWithValue("@Dy", (object)ChkDate.Day);
-                SqlParameter paramOf7 = Command.Parameters.AddWithValue("@Category", (object)Category);
-                SqlParameter paramOf8 = Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
-                SqlParameter paramOf9 = Command.Parameters.AddWithValue("@Chk", (object)Chk);
-                SqlParameter paramOf10 = Command.Parameters.AddWithValue("@Comment", (object)Comment);
-                SqlParameter paramOf11 = Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
-                SqlParameter paramOf12 = Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
+                Command.Parameters.AddWithValue("@AttendChkID", (object)AttendChkID);
+                Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
+                Command.Parameters.AddWithValue("@Mo", (object)ChkDate.Month);
+                Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
+                Command.Parameters.AddWithValue("@Dy", (object)ChkDate.Day);
+                Command.Parameters.AddWithValue("@Category", (object)Category);
+                Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
+                Command.Parameters.AddWithValue("@Chk", (object)Chk);
+                Command.Parameters.AddWithValue("@Comment", (object)Comment);
+                Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
+                Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
                 int num = ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -147,12 +147,12 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_Delete");
-                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
-                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@Category", (object)Category);
-                SqlParameter paramOf4 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
-                SqlParameter paramOf5 = Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
-                SqlParameter paramOf6 = Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                Command.Parameters.AddWithValue("@Category", (object)Category);
+                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
+                Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
                 int num = ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -175,9 +175,9 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_ByGroupID");
-                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
-                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Category", (object)Category);
-                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                Command.Parameters.AddWithValue("@Category", (object)Category);
+                Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -202,9 +202,9 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_IsChecked");
-                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@ChkDateStr", (object)chkDateStr);
-                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ChkDateStr", (object)chkDateStr);
+                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
                 // Any count above zero counts as checked. A null scalar (no rows) converts to 0
                 // and gives false.
                 if (Convert.ToInt32(this.ExecuteScalar()) > 0)
@@ -231,9 +231,9 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_ChkDatesByCategory");
-                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Category", (object)Category);
-                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@Category", (object)Category);
+                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -257,8 +257,8 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_YearByMemberID");
-                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
-                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Yr", (object)yr);
+                Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
+                Command.Parameters.AddWithValue("@Yr", (object)yr);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -282,8 +282,8 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_CateoryByMemberID");
-                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
-                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Category", (object)category);
+                Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
+                Command.Parameters.AddWithValue("@Category", (object)category);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -322,9 +322,9 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendReportByGroup");
-                SqlParameter paramOf1 = Command.Parameters.AddWithValue("@Category", (object)category);
-                SqlParameter paramOf2 = Command.Parameters.AddWithValue("@Yr", (object)yr);
-                SqlParameter paramOf3 = Command.Parameters.AddWithValue("@ChildGroupIDs", (object)childNodes);
+                Command.Parameters.AddWithValue("@Category", (object)category);
+                Command.Parameters.AddWithValue("@Yr", (object)yr);
+                Command.Parameters.AddWithValue("@ChildGroupIDs", (object)childNodes);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)

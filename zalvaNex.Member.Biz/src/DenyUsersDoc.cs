@@ -39,13 +39,13 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("sp_DenyUsers_Create");
 
-                SqlParameter parameterClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter parameterCommandName = Command.Parameters.AddWithValue("@CommandName", CommandName);
-                SqlParameter parameterDenyUserID = Command.Parameters.AddWithValue("@DenyUserID", DenyUserID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@CommandName", CommandName);
+                Command.Parameters.AddWithValue("@DenyUserID", DenyUserID);
                 // Creator and modifier both come from the signed-in user; the CrUserID and
                 // UpUserID fields are never sent.
-                SqlParameter parameterCrUserID = Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
-                SqlParameter parameterUpUserID = Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
                 object obj = ExecuteScalar();
                 // Takes the new key from the procedure's scalar result; with no result the key is
                 // reset to 0.
@@ -76,11 +76,11 @@ namespace zalvaNex.Member.Biz
 
                 // Finds the row by DenyUsersID, so Row2Doc or Create must have set it first.
                 // Creation date and creator are left unchanged.
-                SqlParameter parameterDenyUsersID = Command.Parameters.AddWithValue("@DenyUsersID", DenyUsersID);
-                SqlParameter parameterClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter parameterCommandName = Command.Parameters.AddWithValue("@CommandName", CommandName);
-                SqlParameter parameterDenyUserID = Command.Parameters.AddWithValue("@DenyUserID", DenyUserID);
-                SqlParameter parameterUpUserID = Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@DenyUsersID", DenyUsersID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@CommandName", CommandName);
+                Command.Parameters.AddWithValue("@DenyUserID", DenyUserID);
+                Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
                 int intRowAffected = ExecuteNonQuery();
             }
             catch (Exception err)
@@ -101,7 +101,7 @@ namespace zalvaNex.Member.Biz
                 InitProcCommand("sp_DenyUsers_Delete");
 
                 // Matches on the key alone; no tenant name is passed.
-                SqlParameter parameterDenyUsersID = Command.Parameters.AddWithValue("@DenyUsersID", DenyUsersID);
+                Command.Parameters.AddWithValue("@DenyUsersID", DenyUsersID);
                 int intRowAffected = ExecuteNonQuery();
             }
             catch (Exception err)
@@ -121,10 +121,10 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("sp_DenyUsers_FindByCommand");
-                SqlParameter parameterClientName = Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
                 // Lists entries for the current tenant and for this object's CommandName, not for
                 // a parameter.
-                SqlParameter parameterCommandName = Command.Parameters.AddWithValue("@CommandName", CommandName);
+                Command.Parameters.AddWithValue("@CommandName", CommandName);
                 ds = ExecuteDataSet();
                 return ds;
             }
@@ -150,9 +150,9 @@ namespace zalvaNex.Member.Biz
                 InitProcCommand("sp_DenyUsers_IsAllow");
 
 
-                SqlParameter parameterClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter parameterCommandName = Command.Parameters.AddWithValue("@CommandName", commandName);
-                SqlParameter parameterDenyUserID = Command.Parameters.AddWithValue("@DenyUserID", userid);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@CommandName", commandName);
+                Command.Parameters.AddWithValue("@DenyUserID", userid);
                                 
                 // A missing row gives null, which Convert.ToInt32 turns into 0, so the user is
                 // allowed. A DBNull result leaves the default false (denied). Any value other than
@@ -186,8 +186,8 @@ namespace zalvaNex.Member.Biz
 
                 // Removes entries by user and feature pair rather than by key, and passes no
                 // tenant name.
-                SqlParameter parameterDenyUserID = Command.Parameters.AddWithValue("@DenyUserID", denyUserId);
-                SqlParameter parameterCommandName = Command.Parameters.AddWithValue("@CommandName", commandName);
+                Command.Parameters.AddWithValue("@DenyUserID", denyUserId);
+                Command.Parameters.AddWithValue("@CommandName", commandName);
 
                 int intRowAffected = ExecuteNonQuery();
             }

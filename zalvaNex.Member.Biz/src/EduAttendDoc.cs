@@ -100,17 +100,17 @@ namespace zalvaNex.Member.Biz
 				this.InitProcCommand("dbo.spSaveEduAttendChk");
 				// Yr, Mo, We and Dy are always taken from ChkDate here, not from the matching
 				// fields. Values set on those fields directly are ignored when saving.
-				SqlParameter sqlParameter = base.Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-				SqlParameter sqlParameter2 = base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
-				SqlParameter sqlParameter3 = base.Command.Parameters.AddWithValue("@Yr", this.ChkDate.Year);
-				SqlParameter sqlParameter4 = base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
-				SqlParameter sqlParameter5 = base.Command.Parameters.AddWithValue("@We", this.getWeekOfMonth(this.ChkDate));
-				SqlParameter sqlParameter6 = base.Command.Parameters.AddWithValue("@Dy", this.ChkDate.Day);
-				SqlParameter sqlParameter7 = base.Command.Parameters.AddWithValue("@EduID", this.EduID);
-				SqlParameter sqlParameter8 = base.Command.Parameters.AddWithValue("@CrWorkerMemberID", this.CrWorkerMemberID);
-				SqlParameter sqlParameter9 = base.Command.Parameters.AddWithValue("@CrUserID", this.CrUserID);
-				SqlParameter sqlParameter10 = base.Command.Parameters.AddWithValue("@UpWorkerMemberID", this.UpWorkerMemberID);
-				SqlParameter sqlParameter11 = base.Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
+				base.Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+				base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
+				base.Command.Parameters.AddWithValue("@Yr", this.ChkDate.Year);
+				base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
+				base.Command.Parameters.AddWithValue("@We", this.getWeekOfMonth(this.ChkDate));
+				base.Command.Parameters.AddWithValue("@Dy", this.ChkDate.Day);
+				base.Command.Parameters.AddWithValue("@EduID", this.EduID);
+				base.Command.Parameters.AddWithValue("@CrWorkerMemberID", this.CrWorkerMemberID);
+				base.Command.Parameters.AddWithValue("@CrUserID", this.CrUserID);
+				base.Command.Parameters.AddWithValue("@UpWorkerMemberID", this.UpWorkerMemberID);
+				base.Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
 				base.ExecuteNonQuery();
 			}
 			catch (Exception ex)
@@ -132,20 +132,20 @@ namespace zalvaNex.Member.Biz
 			{
 				this.OpenDB();
 				this.InitProcCommand("dbo.spModifyEduAttendChk");
-				SqlParameter sqlParameter = base.Command.Parameters.AddWithValue("@EduAttendChkID", this.EduAttendChkID);
-				SqlParameter sqlParameter2 = base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
-				SqlParameter sqlParameter3 = base.Command.Parameters.AddWithValue("@Yr", this.ChkDate.Year);
-				SqlParameter sqlParameter4 = base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
+				base.Command.Parameters.AddWithValue("@EduAttendChkID", this.EduAttendChkID);
+				base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
+				base.Command.Parameters.AddWithValue("@Yr", this.ChkDate.Year);
+				base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
 				// This uses the same week rule as Creates, so a changed ChkDate is stored with a
 				// recomputed week.
-				SqlParameter sqlParameter5 = base.Command.Parameters.AddWithValue("@We", this.getWeekOfMonth(this.ChkDate));
-				SqlParameter sqlParameter6 = base.Command.Parameters.AddWithValue("@Dy", this.ChkDate.Day);
-				SqlParameter sqlParameter7 = base.Command.Parameters.AddWithValue("@EduID", this.EduID);
-				SqlParameter sqlParameter8 = base.Command.Parameters.AddWithValue("@MemberID", this.MemberID);
-				SqlParameter sqlParameter9 = base.Command.Parameters.AddWithValue("@Chk", this.Chk);
-				SqlParameter sqlParameter10 = base.Command.Parameters.AddWithValue("@Comment", this.Comment);
-				SqlParameter sqlParameter11 = base.Command.Parameters.AddWithValue("@UpWorkerMemberID", this.UpWorkerMemberID);
-				SqlParameter sqlParameter12 = base.Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
+				base.Command.Parameters.AddWithValue("@We", this.getWeekOfMonth(this.ChkDate));
+				base.Command.Parameters.AddWithValue("@Dy", this.ChkDate.Day);
+				base.Command.Parameters.AddWithValue("@EduID", this.EduID);
+				base.Command.Parameters.AddWithValue("@MemberID", this.MemberID);
+				base.Command.Parameters.AddWithValue("@Chk", this.Chk);
+				base.Command.Parameters.AddWithValue("@Comment", this.Comment);
+				base.Command.Parameters.AddWithValue("@UpWorkerMemberID", this.UpWorkerMemberID);
+				base.Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
 				base.ExecuteNonQuery();
 			}
 			catch (Exception ex)
@@ -167,10 +167,10 @@ namespace zalvaNex.Member.Biz
 			{
 				this.OpenDB();
 				this.InitProcCommand("dbo.spRemoveEduAttendChk");
-				SqlParameter sqlParameter = base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
-				SqlParameter sqlParameter2 = base.Command.Parameters.AddWithValue("@EduID", this.EduID);
-				SqlParameter sqlParameter3 = base.Command.Parameters.AddWithValue("@Yr", this.ChkDate.Year);
-				SqlParameter sqlParameter4 = base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
+				base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
+				base.Command.Parameters.AddWithValue("@EduID", this.EduID);
+				base.Command.Parameters.AddWithValue("@Yr", this.ChkDate.Year);
+				base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
 				base.ExecuteNonQuery();
 			}
 			catch (Exception ex)
@@ -193,8 +193,8 @@ namespace zalvaNex.Member.Biz
 			{
 				this.OpenDB();
 				this.InitProcCommand("dbo.spLoadEduAttendChkByEduID");
-				SqlParameter sqlParameter = base.Command.Parameters.AddWithValue("@EduID", this.EduID);
-				SqlParameter sqlParameter2 = base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
+				base.Command.Parameters.AddWithValue("@EduID", this.EduID);
+				base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
 				result = base.ExecuteDataSet();
 			}
 			catch (Exception ex)
@@ -217,8 +217,8 @@ namespace zalvaNex.Member.Biz
 			{
 				this.OpenDB();
 				this.InitProcCommand("dbo.spLoadEduAttendChkDatesByEduID");
-				SqlParameter sqlParameter = base.Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-				SqlParameter sqlParameter2 = base.Command.Parameters.AddWithValue("@EduID", this.EduID);
+				base.Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+				base.Command.Parameters.AddWithValue("@EduID", this.EduID);
 				result = base.ExecuteDataSet();
 			}
 			catch (Exception ex)

@@ -61,13 +61,13 @@ namespace zalvaNex.Member.Biz
             try
             {
                 InitProcCommand("edu_CertDoc_Create");
-                SqlParameter myclientname = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter mycertfile = Command.Parameters.AddWithValue("@certfile", Certfile);
-                SqlParameter mycertname = Command.Parameters.AddWithValue("@certname", Certname);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@certfile", Certfile);
+                Command.Parameters.AddWithValue("@certname", Certname);
                 // Creator and updater both come from the current client user, so a new record
                 // starts with identical user ids.
-                SqlParameter mycrUserID = Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
-                SqlParameter myupUserID = Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
                 // A null scalar converts to 0, while DBNull throws InvalidCastException, so the
                 // procedure must select the new id.
                 ret = Convert.ToInt32(ExecuteScalar());//返回创建好的记录
@@ -103,13 +103,13 @@ namespace zalvaNex.Member.Biz
             try
             {
                 InitProcCommand("edu_CertDoc_Update");
-                SqlParameter myclientname = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
                 // The row is chosen by Certinfoid, so it must be set by Create, FindByInfoID or
                 // Row2Doc first.
-                SqlParameter mycertinfoid = Command.Parameters.AddWithValue("@certinfoid", Certinfoid);
-                SqlParameter mycertfile = Command.Parameters.AddWithValue("@certfile", Certfile);
-                SqlParameter mycertname = Command.Parameters.AddWithValue("@certname", Certname);
-                SqlParameter myupUserID = Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@certinfoid", Certinfoid);
+                Command.Parameters.AddWithValue("@certfile", Certfile);
+                Command.Parameters.AddWithValue("@certname", Certname);
+                Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
                 // Whatever the procedure selects is returned; a null scalar converts to 0 and
                 // DBNull throws.
                 ret = Convert.ToInt32(ExecuteScalar());
@@ -145,9 +145,9 @@ namespace zalvaNex.Member.Biz
                 
                 // No ClientName is passed here, unlike Create, Update and FindByAll; the row is
                 // picked by id alone.
-                SqlParameter mycertinfoid = Command.Parameters.AddWithValue("@certinfoid", this.Certinfoid);
-                SqlParameter mycertname = Command.Parameters.AddWithValue("@certname", this.Certname);
-                SqlParameter myupUserID = Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@certinfoid", this.Certinfoid);
+                Command.Parameters.AddWithValue("@certname", this.Certname);
+                Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
                 // The outcome is not reported to the caller; only exceptions signal failure.
                 int ret=ExecuteNonQuery();
             }
@@ -176,9 +176,9 @@ namespace zalvaNex.Member.Biz
                 SqlParameter maparm1 = Command.Parameters.AddWithValue("RETURN_VALUE", SqlDbType.Int);
                 maparm1.Direction = ParameterDirection.ReturnValue;
 
-                SqlParameter mycertinfoid = Command.Parameters.AddWithValue("@certinfoid", this.Certinfoid);
-                SqlParameter mycertfile = Command.Parameters.AddWithValue("@certfile", this.Certfile);
-                SqlParameter myupUserID = Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@certinfoid", this.Certinfoid);
+                Command.Parameters.AddWithValue("@certfile", this.Certfile);
+                Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
                 int ret = ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -210,7 +210,7 @@ namespace zalvaNex.Member.Biz
                 SqlParameter maparm1 = Command.Parameters.AddWithValue("RETURN_VALUE", SqlDbType.Int);
                 maparm1.Direction = ParameterDirection.ReturnValue;
 
-                SqlParameter maparm2 = Command.Parameters.AddWithValue("@certinfoid", certinfoid);
+                Command.Parameters.AddWithValue("@certinfoid", certinfoid);
                 int iret = ExecuteNonQuery();
                 // Success depends only on the procedure's return code being positive; the
                 // affected-row count in iret is not consulted.
@@ -246,7 +246,7 @@ namespace zalvaNex.Member.Biz
             {
                 InitProcCommand("edu_CertDoc_FindByAll");
                 // Results are scoped to the current client's name.
-                SqlParameter myclientname = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
                 ret = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -273,7 +273,7 @@ namespace zalvaNex.Member.Biz
             try
             {
                 InitProcCommand("edu_CertDoc_FindByInfoID");
-                SqlParameter mycertinfoid = Command.Parameters.AddWithValue("@certinfoid", certinfoid);
+                Command.Parameters.AddWithValue("@certinfoid", certinfoid);
                 // Only the first row of the first table is used; any further rows are ignored.
                 DataSet ret = ExecuteDataSet();
 

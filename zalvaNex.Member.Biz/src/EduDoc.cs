@@ -46,17 +46,17 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("mbr.UI_EduDoc_C");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
-                SqlParameter pParentID = Command.Parameters.AddWithValue("ParentID", ParentID);
-                SqlParameter pStartdt = Command.Parameters.AddWithValue("Startdt", Startdt);
-                SqlParameter pEnddt = Command.Parameters.AddWithValue("Enddt", Enddt);
-                SqlParameter pName = Command.Parameters.AddWithValue("Name", Name);
-                SqlParameter pRowIndex = Command.Parameters.AddWithValue("RowIndex", RowIndex);
-                SqlParameter pComment = Command.Parameters.AddWithValue("Comment", Comment);
-                SqlParameter pCrWorkerMemberID = Command.Parameters.AddWithValue("CrWorkerMemberID", CrWorkerMemberID);
-                SqlParameter pCrUserID = Command.Parameters.AddWithValue("CrUserID", CrUserID);
-                SqlParameter pUpWorkerMemberID = Command.Parameters.AddWithValue("UpWorkerMemberID", UpWorkerMemberID);
-                SqlParameter pUpUserID = Command.Parameters.AddWithValue("UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("ParentID", ParentID);
+                Command.Parameters.AddWithValue("Startdt", Startdt);
+                Command.Parameters.AddWithValue("Enddt", Enddt);
+                Command.Parameters.AddWithValue("Name", Name);
+                Command.Parameters.AddWithValue("RowIndex", RowIndex);
+                Command.Parameters.AddWithValue("Comment", Comment);
+                Command.Parameters.AddWithValue("CrWorkerMemberID", CrWorkerMemberID);
+                Command.Parameters.AddWithValue("CrUserID", CrUserID);
+                Command.Parameters.AddWithValue("UpWorkerMemberID", UpWorkerMemberID);
+                Command.Parameters.AddWithValue("UpUserID", UpUserID);
 
                 // A null or DBNull result leaves ID at 0, so callers can test ID == 0 to see that
                 // no id came back.
@@ -86,16 +86,16 @@ namespace zalvaNex.Member.Biz
                 InitProcCommand("mbr.UI_EduDoc_U");
                 // Only the Up* audit fields are sent here. The Cr* fields are never passed by this
                 // call.
-                SqlParameter pClientName = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
-                SqlParameter pID = Command.Parameters.AddWithValue("ID", ID);
-                SqlParameter pParentID = Command.Parameters.AddWithValue("ParentID", ParentID);
-                SqlParameter pStartdt = Command.Parameters.AddWithValue("Startdt", Startdt);
-                SqlParameter pEnddt = Command.Parameters.AddWithValue("Enddt", Enddt);
-                SqlParameter pName = Command.Parameters.AddWithValue("Name", Name);
-                SqlParameter pRowIndex = Command.Parameters.AddWithValue("RowIndex", RowIndex);
-                SqlParameter pComment = Command.Parameters.AddWithValue("Comment", Comment);
-                SqlParameter pUpWorkerMemberID = Command.Parameters.AddWithValue("UpWorkerMemberID", UpWorkerMemberID);
-                SqlParameter pUpUserID = Command.Parameters.AddWithValue("UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("ID", ID);
+                Command.Parameters.AddWithValue("ParentID", ParentID);
+                Command.Parameters.AddWithValue("Startdt", Startdt);
+                Command.Parameters.AddWithValue("Enddt", Enddt);
+                Command.Parameters.AddWithValue("Name", Name);
+                Command.Parameters.AddWithValue("RowIndex", RowIndex);
+                Command.Parameters.AddWithValue("Comment", Comment);
+                Command.Parameters.AddWithValue("UpWorkerMemberID", UpWorkerMemberID);
+                Command.Parameters.AddWithValue("UpUserID", UpUserID);
 
                 int result = ExecuteNonQuery();
 
@@ -117,10 +117,10 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("mbr.UI_EduDoc_D");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
                 // The user id comes from ClientUserDoc, not from the UpUserID field of this entry.
-                SqlParameter pUserID = Command.Parameters.AddWithValue("UserID", ClientUserDoc.UserID);
-                SqlParameter pID = Command.Parameters.AddWithValue("ID", ID);
+                Command.Parameters.AddWithValue("UserID", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("ID", ID);
 
                 // Returns true only for a positive numeric result. Null, DBNull, zero or a
                 // negative value give false. A value that is not numeric makes Convert.ToInt32
@@ -147,7 +147,7 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("mbr.UI_EduDoc_FindByAll");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
                 ds = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -168,9 +168,9 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("mbr.UI_EduDoc_FindByIDs");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
                 // All ids travel as one string, and the procedure decides how to split them.
-                SqlParameter pIDs = Command.Parameters.AddWithValue("IDs", ids);
+                Command.Parameters.AddWithValue("IDs", ids);
                 ds = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -193,7 +193,7 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("mbr.UI_EduDoc_FindByID");
                 // Only ID is sent here, with no ClientName.
-                SqlParameter pID = Command.Parameters.AddWithValue("ID", ID);
+                Command.Parameters.AddWithValue("ID", ID);
 
                 ds = ExecuteDataSet();
                 // When no row comes back, this returns null and leaves every field unchanged. When
@@ -222,9 +222,9 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("mbr.UI_EduDoc_RowIndex");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
                 // The new order travels as one string, and the procedure defines its format.
-                SqlParameter pDatas = Command.Parameters.AddWithValue("Datas", datas);
+                Command.Parameters.AddWithValue("Datas", datas);
 
                 int result = ExecuteNonQuery();
             }

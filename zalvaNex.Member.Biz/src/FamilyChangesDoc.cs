@@ -50,17 +50,16 @@ namespace zalvaNex.Member.Biz
       {
         this.OpenDB();
         this.InitProcCommand("spCreateFamilyChanges");
-        SqlParameter param;
-        param = this.Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-        param = this.Command.Parameters.AddWithValue("@FamilyInfoID", this.FamilyInfoID);
-        param = this.Command.Parameters.AddWithValue("@MemberID", this.MemberID);
-        param = this.Command.Parameters.AddWithValue("@Category", this.Category);
-        param = this.Command.Parameters.AddWithValue("@ChangeDate", this.ChangeDate);
-        param = this.Command.Parameters.AddWithValue("@Comment", this.Comment);
+        this.Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+        this.Command.Parameters.AddWithValue("@FamilyInfoID", this.FamilyInfoID);
+        this.Command.Parameters.AddWithValue("@MemberID", this.MemberID);
+        this.Command.Parameters.AddWithValue("@Category", this.Category);
+        this.Command.Parameters.AddWithValue("@ChangeDate", this.ChangeDate);
+        this.Command.Parameters.AddWithValue("@Comment", this.Comment);
         // The creator and updater are both the current session user from ClientUserDoc, not the
         // CrUserID or UpUserID fields on this object.
-        param = this.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
-        param = this.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+        this.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
+        this.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
         object tempa = this.ExecuteScalar();
 		// A null or DBNull scalar leaves FamilyChangesID at 0, so callers can treat 0 as "no row
 		// created" rather than catching a cast error.
@@ -83,16 +82,15 @@ namespace zalvaNex.Member.Biz
       {
         this.OpenDB();
         this.InitProcCommand("spUpdateFamilyChanges");
-        SqlParameter param;
-        param = this.Command.Parameters.AddWithValue("@FamilyChangesID", this.FamilyChangesID);
-        param = this.Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-        param = this.Command.Parameters.AddWithValue("@FamilyInfoID", this.FamilyInfoID);
-        param = this.Command.Parameters.AddWithValue("@MemberID", this.MemberID);
-        param = this.Command.Parameters.AddWithValue("@Category", this.Category);
-        param = this.Command.Parameters.AddWithValue("@ChangeDate", this.ChangeDate);
-        param = this.Command.Parameters.AddWithValue("@Comment", this.Comment);
+        this.Command.Parameters.AddWithValue("@FamilyChangesID", this.FamilyChangesID);
+        this.Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+        this.Command.Parameters.AddWithValue("@FamilyInfoID", this.FamilyInfoID);
+        this.Command.Parameters.AddWithValue("@MemberID", this.MemberID);
+        this.Command.Parameters.AddWithValue("@Category", this.Category);
+        this.Command.Parameters.AddWithValue("@ChangeDate", this.ChangeDate);
+        this.Command.Parameters.AddWithValue("@Comment", this.Comment);
         // Only the updater is sent; the creator and created date are left to the stored record.
-        param = this.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+        this.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
         int result = this.ExecuteNonQuery();
       }
       catch(System.Exception err)
@@ -111,11 +109,10 @@ namespace zalvaNex.Member.Biz
       {
         this.OpenDB();
         this.InitProcCommand("spDeleteFamilyChanges");
-        SqlParameter param;
-        param = this.Command.Parameters.AddWithValue("@FamilyChangesID", this.FamilyChangesID);
+        this.Command.Parameters.AddWithValue("@FamilyChangesID", this.FamilyChangesID);
         // Delete passes only the ID and the acting user, so no other field needs to be loaded
         // before calling it.
-        param = this.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+        this.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
         int result = this.ExecuteNonQuery();
 
       }
@@ -139,8 +136,7 @@ namespace zalvaNex.Member.Biz
       {
         this.OpenDB();
         this.InitProcCommand("splFamilyChangesByFamilyInfoID");
-        SqlParameter param;
-		param = this.Command.Parameters.AddWithValue("@FamilyInfoID",familyInfoID);
+		this.Command.Parameters.AddWithValue("@FamilyInfoID",familyInfoID);
         result = this.ExecuteDataSet();
       }
       catch(System.Exception err)
@@ -164,8 +160,7 @@ namespace zalvaNex.Member.Biz
       {
         this.OpenDB();
         this.InitProcCommand("spsFamilyChangesByFamilyChangesID");
-        SqlParameter param;
-		param = this.Command.Parameters.AddWithValue("@FamilyChangesID",familyChangesID);
+		this.Command.Parameters.AddWithValue("@FamilyChangesID",familyChangesID);
         ds = this.ExecuteDataSet();
         // An empty result leaves this object unchanged and returns null, so a null return means no
         // entry was found for the ID.

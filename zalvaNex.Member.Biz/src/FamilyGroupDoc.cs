@@ -60,14 +60,14 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("[mebr].[FamilyGroup_Create]");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("pFamilyInfoId1", this.FamilyInfoId1);
-                SqlParameter p2 = Command.Parameters.AddWithValue("pFamilyInfoId2", this.FamilyInfoId2);
-                SqlParameter p3 = Command.Parameters.AddWithValue("pFamilyRelation", this.FamilyRelation);
-                SqlParameter p4 = Command.Parameters.AddWithValue("pComment", this.Comment);
+                Command.Parameters.AddWithValue("pFamilyInfoId1", this.FamilyInfoId1);
+                Command.Parameters.AddWithValue("pFamilyInfoId2", this.FamilyInfoId2);
+                Command.Parameters.AddWithValue("pFamilyRelation", this.FamilyRelation);
+                Command.Parameters.AddWithValue("pComment", this.Comment);
                 // The user id comes from shared static state, not from CreateUser or UpdateUser on
                 // this object.
-                SqlParameter p5 = Command.Parameters.AddWithValue("pUpdUser", Common.Biz.ClientUserDoc.UserID);
-                SqlParameter p15 = Command.Parameters.AddWithValue("pClientName", Common.Biz.ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("pUpdUser", Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("pClientName", Common.Biz.ClientDBDoc.ClientName);
 
                 object id = ExecuteScalar();
                 // A missing or DBNull result leaves FamilyGroupId at 0, so a return of 0 means the
@@ -99,13 +99,13 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("[mebr].[FamilyGroup_Update]");
 
-                SqlParameter p0 = Command.Parameters.AddWithValue("pFamilyGroupId", this.FamilyGroupId);
-                SqlParameter p1 = Command.Parameters.AddWithValue("pFamilyInfoId1", this.FamilyInfoId1);
-                SqlParameter p2 = Command.Parameters.AddWithValue("pFamilyInfoId2", this.FamilyInfoId2);
-                SqlParameter p3 = Command.Parameters.AddWithValue("pFamilyRelation", this.FamilyRelation);
-                SqlParameter p4 = Command.Parameters.AddWithValue("pComment", this.Comment);
-                SqlParameter p5 = Command.Parameters.AddWithValue("pUpdUser", Common.Biz.ClientUserDoc.UserID);
-                SqlParameter p15 = Command.Parameters.AddWithValue("pClientName", Common.Biz.ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("pFamilyGroupId", this.FamilyGroupId);
+                Command.Parameters.AddWithValue("pFamilyInfoId1", this.FamilyInfoId1);
+                Command.Parameters.AddWithValue("pFamilyInfoId2", this.FamilyInfoId2);
+                Command.Parameters.AddWithValue("pFamilyRelation", this.FamilyRelation);
+                Command.Parameters.AddWithValue("pComment", this.Comment);
+                Command.Parameters.AddWithValue("pUpdUser", Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("pClientName", Common.Biz.ClientDBDoc.ClientName);
 
                 // Update reads its count through ExecuteScalar, so it depends on the procedure
                 // selecting a value; a null scalar converts to 0.
@@ -130,8 +130,8 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("[mebr].[FamilyGroup_Delete]");
 
-                SqlParameter p0 = Command.Parameters.AddWithValue("pFamilyGroupId", familyGroupId);
-                SqlParameter p1 = Command.Parameters.AddWithValue("pUpdUser", Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("pFamilyGroupId", familyGroupId);
+                Command.Parameters.AddWithValue("pUpdUser", Common.Biz.ClientUserDoc.UserID);
 
                 // The row count is not returned, so the caller cannot tell whether a row matched
                 // familyGroupId.
@@ -157,7 +157,7 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("[mebr].[FamilyGroup_FindByID]");
 
-                SqlParameter p = Command.Parameters.AddWithValue("pFamilyGroupId", familyGroupId);
+                Command.Parameters.AddWithValue("pFamilyGroupId", familyGroupId);
                 ds = ExecuteDataSet();
                 if (ds.Tables.Count > 0)
                 {
@@ -190,9 +190,9 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("[mebr].[FamilyGroup_FindByFamilyInfoId]");
 
-                SqlParameter p = Command.Parameters.AddWithValue("pFamilyInfoId", familyInfoId);
-                SqlParameter p2 = Command.Parameters.AddWithValue("pFamilyType", familyType);
-                SqlParameter p15 = Command.Parameters.AddWithValue("pClientName", Common.Biz.ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("pFamilyInfoId", familyInfoId);
+                Command.Parameters.AddWithValue("pFamilyType", familyType);
+                Command.Parameters.AddWithValue("pClientName", Common.Biz.ClientDBDoc.ClientName);
                 ds = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -215,9 +215,9 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("[mebr].[FamilyGroup_FindByRelation]");
 
-                SqlParameter p = Command.Parameters.AddWithValue("pFamilyInfoId", familyInfoId);
-                SqlParameter p2 = Command.Parameters.AddWithValue("pFamilyType", familyType);
-                SqlParameter p15 = Command.Parameters.AddWithValue("pClientName", Common.Biz.ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("pFamilyInfoId", familyInfoId);
+                Command.Parameters.AddWithValue("pFamilyType", familyType);
+                Command.Parameters.AddWithValue("pClientName", Common.Biz.ClientDBDoc.ClientName);
                 ds = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -240,8 +240,8 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("[mebr].[FamilyGroup_FindByDetail]");
 
-                SqlParameter p = Command.Parameters.AddWithValue("pFamilyInfoId", familyInfoId);
-                SqlParameter p2 = Command.Parameters.AddWithValue("pFamilyGroupId", familyGroupId);
+                Command.Parameters.AddWithValue("pFamilyInfoId", familyInfoId);
+                Command.Parameters.AddWithValue("pFamilyGroupId", familyGroupId);
                 ds = ExecuteDataSet();
             }
             catch (Exception ex)

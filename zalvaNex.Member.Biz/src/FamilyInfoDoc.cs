@@ -68,24 +68,24 @@ namespace zalvaNex.Member.Biz
 				
 				// The client name sent here is ClientDBDoc.ClientName, not the ClientName that
 				// Row2Doc fills on this instance.
-				SqlParameter prmClientName = Command.Parameters.AddWithValue("@ClientName", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
-				SqlParameter prmFamilyHolderID = Command.Parameters.AddWithValue("@FamilyHolderID", FamilyHolderID);
-				SqlParameter prmFamilyPhone = Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
-				SqlParameter prmCountry = Command.Parameters.AddWithValue("@Country", Country);
-				SqlParameter prmAddrZip = Command.Parameters.AddWithValue("@AddrZip", AddrZip);
-				SqlParameter prmAddrCity = Command.Parameters.AddWithValue("@AddrCity", AddrCity);
-				SqlParameter prmAddrGu = Command.Parameters.AddWithValue("@AddrGu", AddrGu);
-				SqlParameter prmAddrDong = Command.Parameters.AddWithValue("@AddrDong", AddrDong);
-				SqlParameter prmAddrBunji = Command.Parameters.AddWithValue("@AddrBunji", AddrBunji);
-				SqlParameter prmFamilyComment = Command.Parameters.AddWithValue("@FamilyComment", FamilyComment);
-				SqlParameter prmCrWorkerMemberID = Command.Parameters.AddWithValue("@CrWorkerMemberID", CrWorkerMemberID);
+				Command.Parameters.AddWithValue("@ClientName", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
+				Command.Parameters.AddWithValue("@FamilyHolderID", FamilyHolderID);
+				Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
+				Command.Parameters.AddWithValue("@Country", Country);
+				Command.Parameters.AddWithValue("@AddrZip", AddrZip);
+				Command.Parameters.AddWithValue("@AddrCity", AddrCity);
+				Command.Parameters.AddWithValue("@AddrGu", AddrGu);
+				Command.Parameters.AddWithValue("@AddrDong", AddrDong);
+				Command.Parameters.AddWithValue("@AddrBunji", AddrBunji);
+				Command.Parameters.AddWithValue("@FamilyComment", FamilyComment);
+				Command.Parameters.AddWithValue("@CrWorkerMemberID", CrWorkerMemberID);
 				// Both audit user IDs come from ClientUserDoc.UserID, not from the CrUserID and
 				// UpUserID fields, so setting those fields has no effect on what is stored.
-				SqlParameter prmCrUserID = Command.Parameters.AddWithValue("@CrUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
-				SqlParameter prmUpWorkerMemberID = Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
-				SqlParameter prmUpUserID = Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
-				SqlParameter prmLat = Command.Parameters.AddWithValue("@Lat", Lat);
-				SqlParameter prmLon = Command.Parameters.AddWithValue("@Lon", Lon);
+				Command.Parameters.AddWithValue("@CrUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+				Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+				Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+				Command.Parameters.AddWithValue("@Lat", Lat);
+				Command.Parameters.AddWithValue("@Lon", Lon);
 				
 				// A null or DBNull scalar leaves FamilyInfoID at 0, so callers can test for 0 to
 				// see that no key came back. FamilyInfoID itself is never sent to the create
@@ -115,22 +115,22 @@ namespace zalvaNex.Member.Biz
 					
 				this.InitProcCommand("spMb_FamilyInfo_Update");
 
-				SqlParameter prmFamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+				Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
 				// Update sends no creation audit fields, so the created-by values and Createdt
 				// stay as stored.
-				SqlParameter prmFamilyHolderID = Command.Parameters.AddWithValue("@FamilyHolderID", FamilyHolderID);
-				SqlParameter prmFamilyPhone = Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
-				SqlParameter prmCountry = Command.Parameters.AddWithValue("@Country", Country);
-				SqlParameter prmAddrZip = Command.Parameters.AddWithValue("@AddrZip", AddrZip);
-				SqlParameter prmAddrCity = Command.Parameters.AddWithValue("@AddrCity", AddrCity);
-				SqlParameter prmAddrGu = Command.Parameters.AddWithValue("@AddrGu", AddrGu);
-				SqlParameter prmAddrDong = Command.Parameters.AddWithValue("@AddrDong", AddrDong);
-				SqlParameter prmAddrBunji = Command.Parameters.AddWithValue("@AddrBunji", AddrBunji);
-				SqlParameter prmFamilyComment = Command.Parameters.AddWithValue("@FamilyComment", FamilyComment);
-				SqlParameter prmUpWorkerMemberID = Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
-				SqlParameter prmUpUserID = Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
-				SqlParameter prmLat = Command.Parameters.AddWithValue("@Lat", Lat);
-				SqlParameter prmLon = Command.Parameters.AddWithValue("@Lon", Lon);
+				Command.Parameters.AddWithValue("@FamilyHolderID", FamilyHolderID);
+				Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
+				Command.Parameters.AddWithValue("@Country", Country);
+				Command.Parameters.AddWithValue("@AddrZip", AddrZip);
+				Command.Parameters.AddWithValue("@AddrCity", AddrCity);
+				Command.Parameters.AddWithValue("@AddrGu", AddrGu);
+				Command.Parameters.AddWithValue("@AddrDong", AddrDong);
+				Command.Parameters.AddWithValue("@AddrBunji", AddrBunji);
+				Command.Parameters.AddWithValue("@FamilyComment", FamilyComment);
+				Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+				Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+				Command.Parameters.AddWithValue("@Lat", Lat);
+				Command.Parameters.AddWithValue("@Lon", Lon);
 
 				int ret = ExecuteNonQuery();
 			}
@@ -153,7 +153,7 @@ namespace zalvaNex.Member.Biz
 				this.InitProcCommand("spMb_FamilyInfo_Delete");
 
 				// Only the key is sent. The Deleted field on this instance is not changed here.
-				SqlParameter prmFamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+				Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
 
 				int ret = ExecuteNonQuery();
 			}
@@ -180,11 +180,11 @@ namespace zalvaNex.Member.Biz
 					
 				this.InitProcCommand("spMb_FamilyInfo_UpdateField");
 
-				SqlParameter prmFamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
-				SqlParameter prmField = Command.Parameters.AddWithValue("@Field", field);
-				SqlParameter prmValue = Command.Parameters.AddWithValue("@Value", value);
-				SqlParameter prmUpWorkerMemberID = Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
-				SqlParameter prmUpUserID = Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+				Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+				Command.Parameters.AddWithValue("@Field", field);
+				Command.Parameters.AddWithValue("@Value", value);
+				Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+				Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
 
 				int ret = ExecuteNonQuery();
 			}
@@ -209,7 +209,7 @@ namespace zalvaNex.Member.Biz
 					
 				this.InitProcCommand("spMb_FamilyInfo_FindByID");
 
-				SqlParameter prmFamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+				Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
 
 				ds = ExecuteDataSet();
 				// With no table or no rows, the method returns null and leaves every field as it

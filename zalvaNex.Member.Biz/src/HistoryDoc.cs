@@ -28,13 +28,13 @@ namespace zalvaNex.Member.Biz
 
                 // The client name and creating user come from ClientDBDoc and ClientUserDoc rather
                 // than from the caller.
-                SqlParameter clientName = Command.Parameters.AddWithValue("@clientName", ClientDBDoc.ClientName);
-                SqlParameter prevFamilyInfoID_param = Command.Parameters.AddWithValue("@prevFamilyInfoID", prevFamilyInfoID);                
-                SqlParameter prevFamilyRelation_param = Command.Parameters.AddWithValue("@prevFamilyRelation", prevFamilyRelation);
-                SqlParameter prevFamilyHolder_param = Command.Parameters.AddWithValue("@prevFamilyHolder", prevFamilyHolder);
-                SqlParameter memberID_param = Command.Parameters.AddWithValue("@memberID", memberID);
-                SqlParameter comment_param = Command.Parameters.AddWithValue("@comment", comment);
-                SqlParameter creator = Command.Parameters.AddWithValue("@CreatedBy", ClientUserDoc.UserID);              
+                Command.Parameters.AddWithValue("@clientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@prevFamilyInfoID", prevFamilyInfoID);                
+                Command.Parameters.AddWithValue("@prevFamilyRelation", prevFamilyRelation);
+                Command.Parameters.AddWithValue("@prevFamilyHolder", prevFamilyHolder);
+                Command.Parameters.AddWithValue("@memberID", memberID);
+                Command.Parameters.AddWithValue("@comment", comment);
+                Command.Parameters.AddWithValue("@CreatedBy", ClientUserDoc.UserID);              
 
                 // The scalar result is never read, so the procedure's return value has no effect
                 // here.
@@ -67,7 +67,7 @@ namespace zalvaNex.Member.Biz
 
                 InitProcCommand("HistoryFindByGroup");
 
-                SqlParameter member_id = Command.Parameters.AddWithValue("@MemberID", memberID);
+                Command.Parameters.AddWithValue("@MemberID", memberID);
                 dsResult = ExecuteDataSet();
 
             }
@@ -96,7 +96,7 @@ namespace zalvaNex.Member.Biz
 
                 InitProcCommand("HistoryFindByFamily");
 
-                SqlParameter member_id = Command.Parameters.AddWithValue("@MemberID", memberID);
+                Command.Parameters.AddWithValue("@MemberID", memberID);
                 dsResult = ExecuteDataSet();
 
             }
@@ -121,8 +121,7 @@ namespace zalvaNex.Member.Biz
 
                 InitProcCommand("HistoryFindByFamilyInfoID");
 
-                // The variable is named member_id, but the value bound is a household ID.
-                SqlParameter member_id = Command.Parameters.AddWithValue("@familyInfoID", familyInfoID);
+                Command.Parameters.AddWithValue("@familyInfoID", familyInfoID);
                 dsResult = ExecuteDataSet();
 
             }
@@ -150,7 +149,7 @@ namespace zalvaNex.Member.Biz
 
                 InitProcCommand("HistoryFindByAddress");
 
-                SqlParameter memberFamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", familyinfoID);
+                Command.Parameters.AddWithValue("@FamilyInfoID", familyinfoID);
                 dsResult = ExecuteDataSet();
 
             }

@@ -34,7 +34,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_FindByGroupID");
-                SqlParameter parameterGroupID = base.Command.Parameters.AddWithValue("@GroupID", GroupID);
+                base.Command.Parameters.AddWithValue("@GroupID", GroupID);
                 dsRet = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -58,7 +58,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_FindByGroupIDNoPhoto");
-                SqlParameter parameterGroupID = base.Command.Parameters.AddWithValue("@GroupID", GroupID);
+                base.Command.Parameters.AddWithValue("@GroupID", GroupID);
                 dsRet = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -79,7 +79,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_FindByMemberID");
-                SqlParameter parameterMemberID = base.Command.Parameters.AddWithValue("@MemberID", MemberID);
+                base.Command.Parameters.AddWithValue("@MemberID", MemberID);
                 dsRet = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -104,7 +104,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_FindByFamilyInfoID");
-                SqlParameter parameterFamilyInfoID = base.Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
+                base.Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
                 dsRet = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -125,7 +125,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_FindByPhotoGroupID");
-                SqlParameter parameterGroupID = base.Command.Parameters.AddWithValue("@GroupID", GroupID);
+                base.Command.Parameters.AddWithValue("@GroupID", GroupID);
                 dsRet = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -160,16 +160,16 @@ namespace zalvaNex.Member.Biz
                     // cleared each pass or the procedure would receive duplicate names on the
                     // second iteration.
                     base.Command.Parameters.Clear();
-                    SqlParameter parameterMemberID = base.Command.Parameters.AddWithValue("@MemberID", memberIDs[i]);
-                    SqlParameter parameterGroupID = base.Command.Parameters.AddWithValue("@GroupID", GroupID);
-                    SqlParameter parameterCrWorkerMemberID = base.Command.Parameters.AddWithValue("@CrWorkerMemberID", CrWorkerMemberID);
+                    base.Command.Parameters.AddWithValue("@MemberID", memberIDs[i]);
+                    base.Command.Parameters.AddWithValue("@GroupID", GroupID);
+                    base.Command.Parameters.AddWithValue("@CrWorkerMemberID", CrWorkerMemberID);
                     // Both creator and updater user IDs come from the signed-in client user, not
                     // from the CrUserID and UpUserID fields of this object.
-                    SqlParameter parameterCrUserID = base.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
-                    SqlParameter parameterUpWorkerMemberID = base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
-                    SqlParameter parameterUpUserID = base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
-                    SqlParameter parameterType = base.Command.Parameters.AddWithValue("@Type", GroupDoc.Type);
-                    SqlParameter parameterRootID = base.Command.Parameters.AddWithValue("@RootID", GroupDoc.RootID);
+                    base.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
+                    base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+                    base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+                    base.Command.Parameters.AddWithValue("@Type", GroupDoc.Type);
+                    base.Command.Parameters.AddWithValue("@RootID", GroupDoc.RootID);
                     int iRet = base.ExecuteNonQuery();
                 }
             }
@@ -193,14 +193,14 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_Update");
-                SqlParameter parameterMemberID = base.Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter parameterGroupID = base.Command.Parameters.AddWithValue("@GroupID", GroupID);
-                SqlParameter parameterFolderDuty = base.Command.Parameters.AddWithValue("@FolderDuty", FolderDuty);
-                SqlParameter parameterEtc1 = base.Command.Parameters.AddWithValue("@Etc1", Etc1);
-                SqlParameter parameterEtc2 = base.Command.Parameters.AddWithValue("@Etc2", Etc2);
-                SqlParameter parameterEtc3 = base.Command.Parameters.AddWithValue("@Etc3", Etc3);
-                SqlParameter parameterUpUserID = base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
-                SqlParameter parameterRowIndex = base.Command.Parameters.AddWithValue("@RowIndex", RowIndex);
+                base.Command.Parameters.AddWithValue("@MemberID", MemberID);
+                base.Command.Parameters.AddWithValue("@GroupID", GroupID);
+                base.Command.Parameters.AddWithValue("@FolderDuty", FolderDuty);
+                base.Command.Parameters.AddWithValue("@Etc1", Etc1);
+                base.Command.Parameters.AddWithValue("@Etc2", Etc2);
+                base.Command.Parameters.AddWithValue("@Etc3", Etc3);
+                base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+                base.Command.Parameters.AddWithValue("@RowIndex", RowIndex);
                 int iRet = base.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -219,11 +219,11 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_Delete");
-                SqlParameter parameterMemberID = base.Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter parameterGroupID = base.Command.Parameters.AddWithValue("@GroupID", GroupID);
+                base.Command.Parameters.AddWithValue("@MemberID", MemberID);
+                base.Command.Parameters.AddWithValue("@GroupID", GroupID);
                 // Unlike Create, Update and UpdateBySort, this sends the UpUserID field of this
                 // object rather than the client user's ID, so callers must set it before calling.
-                SqlParameter parameterUpUserID = base.Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                base.Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 int iRet = base.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -242,8 +242,8 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_RowIndexUpdate");
-                SqlParameter parameterGroupID = base.Command.Parameters.AddWithValue("@GroupID", groupID);
-                SqlParameter parameterDatas = base.Command.Parameters.AddWithValue("@Datas", datas);
+                base.Command.Parameters.AddWithValue("@GroupID", groupID);
+                base.Command.Parameters.AddWithValue("@Datas", datas);
                 int iRet = base.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -267,10 +267,10 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_UpdateBySort");
-                SqlParameter parameterMemberID = base.Command.Parameters.AddWithValue("@MemberID", memberId);
-                SqlParameter parameterGroupID = base.Command.Parameters.AddWithValue("@GroupID", groupID);
-                SqlParameter parameterRowIndex = base.Command.Parameters.AddWithValue("@RowIndex", rowIndex);
-                SqlParameter parameterUpUserID = base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+                base.Command.Parameters.AddWithValue("@MemberID", memberId);
+                base.Command.Parameters.AddWithValue("@GroupID", groupID);
+                base.Command.Parameters.AddWithValue("@RowIndex", rowIndex);
+                base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
                 int iRet = base.ExecuteNonQuery();
             }
             catch (Exception ex)

@@ -81,12 +81,12 @@ public class Member2RelationDoc : zalvaNex.Common.Biz.Base {
             InitProcCommand("prMember2RelationAdd");
 
 	    // 输入参数	
-	    SqlParameter p1 = Command.Parameters.AddWithValue("@MemberID", this.MemberID);
-	    SqlParameter p2 = Command.Parameters.AddWithValue("@ToMemberID", this.ToMemberID);
-	    SqlParameter p3 = Command.Parameters.AddWithValue("@RelationShip", this.RelationShip);
-	    SqlParameter p5 = Command.Parameters.AddWithValue("@CrUserID", this.CrUserID);
-	    SqlParameter p6 = Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
-	    SqlParameter p11 = Command.Parameters.AddWithValue("@RelationKey", this.RelationKey);
+	    Command.Parameters.AddWithValue("@MemberID", this.MemberID);
+	    Command.Parameters.AddWithValue("@ToMemberID", this.ToMemberID);
+	    Command.Parameters.AddWithValue("@RelationShip", this.RelationShip);
+	    Command.Parameters.AddWithValue("@CrUserID", this.CrUserID);
+	    Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
+	    Command.Parameters.AddWithValue("@RelationKey", this.RelationKey);
 
 	    // The procedure's first returned value becomes the new key. If it returns nothing or NULL,
 	    // Member2RelationID is reset to 0 rather than left at its old value.
@@ -116,12 +116,12 @@ public class Member2RelationDoc : zalvaNex.Common.Biz.Base {
             InitProcCommand("prMember2RelationUpdate");
 
 	    // 输入参数	
-	    SqlParameter p1 = Command.Parameters.AddWithValue("@Member2RelationID", this.Member2RelationID);
-	    SqlParameter p2 = Command.Parameters.AddWithValue("@MemberID", this.MemberID);
-	    SqlParameter p3 = Command.Parameters.AddWithValue("@ToMemberID", this.ToMemberID);
-	    SqlParameter p4 = Command.Parameters.AddWithValue("@RelationShip", this.RelationShip);
-	    SqlParameter p10 = Command.Parameters.AddWithValue("@RelationKey", this.RelationKey);
-	    SqlParameter p6 = Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
+	    Command.Parameters.AddWithValue("@Member2RelationID", this.Member2RelationID);
+	    Command.Parameters.AddWithValue("@MemberID", this.MemberID);
+	    Command.Parameters.AddWithValue("@ToMemberID", this.ToMemberID);
+	    Command.Parameters.AddWithValue("@RelationShip", this.RelationShip);
+	    Command.Parameters.AddWithValue("@RelationKey", this.RelationKey);
+	    Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
 
 	    int val = ExecuteNonQuery();
 
@@ -143,8 +143,8 @@ public class Member2RelationDoc : zalvaNex.Common.Biz.Base {
             InitProcCommand("prMember2RelationDelete");
 
 	    // 输入参数	
-	    SqlParameter p10 = Command.Parameters.AddWithValue("@RelationKey", this.RelationKey);
-	    SqlParameter p6 = Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
+	    Command.Parameters.AddWithValue("@RelationKey", this.RelationKey);
+	    Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
 
 	    int val = ExecuteNonQuery();
 
@@ -170,7 +170,7 @@ public class Member2RelationDoc : zalvaNex.Common.Biz.Base {
             InitProcCommand("prMemberFindByMemberID");
 
 	    // 输入参数	
-	    SqlParameter p1 = Command.Parameters.AddWithValue("@MemberID", this.MemberID);
+	    Command.Parameters.AddWithValue("@MemberID", this.MemberID);
 
 	    ds = ExecuteDataSet();
 
@@ -195,7 +195,7 @@ public class Member2RelationDoc : zalvaNex.Common.Biz.Base {
                 InitProcCommand("prMemberFamilyFindByFamilyInfoID");
 
                 // 输入参数	
-                SqlParameter p1 = Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
+                Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
 
                 ds = ExecuteDataSet();
 

@@ -190,8 +190,8 @@ namespace zalvaNex.Member.Biz
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByMyGyogu]");
 
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
-                SqlParameter prmMemberID = base.Command.Parameters.AddWithValue("@MemberID", memberId);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@MemberID", memberId);
 
                 object obj = base.ExecuteScalar();
                 if ((obj != null) && (obj != System.DBNull.Value))
@@ -251,53 +251,53 @@ namespace zalvaNex.Member.Biz
                 // With AddWithValue, a null string leaves the parameter with a null Value, which
                 // ADO.NET treats as not supplied and SQL Server rejects. The constructor's empty
                 // strings avoid that. A field set to null by a caller does not.
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
-                SqlParameter prmFamilyInfoID = base.Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
-                SqlParameter prmMemberName = base.Command.Parameters.AddWithValue("@MemberName", MemberName);
-                SqlParameter prmMemberNameDup = base.Command.Parameters.AddWithValue("@MemberNameDup", MemberNameDup);
-                SqlParameter prmMemberNameReal = base.Command.Parameters.AddWithValue("@MemberNameReal", MemberNameReal);
-                SqlParameter prmSpouseMemberID = base.Command.Parameters.AddWithValue("@SpouseMemberID", SpouseMemberID);
-                SqlParameter prmGender = base.Command.Parameters.AddWithValue("@Gender", Gender);
-                SqlParameter prmFamilyRelation = base.Command.Parameters.AddWithValue("@FamilyRelation", FamilyRelation);
-                SqlParameter prmBirthDate = base.Command.Parameters.AddWithValue("@BirthDate", BirthDate);
-                SqlParameter prmBirthLunar = base.Command.Parameters.AddWithValue("@BirthLunar", BirthLunar);
-                SqlParameter prmMobilePhone = base.Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
-                SqlParameter prmMarriage = base.Command.Parameters.AddWithValue("@Marriage", Marriage);
-                SqlParameter prmWeddingDate = base.Command.Parameters.AddWithValue("@WeddingDate", WeddingDate);
-                SqlParameter prmManager = base.Command.Parameters.AddWithValue("@Manager", Manager);
-                SqlParameter prmMemberNo = base.Command.Parameters.AddWithValue("@MemberNo", MemberNo);
-                SqlParameter prmEntryDate = base.Command.Parameters.AddWithValue("@EntryDate", EntryDate);
-                SqlParameter prmEntryKind = base.Command.Parameters.AddWithValue("@EntryKind", EntryKind);
-                SqlParameter prmMemberKind = base.Command.Parameters.AddWithValue("@MemberKind", MemberKind);
-                SqlParameter prmDuty = base.Command.Parameters.AddWithValue("@Duty", Duty);
-                SqlParameter prmDutyDate = base.Command.Parameters.AddWithValue("@DutyDate", DutyDate);
-                SqlParameter prmShin = base.Command.Parameters.AddWithValue("@Shin", Shin);
-                SqlParameter prmShinDate = base.Command.Parameters.AddWithValue("@ShinDate", ShinDate);
-                SqlParameter prmShinComment = base.Command.Parameters.AddWithValue("@ShinComment", ShinComment);
-                SqlParameter prmJob = base.Command.Parameters.AddWithValue("@Job", Job);
-                SqlParameter prmEducation = base.Command.Parameters.AddWithValue("@Education", Education);
-                SqlParameter prmCar = base.Command.Parameters.AddWithValue("@Car", Car);
-                SqlParameter prmEmail = base.Command.Parameters.AddWithValue("@Email", Email);
-                SqlParameter prmMemberComment = base.Command.Parameters.AddWithValue("@MemberComment", MemberComment);
-                SqlParameter prmGuide1 = base.Command.Parameters.AddWithValue("@Guide1", Guide1);
-                SqlParameter prmGuide2 = base.Command.Parameters.AddWithValue("@Guide2", Guide2);
-                SqlParameter prmResNo = base.Command.Parameters.AddWithValue("@ResNo", ResNo);
-                SqlParameter prmCrWorkerMemberID = base.Command.Parameters.AddWithValue("@CrWorkerMemberID", CrWorkerMemberID);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+                base.Command.Parameters.AddWithValue("@MemberName", MemberName);
+                base.Command.Parameters.AddWithValue("@MemberNameDup", MemberNameDup);
+                base.Command.Parameters.AddWithValue("@MemberNameReal", MemberNameReal);
+                base.Command.Parameters.AddWithValue("@SpouseMemberID", SpouseMemberID);
+                base.Command.Parameters.AddWithValue("@Gender", Gender);
+                base.Command.Parameters.AddWithValue("@FamilyRelation", FamilyRelation);
+                base.Command.Parameters.AddWithValue("@BirthDate", BirthDate);
+                base.Command.Parameters.AddWithValue("@BirthLunar", BirthLunar);
+                base.Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
+                base.Command.Parameters.AddWithValue("@Marriage", Marriage);
+                base.Command.Parameters.AddWithValue("@WeddingDate", WeddingDate);
+                base.Command.Parameters.AddWithValue("@Manager", Manager);
+                base.Command.Parameters.AddWithValue("@MemberNo", MemberNo);
+                base.Command.Parameters.AddWithValue("@EntryDate", EntryDate);
+                base.Command.Parameters.AddWithValue("@EntryKind", EntryKind);
+                base.Command.Parameters.AddWithValue("@MemberKind", MemberKind);
+                base.Command.Parameters.AddWithValue("@Duty", Duty);
+                base.Command.Parameters.AddWithValue("@DutyDate", DutyDate);
+                base.Command.Parameters.AddWithValue("@Shin", Shin);
+                base.Command.Parameters.AddWithValue("@ShinDate", ShinDate);
+                base.Command.Parameters.AddWithValue("@ShinComment", ShinComment);
+                base.Command.Parameters.AddWithValue("@Job", Job);
+                base.Command.Parameters.AddWithValue("@Education", Education);
+                base.Command.Parameters.AddWithValue("@Car", Car);
+                base.Command.Parameters.AddWithValue("@Email", Email);
+                base.Command.Parameters.AddWithValue("@MemberComment", MemberComment);
+                base.Command.Parameters.AddWithValue("@Guide1", Guide1);
+                base.Command.Parameters.AddWithValue("@Guide2", Guide2);
+                base.Command.Parameters.AddWithValue("@ResNo", ResNo);
+                base.Command.Parameters.AddWithValue("@CrWorkerMemberID", CrWorkerMemberID);
                 // Both CrUserID and UpUserID are taken from ClientUserDoc.UserID. The instance's
                 // own CrUserID and UpUserID fields are never sent by Create.
-                SqlParameter prmCrUserID = base.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
-                SqlParameter prmUpWorkerMemberID = base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
-                SqlParameter prmUpUserID = base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
+                base.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
+                base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+                base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
                 // RowIndex is sent as well. It stays -1 unless the caller or Row2Doc sets it.
-                SqlParameter prmRowIndex = base.Command.Parameters.AddWithValue("@RowIndex", RowIndex);
-                SqlParameter prmFaithStart = base.Command.Parameters.AddWithValue("@FaithStart", FaithStart);
-                SqlParameter prmBasicEdu = base.Command.Parameters.AddWithValue("@BasicEdu", BasicEdu);
-                SqlParameter prmTemp1 = base.Command.Parameters.AddWithValue("@Temp1", Temp1);
-                SqlParameter prmTemp2 = base.Command.Parameters.AddWithValue("@Temp2", Temp2);
-                SqlParameter prmTemp3 = base.Command.Parameters.AddWithValue("@Temp3", Temp3);
-                SqlParameter prmTemp4 = base.Command.Parameters.AddWithValue("@Temp4", Temp4);
-                SqlParameter prmTemp5 = base.Command.Parameters.AddWithValue("@Temp5", Temp5);
-                SqlParameter prmFirstEntryDate = base.Command.Parameters.AddWithValue("@FirstEntryDate", FirstEntryDate);
+                base.Command.Parameters.AddWithValue("@RowIndex", RowIndex);
+                base.Command.Parameters.AddWithValue("@FaithStart", FaithStart);
+                base.Command.Parameters.AddWithValue("@BasicEdu", BasicEdu);
+                base.Command.Parameters.AddWithValue("@Temp1", Temp1);
+                base.Command.Parameters.AddWithValue("@Temp2", Temp2);
+                base.Command.Parameters.AddWithValue("@Temp3", Temp3);
+                base.Command.Parameters.AddWithValue("@Temp4", Temp4);
+                base.Command.Parameters.AddWithValue("@Temp5", Temp5);
+                base.Command.Parameters.AddWithValue("@FirstEntryDate", FirstEntryDate);
 
                 // The scalar result becomes MemberID. A null or DBNull result sets it to -1, the
                 // same value the constructor uses for an unsaved record.
@@ -335,13 +335,13 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.Delete]");
-                SqlParameter prmMemberID = base.Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter prmDelehted = base.Command.Parameters.AddWithValue("@Deleted", Deleted);
-                SqlParameter prmDeletedComment = base.Command.Parameters.AddWithValue("@DeletedComment", DeletedComment);
-                SqlParameter prmUpWorkerMemberID = base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+                base.Command.Parameters.AddWithValue("@MemberID", MemberID);
+                base.Command.Parameters.AddWithValue("@Deleted", Deleted);
+                base.Command.Parameters.AddWithValue("@DeletedComment", DeletedComment);
+                base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
                 // Unlike Create, the updater comes from this instance's UpUserID field, not from
                 // ClientUserDoc. It is sent as the caller left it, which is empty by default.
-                SqlParameter prmUpUserID = base.Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                base.Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 // The affected-row count is not checked, so a MemberID that matches no row returns
                 // without error.
                 int count = base.ExecuteNonQuery();
@@ -369,7 +369,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.RemoveMember]");
-                SqlParameter prmMemberID = base.Command.Parameters.AddWithValue("@MemberID", MemberID);
+                base.Command.Parameters.AddWithValue("@MemberID", MemberID);
                 int count = base.ExecuteNonQuery();
 
             }
@@ -390,11 +390,11 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.DeleteFamily]");
-                SqlParameter prmFamilyInfoID = base.Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
-                SqlParameter prmDelehted = base.Command.Parameters.AddWithValue("@Deleted", Deleted);
-                SqlParameter prmDeletedComment = base.Command.Parameters.AddWithValue("@DeletedComment", DeletedComment);
-                SqlParameter prmUpWorkerMemberID = base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
-                SqlParameter prmUpUserID = base.Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                base.Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
+                base.Command.Parameters.AddWithValue("@Deleted", Deleted);
+                base.Command.Parameters.AddWithValue("@DeletedComment", DeletedComment);
+                base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+                base.Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 int count = base.ExecuteNonQuery();
 
             }
@@ -422,8 +422,8 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByID]");
-                SqlParameter prmMemberID = base.Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter prmAddPhoto = base.Command.Parameters.AddWithValue("@AddPhoto", addPhoto);
+                base.Command.Parameters.AddWithValue("@MemberID", MemberID);
+                base.Command.Parameters.AddWithValue("@AddPhoto", addPhoto);
                 dataSet = base.ExecuteDataSet();
                 if ((dataSet.Tables.Count > 0) && (dataSet.Tables[0].Rows.Count > 0))
                 {
@@ -454,8 +454,8 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByID]");
-                SqlParameter prmMemberID = base.Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter prmAddPhoto = base.Command.Parameters.AddWithValue("@AddPhoto", addPhoto);
+                base.Command.Parameters.AddWithValue("@MemberID", MemberID);
+                base.Command.Parameters.AddWithValue("@AddPhoto", addPhoto);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -480,8 +480,8 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByIDWithSpouse]");
-                SqlParameter prmMemberID = base.Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter prmAddPhoto = base.Command.Parameters.AddWithValue("@AddPhoto", addPhoto);
+                base.Command.Parameters.AddWithValue("@MemberID", MemberID);
+                base.Command.Parameters.AddWithValue("@AddPhoto", addPhoto);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -503,8 +503,8 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindBySpouseID]");
-                SqlParameter prmMemberID = base.Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter prmAddPhoto = base.Command.Parameters.AddWithValue("@AddPhoto", addPhoto);
+                base.Command.Parameters.AddWithValue("@MemberID", MemberID);
+                base.Command.Parameters.AddWithValue("@AddPhoto", addPhoto);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -531,8 +531,8 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByMemberIDs]");
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
-                SqlParameter prmMemberIDs = base.Command.Parameters.AddWithValue("@MemberIDs", memberids);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@MemberIDs", memberids);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -558,7 +558,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByFamilyInfoIDWithPhoto]");
-                SqlParameter prmFamilyInfoID = base.Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+                base.Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -583,7 +583,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByFamilyInfoIDNoPhoto1]");
-                SqlParameter prmFamilyInfoID = base.Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+                base.Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -608,7 +608,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByFamilyInfoID]");
-                SqlParameter prmFamilyInfoID = base.Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+                base.Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -632,7 +632,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByFamilyInfoID]");
-                SqlParameter prmFamilyInfoID = base.Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
+                base.Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -657,8 +657,8 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByMemberName]");
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
-                SqlParameter prmMemberName = base.Command.Parameters.AddWithValue("@MemberName", memberName);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@MemberName", memberName);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -682,7 +682,7 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByDeleted]");
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -708,15 +708,15 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindBySearchEdu]");
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
-                SqlParameter prmWhere = base.Command.Parameters.AddWithValue("@Where", where);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@Where", where);
 
-                SqlParameter prmChildNodes = base.Command.Parameters.AddWithValue("@ChildNodes", childNodes);
-                SqlParameter prmChildEduNodes = base.Command.Parameters.AddWithValue("@ChildEduNodes", childEduNodes);
-                SqlParameter prmNoGroup = base.Command.Parameters.AddWithValue("@NoGroup", noGroup);
-                SqlParameter prmIsFamily = base.Command.Parameters.AddWithValue("@IsFamily", isFamily);
-                SqlParameter prmIsFamilyMembers = base.Command.Parameters.AddWithValue("@IsFamilyMembers", isFamilyMembers);
-                SqlParameter prmFamilyHolder = base.Command.Parameters.AddWithValue("@FamilyHolder", familyHolder);
+                base.Command.Parameters.AddWithValue("@ChildNodes", childNodes);
+                base.Command.Parameters.AddWithValue("@ChildEduNodes", childEduNodes);
+                base.Command.Parameters.AddWithValue("@NoGroup", noGroup);
+                base.Command.Parameters.AddWithValue("@IsFamily", isFamily);
+                base.Command.Parameters.AddWithValue("@IsFamilyMembers", isFamilyMembers);
+                base.Command.Parameters.AddWithValue("@FamilyHolder", familyHolder);
 
                 rtn = base.ExecuteDataSet();
             }
@@ -740,10 +740,10 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByBirthDate]");
-                SqlParameter prmStartdate = base.Command.Parameters.AddWithValue("@StartDt", startdate);
-                SqlParameter prmEnddt = base.Command.Parameters.AddWithValue("@EndDt", enddate);
-                SqlParameter prmChildNodes = base.Command.Parameters.AddWithValue("@ChildNodes", childNodes);
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@StartDt", startdate);
+                base.Command.Parameters.AddWithValue("@EndDt", enddate);
+                base.Command.Parameters.AddWithValue("@ChildNodes", childNodes);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -768,8 +768,8 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByFamilyPhoto]");
-                SqlParameter prmFamilyInfoId = base.Command.Parameters.AddWithValue("@FamilyInfoId", familyInfoId);
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@FamilyInfoId", familyInfoId);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -826,9 +826,9 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.UpdateByAlimi]");
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
-                SqlParameter prmMemberIds = base.Command.Parameters.AddWithValue("@MemberIds", memberids);
-                SqlParameter prmIsAlimi = base.Command.Parameters.AddWithValue("@IsAlimi", isAlimi);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@MemberIds", memberids);
+                base.Command.Parameters.AddWithValue("@IsAlimi", isAlimi);
                 int count = base.ExecuteNonQuery();
 
             }
@@ -859,9 +859,9 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.UpdateByIsAlimi]");
-                SqlParameter prmMemberIds = base.Command.Parameters.AddWithValue("@MemberIds", memberIds);
-                SqlParameter prmIsAlimi = base.Command.Parameters.AddWithValue("@IsAlimi", isAlimi);
-                SqlParameter prmCrUserID = base.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
+                base.Command.Parameters.AddWithValue("@MemberIds", memberIds);
+                base.Command.Parameters.AddWithValue("@IsAlimi", isAlimi);
+                base.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
                 dataSet = base.ExecuteDataSet();
                 if ((dataSet.Tables.Count > 0) && (dataSet.Tables[0].Rows.Count > 0))
                 {
@@ -896,11 +896,11 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByBirthSch]");
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
-                SqlParameter prmUserName = base.Command.Parameters.AddWithValue("@UserName", ClientUserDoc.UserName);
-                SqlParameter prmUserid = base.Command.Parameters.AddWithValue("@UserId", ClientUserDoc.UserID);
-                SqlParameter prmStartDt = base.Command.Parameters.AddWithValue("@StartDt", startdt);
-                SqlParameter prmEndDt = base.Command.Parameters.AddWithValue("@EndDt", enddt);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@UserName", ClientUserDoc.UserName);
+                base.Command.Parameters.AddWithValue("@UserId", ClientUserDoc.UserID);
+                base.Command.Parameters.AddWithValue("@StartDt", startdt);
+                base.Command.Parameters.AddWithValue("@EndDt", enddt);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -926,10 +926,10 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByNewPro]");
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
-                SqlParameter prmUserid = base.Command.Parameters.AddWithValue("@UserId", ClientUserDoc.UserID);
-                SqlParameter prmStartDt = base.Command.Parameters.AddWithValue("@StartDt", startdt);
-                SqlParameter prmEndDt = base.Command.Parameters.AddWithValue("@EndDt", enddt);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@UserId", ClientUserDoc.UserID);
+                base.Command.Parameters.AddWithValue("@StartDt", startdt);
+                base.Command.Parameters.AddWithValue("@EndDt", enddt);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)
@@ -955,9 +955,9 @@ namespace zalvaNex.Member.Biz
             {
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.FindByNew]");
-                SqlParameter prmClientName = base.Command.Parameters.AddWithValue("@ClientName", ClientName);
-                SqlParameter prmStartDt = base.Command.Parameters.AddWithValue("@StartDt", startdt);
-                SqlParameter prmEndDt = base.Command.Parameters.AddWithValue("@EndDt", enddt);
+                base.Command.Parameters.AddWithValue("@ClientName", ClientName);
+                base.Command.Parameters.AddWithValue("@StartDt", startdt);
+                base.Command.Parameters.AddWithValue("@EndDt", enddt);
                 rtn = base.ExecuteDataSet();
             }
             catch (Exception ex)

@@ -30,8 +30,8 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_MEMBERPHOTO_UPDATE");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_memberid", memberid);
-                SqlParameter oP2 = Command.Parameters.AddWithValue("@p_photo", photo);
+                Command.Parameters.AddWithValue("@p_memberid", memberid);
+                Command.Parameters.AddWithValue("@p_photo", photo);
                 int i = ExecuteNonQuery();
             }
             catch (Exception exp){ throw exp; }
@@ -44,7 +44,7 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_MEMBERPHOTO_DELETE");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_memberid", memberid);
+                Command.Parameters.AddWithValue("@p_memberid", memberid);
                 int i = ExecuteNonQuery();
             }
             catch (Exception exp){ throw exp; }
@@ -60,7 +60,7 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("USP_MEMBERPHOTO_FINDBYID");
 
-                SqlParameter oP2 = Command.Parameters.AddWithValue("@p_memberid", this.MemberID);
+                Command.Parameters.AddWithValue("@p_memberid", this.MemberID);
                 ds = ExecuteDataSet();
                 // When no row comes back, this returns null and leaves MemberID and Photo
                 // unchanged.

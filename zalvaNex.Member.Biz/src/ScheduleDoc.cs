@@ -73,24 +73,24 @@ namespace zalvaNex.Member.Biz {
 				InitProcCommand("sp_cal_CreateSchedule");
 
 				//set parameters
-				SqlParameter paraUserID = Command.Parameters.AddWithValue("@userID", UserID);
-				SqlParameter paraStatus = Command.Parameters.AddWithValue("@status", Status);
-				SqlParameter paraSubject = Command.Parameters.AddWithValue("@subject", Subject);
-				SqlParameter paraDesctription = Command.Parameters.AddWithValue("@description", Description);
-				SqlParameter paraLabel = Command.Parameters.AddWithValue("@label", Label);
-				SqlParameter paraStartTime = Command.Parameters.AddWithValue("@startTime", StartTime);
-				SqlParameter paraEndTime = Command.Parameters.AddWithValue("@endTime", EndTime);
-				SqlParameter paraLocation = Command.Parameters.AddWithValue("@location", Location);
-				SqlParameter paraAllDay = Command.Parameters.AddWithValue("@allDay", AllDay);
-				SqlParameter paraEvnetType = Command.Parameters.AddWithValue("@eventType", EventType);
-				SqlParameter paraRecurrenceInfo = Command.Parameters.AddWithValue("@recurrenceInfo", RecurrenceInfo);
-				SqlParameter paraReminderInfo = Command.Parameters.AddWithValue("@reminderInfo", ReminderInfo);
-				SqlParameter paraPrice = Command.Parameters.AddWithValue("@price", Price);
-				SqlParameter paraContactInfo = Command.Parameters.AddWithValue("@contactInfo", ContactInfo);
-				SqlParameter paraUsers = Command.Parameters.AddWithValue("@users", Users);
-				SqlParameter paraIsOpen = Command.Parameters.AddWithValue("@isOpen", IsOpen);
-				SqlParameter paraAlertTime = Command.Parameters.AddWithValue("@alertTime", AlertTime);
-				SqlParameter paraAlertMsg = Command.Parameters.AddWithValue("@alertMsg", AlertMsg);
+				Command.Parameters.AddWithValue("@userID", UserID);
+				Command.Parameters.AddWithValue("@status", Status);
+				Command.Parameters.AddWithValue("@subject", Subject);
+				Command.Parameters.AddWithValue("@description", Description);
+				Command.Parameters.AddWithValue("@label", Label);
+				Command.Parameters.AddWithValue("@startTime", StartTime);
+				Command.Parameters.AddWithValue("@endTime", EndTime);
+				Command.Parameters.AddWithValue("@location", Location);
+				Command.Parameters.AddWithValue("@allDay", AllDay);
+				Command.Parameters.AddWithValue("@eventType", EventType);
+				Command.Parameters.AddWithValue("@recurrenceInfo", RecurrenceInfo);
+				Command.Parameters.AddWithValue("@reminderInfo", ReminderInfo);
+				Command.Parameters.AddWithValue("@price", Price);
+				Command.Parameters.AddWithValue("@contactInfo", ContactInfo);
+				Command.Parameters.AddWithValue("@users", Users);
+				Command.Parameters.AddWithValue("@isOpen", IsOpen);
+				Command.Parameters.AddWithValue("@alertTime", AlertTime);
+				Command.Parameters.AddWithValue("@alertMsg", AlertMsg);
 
 				// The scalar returned by the create procedure becomes ID. A later Update, Delete
 				// or FindByID on this same object therefore targets the new row.
@@ -107,25 +107,25 @@ namespace zalvaNex.Member.Biz {
 				OpenDB();
 				InitProcCommand("sp_cal_UpdateSchedule");
 				//set parameters
-				SqlParameter paraID = Command.Parameters.AddWithValue("@id", ID);
-				SqlParameter paraUserID = Command.Parameters.AddWithValue("@userID", UserID);
-				SqlParameter paraStatus = Command.Parameters.AddWithValue("@status", Status);
-				SqlParameter paraSubject = Command.Parameters.AddWithValue("@subject", Subject);
-				SqlParameter paraDesctription = Command.Parameters.AddWithValue("@description", Description);
-				SqlParameter paraLabel = Command.Parameters.AddWithValue("@label", Label);
-				SqlParameter paraStartTime = Command.Parameters.AddWithValue("@startTime", StartTime);
-				SqlParameter paraEndTime = Command.Parameters.AddWithValue("@endTime", EndTime);
-				SqlParameter paraLocation = Command.Parameters.AddWithValue("@location", Location);
-				SqlParameter paraAllDay = Command.Parameters.AddWithValue("@allDay", AllDay);
-				SqlParameter paraEvnetType = Command.Parameters.AddWithValue("@eventType", EventType);
-				SqlParameter paraRecurrenceInfo = Command.Parameters.AddWithValue("@recurrenceInfo", RecurrenceInfo);
-				SqlParameter paraReminderInfo = Command.Parameters.AddWithValue("@reminderInfo", ReminderInfo);
-				SqlParameter paraPrice = Command.Parameters.AddWithValue("@price", Price);
-				SqlParameter paraContactInfo= Command.Parameters.AddWithValue("@contactInfo", ContactInfo);
-				SqlParameter paraUsers = Command.Parameters.AddWithValue("@users", Users);
-				SqlParameter paraIsOpen = Command.Parameters.AddWithValue("@isOpen", IsOpen);
-				SqlParameter paraAlertTime = Command.Parameters.AddWithValue("@alertTime", AlertTime);
-				SqlParameter paraAlertMsg = Command.Parameters.AddWithValue("@alertMsg", AlertMsg);
+				Command.Parameters.AddWithValue("@id", ID);
+				Command.Parameters.AddWithValue("@userID", UserID);
+				Command.Parameters.AddWithValue("@status", Status);
+				Command.Parameters.AddWithValue("@subject", Subject);
+				Command.Parameters.AddWithValue("@description", Description);
+				Command.Parameters.AddWithValue("@label", Label);
+				Command.Parameters.AddWithValue("@startTime", StartTime);
+				Command.Parameters.AddWithValue("@endTime", EndTime);
+				Command.Parameters.AddWithValue("@location", Location);
+				Command.Parameters.AddWithValue("@allDay", AllDay);
+				Command.Parameters.AddWithValue("@eventType", EventType);
+				Command.Parameters.AddWithValue("@recurrenceInfo", RecurrenceInfo);
+				Command.Parameters.AddWithValue("@reminderInfo", ReminderInfo);
+				Command.Parameters.AddWithValue("@price", Price);
+				Command.Parameters.AddWithValue("@contactInfo", ContactInfo);
+				Command.Parameters.AddWithValue("@users", Users);
+				Command.Parameters.AddWithValue("@isOpen", IsOpen);
+				Command.Parameters.AddWithValue("@alertTime", AlertTime);
+				Command.Parameters.AddWithValue("@alertMsg", AlertMsg);
 
 				int tmp = ExecuteNonQuery();
 			} catch (Exception ex) {
@@ -142,7 +142,7 @@ namespace zalvaNex.Member.Biz {
 				InitProcCommand("sp_cal_DeleteSchedule");
 
 				//set parameters
-				SqlParameter paraID = Command.Parameters.AddWithValue("@id", ID);
+				Command.Parameters.AddWithValue("@id", ID);
 
 				int tmp = ExecuteNonQuery();
 				retVal = tmp > 0;
@@ -162,7 +162,7 @@ namespace zalvaNex.Member.Biz {
 				InitProcCommand("sp_cal_FindScheduleByID");
 
 				//set parameters
-				SqlParameter paraID = Command.Parameters.AddWithValue("@id", ID);
+				Command.Parameters.AddWithValue("@id", ID);
 
 				ds = ExecuteDataSet();
 				// Only the first row of the first table is read. An empty result leaves every
@@ -194,8 +194,8 @@ namespace zalvaNex.Member.Biz {
 				InitProcCommand("sp_cal_FindAllSchedule");
 
 				//set parameters
-				SqlParameter paraClientName = Command.Parameters.AddWithValue("@clientName", clientName);
-				SqlParameter paraUserID = Command.Parameters.AddWithValue("@userID", userid);
+				Command.Parameters.AddWithValue("@clientName", clientName);
+				Command.Parameters.AddWithValue("@userID", userid);
 
 				ds = ExecuteDataSet();
 			} catch (Exception ex) {
@@ -213,7 +213,7 @@ namespace zalvaNex.Member.Biz {
 				InitProcCommand("sp_cal_FindScheduleByClientName");
 
 				//set parameters
-				SqlParameter paraClientName = Command.Parameters.AddWithValue("@clientName", clientName);
+				Command.Parameters.AddWithValue("@clientName", clientName);
 
 				ds = ExecuteDataSet();
 			} catch (Exception ex) {
@@ -231,8 +231,8 @@ namespace zalvaNex.Member.Biz {
 				InitProcCommand("sp_cal_FindScheduleByUserID");
 
 				//set parameters
-				SqlParameter paraClientName = Command.Parameters.AddWithValue("@clientName", clientName);
-				SqlParameter paraUserID = Command.Parameters.AddWithValue("@userID", userid);
+				Command.Parameters.AddWithValue("@clientName", clientName);
+				Command.Parameters.AddWithValue("@userID", userid);
 
 				ds = ExecuteDataSet();
 			} catch (Exception ex) {
@@ -255,7 +255,7 @@ namespace zalvaNex.Member.Biz {
 				InitProcCommand("sp_res_Calendar_FindScheduleByClientName");
 
 				//set parameters
-				SqlParameter paraClientName = Command.Parameters.AddWithValue("@clientName", clientName);
+				Command.Parameters.AddWithValue("@clientName", clientName);
 
 				ds = ExecuteDataSet();
 			} catch (Exception ex) {

@@ -38,9 +38,9 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_MEMBER_SEARCH2");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
-                SqlParameter oP2 = Command.Parameters.AddWithValue("@p_field", searchField);
-                SqlParameter oP3 = Command.Parameters.AddWithValue("@p_value", searchValue);
+                Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@p_field", searchField);
+                Command.Parameters.AddWithValue("@p_value", searchValue);
                 ds = ExecuteDataSet();
             }
             catch (Exception exp){ throw exp; }
@@ -56,10 +56,10 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_MEMBER_SEARCH2");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
-                SqlParameter oP2 = Command.Parameters.AddWithValue("@p_field", searchField);
-                SqlParameter oP3 = Command.Parameters.AddWithValue("@p_value", searchValue);
-                SqlParameter oP4 = Command.Parameters.AddWithValue("@p_deleted", deleted);
+                Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@p_field", searchField);
+                Command.Parameters.AddWithValue("@p_value", searchValue);
+                Command.Parameters.AddWithValue("@p_deleted", deleted);
                 ds = ExecuteDataSet();
             }
             catch (Exception exp){ throw exp; }

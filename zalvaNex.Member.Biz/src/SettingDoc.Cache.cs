@@ -14,7 +14,7 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_SETTING_FINDBYCLIENTNAME");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
                 dsSetting = ExecuteDataSet();
             }
             catch (Exception exp){ throw exp; }

@@ -27,14 +27,14 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_SETTING_CREATE");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
-                SqlParameter oP2 = Command.Parameters.AddWithValue("@p_settingname", SettingName);
-                SqlParameter oP3 = Command.Parameters.AddWithValue("@p_settingvalue", SettingValue);
-                SqlParameter oP4 = Command.Parameters.AddWithValue("@p_rowindex", RowIndex);
+                Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@p_settingname", SettingName);
+                Command.Parameters.AddWithValue("@p_settingvalue", SettingValue);
+                Command.Parameters.AddWithValue("@p_rowindex", RowIndex);
                 // On create, both user IDs are sent. Update only sends UpUserID, so the creator is
                 // kept.
-                SqlParameter oP7 = Command.Parameters.AddWithValue("@p_cruserid", CrUserID);
-                SqlParameter oP8 = Command.Parameters.AddWithValue("@p_upuserid", UpUserID);
+                Command.Parameters.AddWithValue("@p_cruserid", CrUserID);
+                Command.Parameters.AddWithValue("@p_upuserid", UpUserID);
                 object o = ExecuteScalar();
                 // ExecuteScalar yields the first column of the first row. When nothing or DBNull
                 // comes back, SettingID stays 0 and no new row ID is known.
@@ -54,11 +54,11 @@ namespace zalvaNex.Member.Biz
                 // Updates and deletes identify the row by SettingID alone, with no client name.
                 // SettingID must therefore be set, for example by Create or FindByID, before
                 // calling.
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_settingid", SettingID);
-                SqlParameter oP2 = Command.Parameters.AddWithValue("@p_settingname", SettingName);
-                SqlParameter oP3 = Command.Parameters.AddWithValue("@p_settingvalue", SettingValue);
-                SqlParameter oP4 = Command.Parameters.AddWithValue("@p_rowindex", RowIndex);
-                SqlParameter oP7 = Command.Parameters.AddWithValue("@p_upuserid", UpUserID);
+                Command.Parameters.AddWithValue("@p_settingid", SettingID);
+                Command.Parameters.AddWithValue("@p_settingname", SettingName);
+                Command.Parameters.AddWithValue("@p_settingvalue", SettingValue);
+                Command.Parameters.AddWithValue("@p_rowindex", RowIndex);
+                Command.Parameters.AddWithValue("@p_upuserid", UpUserID);
                 int i = ExecuteNonQuery();
             }
             catch (Exception exp){ throw exp; }
@@ -71,7 +71,7 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_SETTING_DELETE");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_settingid", SettingID);
+                Command.Parameters.AddWithValue("@p_settingid", SettingID);
                 int i = ExecuteNonQuery();
             }
             catch (Exception exp){ throw exp; }
@@ -85,8 +85,8 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_SETTING_FINDBYSETTINGNAME");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
-                SqlParameter oP2 = Command.Parameters.AddWithValue("@p_settingname", SettingName);
+                Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@p_settingname", SettingName);
                 ds = ExecuteDataSet();
             }
             catch (Exception exp){ throw exp; }
@@ -101,7 +101,7 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_SETTING_FINDBYID");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_settingid", SettingID);
+                Command.Parameters.AddWithValue("@p_settingid", SettingID);
                 ds = ExecuteDataSet();
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
@@ -170,7 +170,7 @@ namespace zalvaNex.Member.Biz
             {
                 OpenDB();
                 InitProcCommand("USP_SETTING_ACTIVE");
-                SqlParameter oP1 = Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@p_clientname", ClientDBDoc.ClientName);
                 ds = ExecuteDataSet();
             }
             catch (Exception exp){ throw exp; }

@@ -67,21 +67,21 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
 
                 InitProcCommand("crm_VisitCreate");
-                System.Data.SqlClient.SqlParameter paramClientName = Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
-                System.Data.SqlClient.SqlParameter paramMemberID = Command.Parameters.AddWithValue("@MemberID", MemberID);
-                System.Data.SqlClient.SqlParameter paramVisitor = Command.Parameters.AddWithValue("@Visitor", Visitor);
-                System.Data.SqlClient.SqlParameter paramCategory = Command.Parameters.AddWithValue("@Category", Category);
-                System.Data.SqlClient.SqlParameter paramVisitdt = Command.Parameters.AddWithValue("@Visitdt", Visitdt);
-                System.Data.SqlClient.SqlParameter paramSubject = Command.Parameters.AddWithValue("@Subject", Subject);
-                System.Data.SqlClient.SqlParameter paramComment = Command.Parameters.AddWithValue("@Comment", Comment); 
-                System.Data.SqlClient.SqlParameter paramCrWorkerMemberID = Command.Parameters.AddWithValue("@CrWorkerMemberID", CrWorkerMemberID);
+                Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@Visitor", Visitor);
+                Command.Parameters.AddWithValue("@Category", Category);
+                Command.Parameters.AddWithValue("@Visitdt", Visitdt);
+                Command.Parameters.AddWithValue("@Subject", Subject);
+                Command.Parameters.AddWithValue("@Comment", Comment); 
+                Command.Parameters.AddWithValue("@CrWorkerMemberID", CrWorkerMemberID);
                 // Both audit user IDs come from the signed-in user in ClientUserDoc, not from the
                 // CrUserID and UpUserID fields, so setting those fields before Create has no
                 // effect on what is stored.
-                System.Data.SqlClient.SqlParameter paramCrUserID = Command.Parameters.AddWithValue("@CrUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
-                System.Data.SqlClient.SqlParameter paramUpWorkerMemberID = Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
-                System.Data.SqlClient.SqlParameter paramUpUserID = Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
-                System.Data.SqlClient.SqlParameter paramVisitExpense = Command.Parameters.AddWithValue("@VisitExpense", VisitExpense);
+                Command.Parameters.AddWithValue("@CrUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+                Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@VisitExpense", VisitExpense);
  
                 // The scalar from crm_VisitCreate becomes the new VisitID; a null or DBNull result
                 // leaves VisitID at 0, so callers can test for 0 to tell that no key came back.
@@ -113,19 +113,19 @@ namespace zalvaNex.Member.Biz
                 
                 // VisitID selects the row to change, so it must hold the key from Create or
                 // FindByID.
-                SqlParameter paramVisitID = Command.Parameters.AddWithValue("@VisitID", VisitID);
-                SqlParameter paramMemberID = Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter paramVisitor = Command.Parameters.AddWithValue("@Visitor", Visitor);
-                SqlParameter paramCategory = Command.Parameters.AddWithValue("@Category", Category);
-                SqlParameter paramVisitdt = Command.Parameters.AddWithValue("@Visitdt", Visitdt);
-                SqlParameter paramSubject = Command.Parameters.AddWithValue("@Subject", Subject);
-                SqlParameter paramComment = Command.Parameters.AddWithValue("@Comment", Comment);
+                Command.Parameters.AddWithValue("@VisitID", VisitID);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@Visitor", Visitor);
+                Command.Parameters.AddWithValue("@Category", Category);
+                Command.Parameters.AddWithValue("@Visitdt", Visitdt);
+                Command.Parameters.AddWithValue("@Subject", Subject);
+                Command.Parameters.AddWithValue("@Comment", Comment);
 
-                SqlParameter paramUpWorkerMemberID = Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+                Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
                 // The user ID comes from ClientUserDoc rather than the UpUserID field; the creator
                 // fields are not sent, so Update leaves them unchanged.
-                SqlParameter paramUpUserID = Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
-                SqlParameter paramVisitExpense = Command.Parameters.AddWithValue("@VisitExpense", VisitExpense);
+                Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@VisitExpense", VisitExpense);
 
 
                  
@@ -149,14 +149,14 @@ namespace zalvaNex.Member.Biz
 
                 InitProcCommand("crm_VisitDeleteSet");
 
-                SqlParameter paramVisitID = Command.Parameters.AddWithValue("@VisitID", VisitID);
+                Command.Parameters.AddWithValue("@VisitID", VisitID);
                 // The current Deleted value is sent as the flag, so Delete can both mark a visit
                 // deleted and, with Deleted false, restore it; the row itself is kept.
-                SqlParameter paramDeleted = Command.Parameters.AddWithValue("@Deleted", Deleted);
-                SqlParameter paramUpWorkerMemberID = Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+                Command.Parameters.AddWithValue("@Deleted", Deleted);
+                Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
                 // As in Update, the user ID comes from ClientUserDoc rather than the UpUserID
                 // field.
-                SqlParameter paramUpUserID = Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
                 
                 int result = ExecuteNonQuery();
             }
@@ -182,9 +182,9 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
 
                 InitProcCommand("crm_VisitorsAll");
-                System.Data.SqlClient.SqlParameter paramClientName = Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
-                System.Data.SqlClient.SqlParameter paramstart = Command.Parameters.AddWithValue("@startdt", startdt);
-                System.Data.SqlClient.SqlParameter paramend = Command.Parameters.AddWithValue("@enddt", enddt); 
+                Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@startdt", startdt);
+                Command.Parameters.AddWithValue("@enddt", enddt); 
                 ds = ExecuteDataSet();
                 return ds;
             }
@@ -209,9 +209,9 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
 
                 InitProcCommand("crm_VisitFindAll");
-                System.Data.SqlClient.SqlParameter paramClientName = Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
-                System.Data.SqlClient.SqlParameter parambasewhere = Command.Parameters.AddWithValue("@where", where);
-                System.Data.SqlClient.SqlParameter paramorgNodes = Command.Parameters.AddWithValue("@orgNodes", chindNodes); 
+                Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@where", where);
+                Command.Parameters.AddWithValue("@orgNodes", chindNodes); 
                 ds = ExecuteDataSet();
                 return ds;
             }
@@ -236,9 +236,9 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
 
                 InitProcCommand("crm_VisitFindSearch");
-                System.Data.SqlClient.SqlParameter paramClientName = Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
-                System.Data.SqlClient.SqlParameter parambasewhere = Command.Parameters.AddWithValue("@where", where);
-                System.Data.SqlClient.SqlParameter paramorgNodes = Command.Parameters.AddWithValue("@orgNodes", chindNodes); 
+                Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@where", where);
+                Command.Parameters.AddWithValue("@orgNodes", chindNodes); 
                 ds = ExecuteDataSet();
                 return ds;
             }
@@ -264,10 +264,10 @@ namespace zalvaNex.Member.Biz
 
                 InitProcCommand("crm_VisitFindByVisitor");
 
-                SqlParameter paramClientName = Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
-                System.Data.SqlClient.SqlParameter paramVisitor = Command.Parameters.AddWithValue("@visitor", visitor);
-                System.Data.SqlClient.SqlParameter paramstart = Command.Parameters.AddWithValue("@startdt", startdt);
-                System.Data.SqlClient.SqlParameter paramend = Command.Parameters.AddWithValue("@enddt", enddt);
+                Command.Parameters.AddWithValue("CN", zalvaNex.Common.Biz.ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@visitor", visitor);
+                Command.Parameters.AddWithValue("@startdt", startdt);
+                Command.Parameters.AddWithValue("@enddt", enddt);
 
                 ds = ExecuteDataSet();
                 return ds;
@@ -293,7 +293,7 @@ namespace zalvaNex.Member.Biz
                 // MemberID must be set first.
                 InitProcCommand("crm_VisitFindByMemberID");
 
-                System.Data.SqlClient.SqlParameter paramMemberID = Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
 
                 ds = ExecuteDataSet();
                 return ds;
@@ -319,8 +319,8 @@ namespace zalvaNex.Member.Biz
 
                 // Unlike FindByMemberID, the member comes from the argument and the MemberID field
                 // is ignored.
-                System.Data.SqlClient.SqlParameter paramMemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
-                System.Data.SqlClient.SqlParameter paramCategories = Command.Parameters.AddWithValue("@categories", categories);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@categories", categories);
 
                 ds = ExecuteDataSet();
                 return ds;
@@ -345,7 +345,7 @@ namespace zalvaNex.Member.Biz
 
                 InitProcCommand("crm_VisitGetByKeyField");
 
-                System.Data.SqlClient.SqlParameter paramVisitID = Command.Parameters.AddWithValue("@VisitID", VisitID);
+                Command.Parameters.AddWithValue("@VisitID", VisitID);
 
                 ds = ExecuteDataSet();
                 // A missing table or an empty first table leaves dr null and the fields untouched,
