@@ -89,7 +89,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@CrUserID", (object)CrUserID);
                 Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
                 Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
-                int num =ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -124,7 +124,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@Comment", (object)Comment);
                 Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
                 Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
-                int num = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -153,7 +153,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@GroupID", (object)groupID);
                 Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
                 Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
-                int num = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception ex)
             {

@@ -81,7 +81,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@CommandName", CommandName);
                 Command.Parameters.AddWithValue("@DenyUserID", DenyUserID);
                 Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
-                int intRowAffected = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception err)
             {
@@ -102,7 +102,7 @@ namespace zalvaNex.Member.Biz
 
                 // Matches on the key alone; no tenant name is passed.
                 Command.Parameters.AddWithValue("@DenyUsersID", DenyUsersID);
-                int intRowAffected = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception err)
             {
@@ -189,7 +189,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@DenyUserID", denyUserId);
                 Command.Parameters.AddWithValue("@CommandName", commandName);
 
-                int intRowAffected = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception err)
             {

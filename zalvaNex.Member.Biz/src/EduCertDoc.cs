@@ -149,7 +149,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@certname", this.Certname);
                 Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
                 // The outcome is not reported to the caller; only exceptions signal failure.
-                int ret=ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -179,7 +179,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@certinfoid", this.Certinfoid);
                 Command.Parameters.AddWithValue("@certfile", this.Certfile);
                 Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
-                int ret = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -211,9 +211,9 @@ namespace zalvaNex.Member.Biz
                 maparm1.Direction = ParameterDirection.ReturnValue;
 
                 Command.Parameters.AddWithValue("@certinfoid", certinfoid);
-                int iret = ExecuteNonQuery();
+                ExecuteNonQuery();
                 // Success depends only on the procedure's return code being positive; the
-                // affected-row count in iret is not consulted.
+                // affected-row count is not consulted.
                 if (maparm1.Value != null && maparm1.Value != DBNull.Value && (Convert.ToInt32(maparm1.Value) > 0))
                 {
                     ret = true;

@@ -97,7 +97,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("UpWorkerMemberID", UpWorkerMemberID);
                 Command.Parameters.AddWithValue("UpUserID", UpUserID);
 
-                int result = ExecuteNonQuery();
+                ExecuteNonQuery();
 
             }
             catch (Exception ex)
@@ -226,7 +226,7 @@ namespace zalvaNex.Member.Biz
                 // The new order travels as one string, and the procedure defines its format.
                 Command.Parameters.AddWithValue("Datas", datas);
 
-                int result = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception ex)
             {

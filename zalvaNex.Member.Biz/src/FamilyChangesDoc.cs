@@ -91,7 +91,7 @@ namespace zalvaNex.Member.Biz
         this.Command.Parameters.AddWithValue("@Comment", this.Comment);
         // Only the updater is sent; the creator and created date are left to the stored record.
         this.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
-        int result = this.ExecuteNonQuery();
+        this.ExecuteNonQuery();
       }
       catch(System.Exception err)
       {
@@ -113,7 +113,7 @@ namespace zalvaNex.Member.Biz
         // Delete passes only the ID and the acting user, so no other field needs to be loaded
         // before calling it.
         this.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
-        int result = this.ExecuteNonQuery();
+        this.ExecuteNonQuery();
 
       }
       catch(System.Exception err)

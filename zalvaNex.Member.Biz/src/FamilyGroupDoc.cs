@@ -135,7 +135,7 @@ namespace zalvaNex.Member.Biz
 
                 // The row count is not returned, so the caller cannot tell whether a row matched
                 // familyGroupId.
-                int rowsAffected = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception ex)
             {

@@ -132,7 +132,7 @@ namespace zalvaNex.Member.Biz
 				Command.Parameters.AddWithValue("@Lat", Lat);
 				Command.Parameters.AddWithValue("@Lon", Lon);
 
-				int ret = ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch (Exception ex)
 			{
@@ -155,7 +155,7 @@ namespace zalvaNex.Member.Biz
 				// Only the key is sent. The Deleted field on this instance is not changed here.
 				Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
 
-				int ret = ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch (Exception ex)
 			{
@@ -186,7 +186,7 @@ namespace zalvaNex.Member.Biz
 				Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
 				Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
 
-				int ret = ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch (Exception ex)
 			{

@@ -164,7 +164,7 @@ namespace zalvaNex.Member.Biz
                 this.Command.Parameters.AddWithValue("@AlimiChildren", AlimiChildren);
                 this.Command.Parameters.AddWithValue("@AlimiGroups", AlimiGroups);
 
-                Int32 values = this.ExecuteNonQuery();
+                this.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -305,7 +305,7 @@ namespace zalvaNex.Member.Biz
                 this.Command.Parameters.AddWithValue("@Split1", split1);
                 this.Command.Parameters.AddWithValue("@Split2", split2);
 
-                Int32 values = this.ExecuteNonQuery();
+                this.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -329,7 +329,7 @@ namespace zalvaNex.Member.Biz
                 this.Command.Parameters.AddWithValue("@Client", ClientDBDoc.ClientName);
                 this.Command.Parameters.AddWithValue("@Datas", datas);
 
-                Int32 values = this.ExecuteNonQuery();
+                this.ExecuteNonQuery();
             }
             catch (Exception ex)
             {

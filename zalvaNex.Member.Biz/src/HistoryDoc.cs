@@ -38,7 +38,7 @@ namespace zalvaNex.Member.Biz
 
                 // The scalar result is never read, so the procedure's return value has no effect
                 // here.
-                Object objResult = ExecuteScalar();
+                ExecuteScalar();
                 
             }
             catch (Exception ex)

@@ -148,7 +148,7 @@ namespace zalvaNex.Member.Biz
                 // object's connection.
                 GroupDoc GroupDoc = new GroupDoc();
                 GroupDoc.ID = GroupID;
-                DataRow drGroup = GroupDoc.FindByID();
+                GroupDoc.FindByID();
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_Create");
                 // Each member is inserted by its own call with no transaction here, so if the
@@ -170,7 +170,7 @@ namespace zalvaNex.Member.Biz
                     base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
                     base.Command.Parameters.AddWithValue("@Type", GroupDoc.Type);
                     base.Command.Parameters.AddWithValue("@RootID", GroupDoc.RootID);
-                    int iRet = base.ExecuteNonQuery();
+                    base.ExecuteNonQuery();
                 }
             }
             catch (Exception ex)
@@ -201,7 +201,7 @@ namespace zalvaNex.Member.Biz
                 base.Command.Parameters.AddWithValue("@Etc3", Etc3);
                 base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
                 base.Command.Parameters.AddWithValue("@RowIndex", RowIndex);
-                int iRet = base.ExecuteNonQuery();
+                base.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -224,7 +224,7 @@ namespace zalvaNex.Member.Biz
                 // Unlike Create, Update and UpdateBySort, this sends the UpUserID field of this
                 // object rather than the client user's ID, so callers must set it before calling.
                 base.Command.Parameters.AddWithValue("@UpUserID", UpUserID);
-                int iRet = base.ExecuteNonQuery();
+                base.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -244,7 +244,7 @@ namespace zalvaNex.Member.Biz
                 base.InitProcCommand("tb_Member2Group_RowIndexUpdate");
                 base.Command.Parameters.AddWithValue("@GroupID", groupID);
                 base.Command.Parameters.AddWithValue("@Datas", datas);
-                int iRet = base.ExecuteNonQuery();
+                base.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -271,7 +271,7 @@ namespace zalvaNex.Member.Biz
                 base.Command.Parameters.AddWithValue("@GroupID", groupID);
                 base.Command.Parameters.AddWithValue("@RowIndex", rowIndex);
                 base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
-                int iRet = base.ExecuteNonQuery();
+                base.ExecuteNonQuery();
             }
             catch (Exception ex)
             {

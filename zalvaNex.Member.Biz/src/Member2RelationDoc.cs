@@ -123,7 +123,7 @@ public class Member2RelationDoc : zalvaNex.Common.Biz.Base {
 	    Command.Parameters.AddWithValue("@RelationKey", this.RelationKey);
 	    Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
 
-	    int val = ExecuteNonQuery();
+	    ExecuteNonQuery();
 
     } catch (Exception e) { 
         throw e; 
@@ -146,7 +146,7 @@ public class Member2RelationDoc : zalvaNex.Common.Biz.Base {
 	    Command.Parameters.AddWithValue("@RelationKey", this.RelationKey);
 	    Command.Parameters.AddWithValue("@UpUserID", this.UpUserID);
 
-	    int val = ExecuteNonQuery();
+	    ExecuteNonQuery();
 
         } catch (Exception e) { 
             throw e; 

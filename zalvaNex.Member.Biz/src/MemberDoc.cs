@@ -344,7 +344,7 @@ namespace zalvaNex.Member.Biz
                 base.Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 // The affected-row count is not checked, so a MemberID that matches no row returns
                 // without error.
-                int count = base.ExecuteNonQuery();
+                base.ExecuteNonQuery();
 
             }
             catch (Exception ex)
@@ -370,7 +370,7 @@ namespace zalvaNex.Member.Biz
                 base.OpenDB();
                 base.InitProcCommand("[iMemberProc.RemoveMember]");
                 base.Command.Parameters.AddWithValue("@MemberID", MemberID);
-                int count = base.ExecuteNonQuery();
+                base.ExecuteNonQuery();
 
             }
             catch (Exception ex)
@@ -395,7 +395,7 @@ namespace zalvaNex.Member.Biz
                 base.Command.Parameters.AddWithValue("@DeletedComment", DeletedComment);
                 base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
                 base.Command.Parameters.AddWithValue("@UpUserID", UpUserID);
-                int count = base.ExecuteNonQuery();
+                base.ExecuteNonQuery();
 
             }
             catch (Exception ex)
@@ -829,7 +829,7 @@ namespace zalvaNex.Member.Biz
                 base.Command.Parameters.AddWithValue("@ClientName", ClientName);
                 base.Command.Parameters.AddWithValue("@MemberIds", memberids);
                 base.Command.Parameters.AddWithValue("@IsAlimi", isAlimi);
-                int count = base.ExecuteNonQuery();
+                base.ExecuteNonQuery();
 
             }
             catch (Exception ex)

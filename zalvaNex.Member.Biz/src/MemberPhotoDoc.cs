@@ -32,7 +32,7 @@ namespace zalvaNex.Member.Biz
                 InitProcCommand("USP_MEMBERPHOTO_UPDATE");
                 Command.Parameters.AddWithValue("@p_memberid", memberid);
                 Command.Parameters.AddWithValue("@p_photo", photo);
-                int i = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception exp){ throw exp; }
             finally { CloseDB(); }
@@ -45,7 +45,7 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("USP_MEMBERPHOTO_DELETE");
                 Command.Parameters.AddWithValue("@p_memberid", memberid);
-                int i = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception exp){ throw exp; }
             finally { CloseDB(); }

@@ -127,7 +127,7 @@ namespace zalvaNex.Member.Biz {
 				Command.Parameters.AddWithValue("@alertTime", AlertTime);
 				Command.Parameters.AddWithValue("@alertMsg", AlertMsg);
 
-				int tmp = ExecuteNonQuery();
+				ExecuteNonQuery();
 			} catch (Exception ex) {
 				throw ex;
 			} finally {
@@ -144,8 +144,7 @@ namespace zalvaNex.Member.Biz {
 				//set parameters
 				Command.Parameters.AddWithValue("@id", ID);
 
-				int tmp = ExecuteNonQuery();
-				retVal = tmp > 0;
+				retVal = ExecuteNonQuery() > 0;
 			} catch (Exception ex) {
 				throw ex;
 			} finally {
@@ -169,10 +168,9 @@ namespace zalvaNex.Member.Biz {
 				// field, including ID, as it was.
 				if ((ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0)) {
 					dr = ds.Tables[0].Rows[0];
-					// Row2Doc writes into this object and returns this, so doc is the same
-					// instance. Callers read the loaded values from the object they called
-					// FindByID on.
-					ScheduleDoc doc = Row2Doc(dr);
+					// Row2Doc writes into this object, so callers read the loaded values from
+					// the object they called FindByID on.
+					Row2Doc(dr);
 				}
 			} catch (Exception ex) {
 				throw ex;

@@ -59,7 +59,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@p_settingvalue", SettingValue);
                 Command.Parameters.AddWithValue("@p_rowindex", RowIndex);
                 Command.Parameters.AddWithValue("@p_upuserid", UpUserID);
-                int i = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception exp){ throw exp; }
             finally { CloseDB(); }
@@ -72,7 +72,7 @@ namespace zalvaNex.Member.Biz
                 OpenDB();
                 InitProcCommand("USP_SETTING_DELETE");
                 Command.Parameters.AddWithValue("@p_settingid", SettingID);
-                int i = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception exp){ throw exp; }
             finally { CloseDB(); }
@@ -107,7 +107,7 @@ namespace zalvaNex.Member.Biz
                 {
                     // Row2Doc fills this instance and returns it. The DataSet is still returned so
                     // callers can read other columns or tables.
-                    SettingDoc oDoc = Row2Doc(ds.Tables[0].Rows[0]);
+                    Row2Doc(ds.Tables[0].Rows[0]);
                 }
             }
             catch (Exception exp){ throw exp; }

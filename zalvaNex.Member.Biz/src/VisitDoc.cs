@@ -129,7 +129,7 @@ namespace zalvaNex.Member.Biz
 
 
                  
-                int result = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception exc)
             {
@@ -158,7 +158,7 @@ namespace zalvaNex.Member.Biz
                 // field.
                 Command.Parameters.AddWithValue("@UpUserID", zalvaNex.Common.Biz.ClientUserDoc.UserID);
                 
-                int result = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception exc)
             {

@@ -128,7 +128,7 @@ namespace zalvaNex.Member.Biz
                 // entry.
                 Command.Parameters.AddWithValue("@DeletedUser", ClientUserDoc.UserID);
 
-                int retVal = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception e)
             { throw e; }
