@@ -74,21 +74,21 @@ namespace zalvaNex.Member.Biz
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_Insert");
                 Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                Command.Parameters.AddWithValue("@ChkDate", ChkDate);
                 // Yr, Mo, We and Dy are always derived from ChkDate here, so any values already
                 // held in the Yr, Mo, We and Dy fields are ignored.
-                Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
-                Command.Parameters.AddWithValue("@Mo", (object)ChkDate.Month);
+                Command.Parameters.AddWithValue("@Yr", ChkDate.Year);
+                Command.Parameters.AddWithValue("@Mo", ChkDate.Month);
                 // We must be computed the same way in Creates, Update and Delete, because Delete
                 // selects rows by Yr and We.
-                Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
-                Command.Parameters.AddWithValue("@Dy", (object)ChkDate.Day);
-                Command.Parameters.AddWithValue("@Category", (object)Category);
-                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
-                Command.Parameters.AddWithValue("@CrWorkerMemberID", (object)CrWorkerMemberID);
-                Command.Parameters.AddWithValue("@CrUserID", (object)CrUserID);
-                Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
-                Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
+                Command.Parameters.AddWithValue("@We", GetWeekInYear(ChkDate));
+                Command.Parameters.AddWithValue("@Dy", ChkDate.Day);
+                Command.Parameters.AddWithValue("@Category", Category);
+                Command.Parameters.AddWithValue("@GroupID", groupID);
+                Command.Parameters.AddWithValue("@CrWorkerMemberID", CrWorkerMemberID);
+                Command.Parameters.AddWithValue("@CrUserID", CrUserID);
+                Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -112,18 +112,18 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_Update");
-                Command.Parameters.AddWithValue("@AttendChkID", (object)AttendChkID);
-                Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
-                Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
-                Command.Parameters.AddWithValue("@Mo", (object)ChkDate.Month);
-                Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
-                Command.Parameters.AddWithValue("@Dy", (object)ChkDate.Day);
-                Command.Parameters.AddWithValue("@Category", (object)Category);
-                Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
-                Command.Parameters.AddWithValue("@Chk", (object)Chk);
-                Command.Parameters.AddWithValue("@Comment", (object)Comment);
-                Command.Parameters.AddWithValue("@UpWorkerMemberID", (object)UpWorkerMemberID);
-                Command.Parameters.AddWithValue("@UpUserID", (object)UpUserID);
+                Command.Parameters.AddWithValue("@AttendChkID", AttendChkID);
+                Command.Parameters.AddWithValue("@ChkDate", ChkDate);
+                Command.Parameters.AddWithValue("@Yr", ChkDate.Year);
+                Command.Parameters.AddWithValue("@Mo", ChkDate.Month);
+                Command.Parameters.AddWithValue("@We", GetWeekInYear(ChkDate));
+                Command.Parameters.AddWithValue("@Dy", ChkDate.Day);
+                Command.Parameters.AddWithValue("@Category", Category);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@Chk", Chk);
+                Command.Parameters.AddWithValue("@Comment", Comment);
+                Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -148,11 +148,11 @@ namespace zalvaNex.Member.Biz
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_Delete");
                 Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
-                Command.Parameters.AddWithValue("@Category", (object)Category);
-                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
-                Command.Parameters.AddWithValue("@Yr", (object)ChkDate.Year);
-                Command.Parameters.AddWithValue("@We", (object)GetWeekInYear(ChkDate));
+                Command.Parameters.AddWithValue("@ChkDate", ChkDate);
+                Command.Parameters.AddWithValue("@Category", Category);
+                Command.Parameters.AddWithValue("@GroupID", groupID);
+                Command.Parameters.AddWithValue("@Yr", ChkDate.Year);
+                Command.Parameters.AddWithValue("@We", GetWeekInYear(ChkDate));
                 ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -175,9 +175,9 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_ByGroupID");
-                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
-                Command.Parameters.AddWithValue("@Category", (object)Category);
-                Command.Parameters.AddWithValue("@ChkDate", (object)ChkDate);
+                Command.Parameters.AddWithValue("@GroupID", groupID);
+                Command.Parameters.AddWithValue("@Category", Category);
+                Command.Parameters.AddWithValue("@ChkDate", ChkDate);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -203,8 +203,8 @@ namespace zalvaNex.Member.Biz
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_IsChecked");
                 Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                Command.Parameters.AddWithValue("@ChkDateStr", (object)chkDateStr);
-                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                Command.Parameters.AddWithValue("@ChkDateStr", chkDateStr);
+                Command.Parameters.AddWithValue("@GroupID", groupID);
                 // Any count above zero counts as checked. A null scalar (no rows) converts to 0
                 // and gives false.
                 if (Convert.ToInt32(this.ExecuteScalar()) > 0)
@@ -232,8 +232,8 @@ namespace zalvaNex.Member.Biz
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_ChkDatesByCategory");
                 Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                Command.Parameters.AddWithValue("@Category", (object)Category);
-                Command.Parameters.AddWithValue("@GroupID", (object)groupID);
+                Command.Parameters.AddWithValue("@Category", Category);
+                Command.Parameters.AddWithValue("@GroupID", groupID);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -257,8 +257,8 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_YearByMemberID");
-                Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
-                Command.Parameters.AddWithValue("@Yr", (object)yr);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@Yr", yr);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -282,8 +282,8 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendChk_CateoryByMemberID");
-                Command.Parameters.AddWithValue("@MemberID", (object)MemberID);
-                Command.Parameters.AddWithValue("@Category", (object)category);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@Category", category);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)
@@ -322,9 +322,9 @@ namespace zalvaNex.Member.Biz
             {
                 this.OpenDB();
                 this.InitProcCommand("AttendReportByGroup");
-                Command.Parameters.AddWithValue("@Category", (object)category);
-                Command.Parameters.AddWithValue("@Yr", (object)yr);
-                Command.Parameters.AddWithValue("@ChildGroupIDs", (object)childNodes);
+                Command.Parameters.AddWithValue("@Category", category);
+                Command.Parameters.AddWithValue("@Yr", yr);
+                Command.Parameters.AddWithValue("@ChildGroupIDs", childNodes);
                 dataSet = ExecuteDataSet();
             }
             catch (Exception ex)

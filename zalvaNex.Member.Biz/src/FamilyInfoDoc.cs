@@ -54,8 +54,8 @@ namespace zalvaNex.Member.Biz
 			Deleted = false;
 			FamilyHolderName = "";
 			// Unset coordinates are stored as 0, 0, not as missing values.
-			Lat = (double)0;
-			Lon = (double)0;
+			Lat = 0;
+			Lon = 0;
 		}
 
 		public void Create()
