@@ -197,7 +197,7 @@ namespace zalvaNex.Member.Biz
         /// </summary>
         public bool IsChecked(string chkDateStr, int groupID)
         {
-            bool flag = false;
+            bool isChecked = false;
             try
             {
                 this.OpenDB();
@@ -208,7 +208,7 @@ namespace zalvaNex.Member.Biz
                 // Any count above zero counts as checked. A null scalar (no rows) converts to 0
                 // and gives false.
                 if (Convert.ToInt32(this.ExecuteScalar()) > 0)
-                    flag = true;
+                    isChecked = true;
             }
             catch (Exception ex)
             {
@@ -218,7 +218,7 @@ namespace zalvaNex.Member.Biz
             {
                 this.CloseDB();
             }
-            return flag;
+            return isChecked;
         }
 
         /// <summary>
@@ -308,11 +308,11 @@ namespace zalvaNex.Member.Biz
             // day is kept but does not change the count.
             DateTime dateTime = new DateTime(ChkDate.Ticks);
             int year = dateTime.Year;
-            int num;
-            for (num = 1; (dateTime = dateTime.AddDays(1.0)).Year == year; ++num)
+            int days;
+            for (days = 1; (dateTime = dateTime.AddDays(1.0)).Year == year; ++days)
             {
             }
-            return num;
+            return days;
         }
 
         public DataSet AttendReportByGroup(string category, int yr, string childNodes)

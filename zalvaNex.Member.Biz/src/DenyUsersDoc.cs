@@ -46,11 +46,11 @@ namespace zalvaNex.Member.Biz
                 // UpUserID fields are never sent.
                 Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
                 Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
-                object obj = ExecuteScalar();
+                object id = ExecuteScalar();
                 // Takes the new key from the procedure's scalar result; with no result the key is
                 // reset to 0.
-                if ((obj != null) && (obj != System.DBNull.Value))
-                    this.DenyUsersID = System.Convert.ToInt32(obj);
+                if ((id != null) && (id != System.DBNull.Value))
+                    this.DenyUsersID = System.Convert.ToInt32(id);
                 else
                     this.DenyUsersID = 0;
 

@@ -242,16 +242,16 @@ namespace zalvaNex.Member.Biz
 			// This works on a copy built from the ticks, so the caller's date is never changed.
 			DateTime dateTime = new DateTime(dt.Ticks);
 			int year = dateTime.Year;
-			int num = 0;
+			int weeks = 0;
 			dateTime = dateTime.AddDays(-7.0);
 			// The loop runs at most 52 times because it stops as soon as the step crosses into the
 			// previous year.
 			while (dateTime.Year == year)
 			{
-				num++;
+				weeks++;
 				dateTime = dateTime.AddDays(-7.0);
 			}
-			return num;
+			return weeks;
 		}
 		/// <summary>
 		/// Fills this object from a row of any of the result sets. Each field is copied only when

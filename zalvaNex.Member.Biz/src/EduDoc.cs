@@ -60,9 +60,9 @@ namespace zalvaNex.Member.Biz
 
                 // A null or DBNull result leaves ID at 0, so callers can test ID == 0 to see that
                 // no id came back.
-                object obj = ExecuteScalar();
-                if ((obj != null) && (obj != DBNull.Value))
-                    ID = Convert.ToInt32(obj);
+                object id = ExecuteScalar();
+                if ((id != null) && (id != DBNull.Value))
+                    ID = Convert.ToInt32(id);
                 else
                     ID = 0;
             }

@@ -60,10 +60,10 @@ namespace zalvaNex.Member.Biz
         // CrUserID or UpUserID fields on this object.
         this.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
         this.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
-        object tempa = this.ExecuteScalar();
+        object id = this.ExecuteScalar();
 		// A null or DBNull scalar leaves FamilyChangesID at 0, so callers can treat 0 as "no row
 		// created" rather than catching a cast error.
-		if(tempa!=null && (tempa !=DBNull.Value)){ this.FamilyChangesID = Convert.ToInt32(tempa);}else{ this.FamilyChangesID=0;}
+		if(id!=null && (id !=DBNull.Value)){ this.FamilyChangesID = Convert.ToInt32(id);}else{ this.FamilyChangesID=0;}
       }
       catch(System.Exception err)
       {

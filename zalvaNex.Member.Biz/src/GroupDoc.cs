@@ -123,9 +123,9 @@ namespace zalvaNex.Member.Biz
                 this.Command.Parameters.AddWithValue("@AlimiChildren", AlimiChildren);
                 this.Command.Parameters.AddWithValue("@AlimiGroups", AlimiGroups);
 
-                Object obj = this.ExecuteScalar();
-                if (obj != null && obj != DBNull.Value)
-                    ID = Convert.ToInt32(obj);
+                Object id = this.ExecuteScalar();
+                if (id != null && id != DBNull.Value)
+                    ID = Convert.ToInt32(id);
                 else
                     ID = 0;
             }

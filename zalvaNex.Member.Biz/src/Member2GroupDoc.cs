@@ -146,9 +146,9 @@ namespace zalvaNex.Member.Biz
                 // The group is looked up once before the loop so every inserted row gets the same
                 // Type and RootID; this runs before OpenDB, so a failure here never opens this
                 // object's connection.
-                GroupDoc GroupDoc = new GroupDoc();
-                GroupDoc.ID = GroupID;
-                GroupDoc.FindByID();
+                GroupDoc groupDoc = new GroupDoc();
+                groupDoc.ID = GroupID;
+                groupDoc.FindByID();
                 base.OpenDB();
                 base.InitProcCommand("tb_Member2Group_Create");
                 // Each member is inserted by its own call with no transaction here, so if the
@@ -168,8 +168,8 @@ namespace zalvaNex.Member.Biz
                     base.Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
                     base.Command.Parameters.AddWithValue("@UpWorkerMemberID", UpWorkerMemberID);
                     base.Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
-                    base.Command.Parameters.AddWithValue("@Type", GroupDoc.Type);
-                    base.Command.Parameters.AddWithValue("@RootID", GroupDoc.RootID);
+                    base.Command.Parameters.AddWithValue("@Type", groupDoc.Type);
+                    base.Command.Parameters.AddWithValue("@RootID", groupDoc.RootID);
                     base.ExecuteNonQuery();
                 }
             }

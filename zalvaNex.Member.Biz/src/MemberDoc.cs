@@ -301,10 +301,10 @@ namespace zalvaNex.Member.Biz
 
                 // The scalar result becomes MemberID. A null or DBNull result sets it to -1, the
                 // same value the constructor uses for an unsaved record.
-                Object obj = base.ExecuteScalar();
-                if ((obj != null) && (obj != System.DBNull.Value))
+                Object id = base.ExecuteScalar();
+                if ((id != null) && (id != System.DBNull.Value))
                 {
-                    MemberID = System.Convert.ToInt32(obj);
+                    MemberID = System.Convert.ToInt32(id);
                 }
                 else
                 {

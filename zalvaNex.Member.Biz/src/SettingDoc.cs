@@ -35,10 +35,10 @@ namespace zalvaNex.Member.Biz
                 // kept.
                 Command.Parameters.AddWithValue("@p_cruserid", CrUserID);
                 Command.Parameters.AddWithValue("@p_upuserid", UpUserID);
-                object o = ExecuteScalar();
+                object id = ExecuteScalar();
                 // ExecuteScalar yields the first column of the first row. When nothing or DBNull
                 // comes back, SettingID stays 0 and no new row ID is known.
-                if ((o != null) && (o != DBNull.Value)) SettingID = Convert.ToInt32(o);
+                if ((id != null) && (id != DBNull.Value)) SettingID = Convert.ToInt32(id);
                 else SettingID = 0;
             }
             catch (Exception exp){ throw exp; }

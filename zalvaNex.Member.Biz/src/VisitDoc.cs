@@ -85,9 +85,9 @@ namespace zalvaNex.Member.Biz
  
                 // The scalar from crm_VisitCreate becomes the new VisitID; a null or DBNull result
                 // leaves VisitID at 0, so callers can test for 0 to tell that no key came back.
-                object obj = ExecuteScalar();
-                if (obj != null && !Convert.IsDBNull(obj) == true)
-                    VisitID = Convert.ToInt32(obj);
+                object id = ExecuteScalar();
+                if (id != null && !Convert.IsDBNull(id) == true)
+                    VisitID = Convert.ToInt32(id);
                 else
                     VisitID = 0;
             }
