@@ -81,7 +81,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@Mo", ChkDate.Month);
                 // We must be computed the same way in Creates, Update and Delete, because Delete
                 // selects rows by Yr and We.
-                Command.Parameters.AddWithValue("@We", GetWeekInYear(ChkDate));
+                Command.Parameters.AddWithValue("@We", DaysToYearEnd(ChkDate));
                 Command.Parameters.AddWithValue("@Dy", ChkDate.Day);
                 Command.Parameters.AddWithValue("@Category", Category);
                 Command.Parameters.AddWithValue("@GroupID", groupID);
@@ -116,7 +116,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@ChkDate", ChkDate);
                 Command.Parameters.AddWithValue("@Yr", ChkDate.Year);
                 Command.Parameters.AddWithValue("@Mo", ChkDate.Month);
-                Command.Parameters.AddWithValue("@We", GetWeekInYear(ChkDate));
+                Command.Parameters.AddWithValue("@We", DaysToYearEnd(ChkDate));
                 Command.Parameters.AddWithValue("@Dy", ChkDate.Day);
                 Command.Parameters.AddWithValue("@Category", Category);
                 Command.Parameters.AddWithValue("@MemberID", MemberID);
@@ -138,7 +138,7 @@ namespace zalvaNex.Member.Biz
 
         /// <summary>
         /// Removes the group's checks for ChkDate and Category. The Yr and We sent with them follow
-        /// the same derivation as on insert, so changing GetWeekInYear would stop Delete from
+        /// the same derivation as on insert, so changing DaysToYearEnd would stop Delete from
         /// matching rows created before the change.
         /// </summary>
         public void Delete(int groupID)
@@ -152,7 +152,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@Category", Category);
                 Command.Parameters.AddWithValue("@GroupID", groupID);
                 Command.Parameters.AddWithValue("@Yr", ChkDate.Year);
-                Command.Parameters.AddWithValue("@We", GetWeekInYear(ChkDate));
+                Command.Parameters.AddWithValue("@We", DaysToYearEnd(ChkDate));
                 ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -302,7 +302,7 @@ namespace zalvaNex.Member.Biz
         /// at 1 and adds one for each later day that stays in the same year. Dec 31 gives 1, Dec 30
         /// gives 2, and Jan 1 gives 365, or 366 in a leap year.
         /// </summary>
-        private int GetWeekInYear(DateTime ChkDate)
+        private int DaysToYearEnd(DateTime ChkDate)
         {
             // Works on a copy made from the ticks, so the caller's date is untouched. The time of
             // day is kept but does not change the count.

@@ -104,7 +104,7 @@ namespace zalvaNex.Member.Biz
 				base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
 				base.Command.Parameters.AddWithValue("@Yr", this.ChkDate.Year);
 				base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
-				base.Command.Parameters.AddWithValue("@We", this.getWeekOfMonth(this.ChkDate));
+				base.Command.Parameters.AddWithValue("@We", this.GetWeekOfYear(this.ChkDate));
 				base.Command.Parameters.AddWithValue("@Dy", this.ChkDate.Day);
 				base.Command.Parameters.AddWithValue("@EduID", this.EduID);
 				base.Command.Parameters.AddWithValue("@CrWorkerMemberID", this.CrWorkerMemberID);
@@ -138,7 +138,7 @@ namespace zalvaNex.Member.Biz
 				base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
 				// This uses the same week rule as Creates, so a changed ChkDate is stored with a
 				// recomputed week.
-				base.Command.Parameters.AddWithValue("@We", this.getWeekOfMonth(this.ChkDate));
+				base.Command.Parameters.AddWithValue("@We", this.GetWeekOfYear(this.ChkDate));
 				base.Command.Parameters.AddWithValue("@Dy", this.ChkDate.Day);
 				base.Command.Parameters.AddWithValue("@EduID", this.EduID);
 				base.Command.Parameters.AddWithValue("@MemberID", this.MemberID);
@@ -233,11 +233,11 @@ namespace zalvaNex.Member.Biz
 		}
 		/// <summary>
 		/// Returns the number of whole seven-day steps back from dt that stay inside dt's calendar
-		/// year, which equals (DayOfYear - 1) / 7. It is a zero-based week of the year, not of the
-		/// month. For example, 5 January gives 0, 10 January gives 1, and 31 December of a 365-day
+		/// year, which equals (DayOfYear - 1) / 7. It is a zero-based week of the year.
+		/// For example, 5 January gives 0, 10 January gives 1, and 31 December of a 365-day
 		/// year gives 52.
 		/// </summary>
-		private int getWeekOfMonth(DateTime dt)
+		private int GetWeekOfYear(DateTime dt)
 		{
 			// This works on a copy built from the ticks, so the caller's date is never changed.
 			DateTime dateTime = new DateTime(dt.Ticks);
