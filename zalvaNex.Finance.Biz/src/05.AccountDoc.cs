@@ -199,7 +199,7 @@ namespace zalvaNex.Finance.Biz
                 SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", this.BudgetYear);
                 SqlParameter pDatas = Command.Parameters.AddWithValue("@Datas", datas);
 
-                int ret = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception e)
             {
@@ -432,7 +432,7 @@ namespace zalvaNex.Finance.Biz
                 SqlParameter pValue = Command.Parameters.AddWithValue("@Value", value);
                 SqlParameter pUpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
-                int ret = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception e)
             {

@@ -161,7 +161,7 @@ namespace zalvaNex.Finance.Biz
                 SqlParameter sp_SlipMethod = Command.Parameters.AddWithValue("@SlipMethod", SlipMethod);
                 SqlParameter sp_UpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 SqlParameter sp_MemberNameWith = Command.Parameters.AddWithValue("@MemberNameWith", MemberNameWith);
-                int result = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }

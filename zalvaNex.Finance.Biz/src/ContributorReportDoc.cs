@@ -207,9 +207,8 @@ namespace zalvaNex.Finance.Biz
                 SqlParameter _Comment = Command.Parameters.AddWithValue("@Comment", Comment);
                 SqlParameter _AmountKind = Command.Parameters.AddWithValue("@AmountKind", AmountKind);
                 SqlParameter _UpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
-                // The affected row count is read but never checked. No matching row raises no
-                // error here.
-                int i = ExecuteNonQuery();
+                // The affected row count is not checked. No matching row raises no error here.
+                ExecuteNonQuery();
             }
             catch (Exception e)
             {
@@ -234,7 +233,7 @@ namespace zalvaNex.Finance.Biz
                 InitProcCommand("FinanceContributeReportDoc_UpdateByPublishNo");
                 SqlParameter _ContributorReportID = Command.Parameters.AddWithValue("@ContributorReportID", contributorReportID);
                 SqlParameter _PublishNo = Command.Parameters.AddWithValue("@PublishNo", publishNo);
-                int i = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception e)
             {
@@ -368,11 +367,11 @@ namespace zalvaNex.Finance.Biz
                 {
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        // The returned doc is this instance, so the lookup result lands in the
-                        // caller's own fields. When no table or no row comes back, nothing is
+                        // Row2Doc fills this instance, so the lookup result lands in the caller's
+                        // own fields. When no table or no row comes back, nothing is
                         // changed and ContributorReportID keeps the value that was searched for,
                         // so the caller cannot tell a miss from a hit by the ID alone.
-                        ContributorReportDoc doc = Row2Doc(ds.Tables[0].Rows[0]);
+                        Row2Doc(ds.Tables[0].Rows[0]);
                     }
                 }
             }
@@ -532,7 +531,7 @@ namespace zalvaNex.Finance.Biz
                         // Only the first row is loaded, even if the member has several records for
                         // PublishYear. When nothing matches, every field, including MemberID,
                         // keeps its previous value.
-                        ContributorReportDoc doc = Row2Doc(ds.Tables[0].Rows[0]);
+                        Row2Doc(ds.Tables[0].Rows[0]);
                     }
                 }
             }

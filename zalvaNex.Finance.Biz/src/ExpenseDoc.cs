@@ -132,7 +132,7 @@ namespace zalvaNex.Finance.Biz
 				// Only UpUserID is sent on update; CrUserID is not.
 				SqlParameter updatedtP	=	Command.Parameters.AddWithValue("@UpUserID",UpUserID);
 
-				int retValue = ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch (Exception e)
 			{
@@ -158,7 +158,7 @@ namespace zalvaNex.Finance.Biz
 				SqlParameter expenseIDP	=	Command.Parameters.AddWithValue("@ExpenseID",ExpenseID);
 				SqlParameter updatedtP	=	Command.Parameters.AddWithValue("@UpUserID",UpUserID);
 
-				int affected = ExecuteNonQuery();
+				ExecuteNonQuery();
 			}
 			catch (Exception e)
 			{

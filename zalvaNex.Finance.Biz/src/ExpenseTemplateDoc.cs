@@ -194,7 +194,7 @@ namespace zalvaNex.Finance.Biz
 
                 // The affected-row count is not checked, so an update that matches no row raises
                 // no error here.
-                int val = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception oEx)
             {
@@ -220,7 +220,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@ExpenseID", ExpenseID);
                 Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
-                int val = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception oEx)
             {
@@ -483,7 +483,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@AccountID", accountID);
                 Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
 
-                int val = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception oEx)
             {
@@ -510,7 +510,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@SlipDate", slipDate);
                 Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
 
-                int val = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception oEx)
             {
@@ -537,7 +537,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@SlipMethod", slipmethod);
                 Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
 
-                int val = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception oEx)
             {

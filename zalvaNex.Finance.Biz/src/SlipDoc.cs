@@ -33,7 +33,7 @@ namespace zalvaNex.Finance.Biz
 				
 				// The row count is not checked, so an ID list that matches no slips finishes
 				// without error.
-				int affectedRows = ExecuteNonQuery();
+				ExecuteNonQuery();
 
 
 			}
@@ -66,7 +66,7 @@ namespace zalvaNex.Finance.Biz
 				this.Command.Parameters.AddWithValue("@SlipDate", slipDate);
 				this.Command.Parameters.AddWithValue("@UserID", ClientUserDoc.UserID);
 				
-				int affectedRows = ExecuteNonQuery();
+				ExecuteNonQuery();
 
 
 			}
@@ -94,7 +94,7 @@ namespace zalvaNex.Finance.Biz
 				this.Command.Parameters.AddWithValue("@SlipComment", comment);
 				this.Command.Parameters.AddWithValue("@UserID", ClientUserDoc.UserID);
 				
-				int affectedRows = ExecuteNonQuery();
+				ExecuteNonQuery();
 
 
 			}
@@ -122,7 +122,7 @@ namespace zalvaNex.Finance.Biz
 				this.Command.Parameters.AddWithValue("@SlipMethod", slipmethod);
 				this.Command.Parameters.AddWithValue("@UserID", ClientUserDoc.UserID);
 				
-				int affectedRows = ExecuteNonQuery();
+				ExecuteNonQuery();
 
 
 			}
