@@ -246,7 +246,7 @@ namespace zalvaNex.Finance.Biz
                 InitProcCommand("Finace_ExpenseTemplate_FindByExpenseID");
                 Command.Parameters.AddWithValue("@ExpenseID", ExpenseID);
 
-                ds = (DataSet)ExecuteDataSet();
+                ds = ExecuteDataSet();
             }
             catch (Exception oEx)
             {
@@ -270,7 +270,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
                 Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
 
-                ds = (DataSet)ExecuteDataSet();
+                ds = ExecuteDataSet();
             }
             catch (Exception oEx)
             {
@@ -296,7 +296,7 @@ namespace zalvaNex.Finance.Biz
                 // unchanged.
                 Command.Parameters.AddWithValue("@G_Hang_Mok", search);
 
-                ds = (DataSet)ExecuteDataSet();
+                ds = ExecuteDataSet();
             }
             catch (Exception oEx)
             {
@@ -324,7 +324,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@StartDate", startdate);
                 Command.Parameters.AddWithValue("@EndDate", enddate);
 
-                ds = (DataSet)ExecuteDataSet();
+                ds = ExecuteDataSet();
             }
             catch (Exception oEx)
             {
@@ -348,7 +348,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
                 Command.Parameters.AddWithValue("@Office", office);
 
-                DataSet ds = (DataSet) ExecuteDataSet();
+                DataSet ds = ExecuteDataSet();
                 // Only the first row of the first table is loaded. When the procedure returns no
                 // row, this object is left unchanged, so callers cannot tell "not found" from a
                 // match by looking at the fields alone.
@@ -385,7 +385,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
                 Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
 
-                DataSet ds = (DataSet)ExecuteDataSet();
+                DataSet ds = ExecuteDataSet();
                 // The row the procedure returns is copied into this object, so after the call the
                 // fields describe that row rather than the template values they held before.
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -422,7 +422,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@CrUserID", ClientUserDoc.UserID);
                 Command.Parameters.AddWithValue("@UpUserID", ClientUserDoc.UserID);
 
-                DataSet ds = (DataSet)ExecuteDataSet();
+                DataSet ds = ExecuteDataSet();
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     Row2Doc(ds.Tables[0].Rows[0]);
@@ -452,7 +452,7 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
                 Command.Parameters.AddWithValue("@Datas", datas);
 
-                DataSet ds = (DataSet)ExecuteDataSet();
+                DataSet ds = ExecuteDataSet();
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     Row2Doc(ds.Tables[0].Rows[0]);
