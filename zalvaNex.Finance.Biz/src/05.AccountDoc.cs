@@ -83,16 +83,16 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountCRUD");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter pParentID = Command.Parameters.AddWithValue("@ParentID", ParentID);
-                SqlParameter pTransType = Command.Parameters.AddWithValue("@TransType", TransType);
-                SqlParameter pName = Command.Parameters.AddWithValue("@Name", Name);
-                SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter pTypeName = Command.Parameters.AddWithValue("@TypeName", TypeName);
-                SqlParameter pImageIndex = Command.Parameters.AddWithValue("@ImageIndex", ImageIndex);
-                SqlParameter pIsContribute = Command.Parameters.AddWithValue("@IsContribute", IsContribute);
-                SqlParameter pCrUserID = Command.Parameters.AddWithValue("@CrUserID", CrUserID);
-                SqlParameter pUpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ParentID", ParentID);
+                Command.Parameters.AddWithValue("@TransType", TransType);
+                Command.Parameters.AddWithValue("@Name", Name);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@TypeName", TypeName);
+                Command.Parameters.AddWithValue("@ImageIndex", ImageIndex);
+                Command.Parameters.AddWithValue("@IsContribute", IsContribute);
+                Command.Parameters.AddWithValue("@CrUserID", CrUserID);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
                 object newID = ExecuteScalar();
                 // ExecuteScalar gives null when no row comes back and DBNull when the first column
@@ -128,18 +128,18 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountCRUD");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter pAccountID = Command.Parameters.AddWithValue("@AccountID", AccountID);
-                SqlParameter pParentID = Command.Parameters.AddWithValue("@ParentID", ParentID);
-                SqlParameter pID = Command.Parameters.AddWithValue("@ID", ID);
-                SqlParameter pTransType = Command.Parameters.AddWithValue("@TransType", TransType);
-                SqlParameter pName = Command.Parameters.AddWithValue("@Name", Name);
-                SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter pTypeName = Command.Parameters.AddWithValue("@TypeName", TypeName);
-                SqlParameter pImageIndex = Command.Parameters.AddWithValue("@ImageIndex", ImageIndex);
-                SqlParameter pRowIndex = Command.Parameters.AddWithValue("@RowIndex", RowIndex);
-                SqlParameter pIsContribute = Command.Parameters.AddWithValue("@IsContribute", IsContribute);
-                SqlParameter pUpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@AccountID", AccountID);
+                Command.Parameters.AddWithValue("@ParentID", ParentID);
+                Command.Parameters.AddWithValue("@ID", ID);
+                Command.Parameters.AddWithValue("@TransType", TransType);
+                Command.Parameters.AddWithValue("@Name", Name);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@TypeName", TypeName);
+                Command.Parameters.AddWithValue("@ImageIndex", ImageIndex);
+                Command.Parameters.AddWithValue("@RowIndex", RowIndex);
+                Command.Parameters.AddWithValue("@IsContribute", IsContribute);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
                 object newID = ExecuteScalar();
                 if (newID != null && newID != DBNull.Value)
@@ -165,8 +165,8 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountDelete");
-                SqlParameter pAccountID = Command.Parameters.AddWithValue("@AccountID", AccountID);
-                SqlParameter pUpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@AccountID", AccountID);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
                 object newID = ExecuteScalar();
                 if (newID != null && newID != DBNull.Value)
@@ -195,9 +195,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountIndexUpdate");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", this.BudgetYear);
-                SqlParameter pDatas = Command.Parameters.AddWithValue("@Datas", datas);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", this.BudgetYear);
+                Command.Parameters.AddWithValue("@Datas", datas);
 
                 ExecuteNonQuery();
             }
@@ -222,8 +222,8 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountLstByBudgetYear");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
 
                 ds = ExecuteDataSet();
             }
@@ -249,9 +249,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountLstByTransType");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter pTransType = Command.Parameters.AddWithValue("@TransType", transtype);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@TransType", transtype);
 
                 ds = ExecuteDataSet();
             }
@@ -273,10 +273,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountLstByAccountName");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter pTransType = Command.Parameters.AddWithValue("@TransType", transtype);
-                SqlParameter pAccountName = Command.Parameters.AddWithValue("@AccountName", accountName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@TransType", transtype);
+                Command.Parameters.AddWithValue("@AccountName", accountName);
 
                 ds = ExecuteDataSet();
             }
@@ -302,10 +302,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountLstByAmount");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter pTransType = Command.Parameters.AddWithValue("@TransType", transtype);
-                SqlParameter pSlipDate = Command.Parameters.AddWithValue("@SlipDate", slipdate);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@TransType", transtype);
+                Command.Parameters.AddWithValue("@SlipDate", slipdate);
 
                 ds = ExecuteDataSet();
             }
@@ -331,9 +331,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountLstByGwan");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
-                SqlParameter pTransType = Command.Parameters.AddWithValue("@TransType", transType);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
+                Command.Parameters.AddWithValue("@TransType", transType);
 
                 ds = ExecuteDataSet();
             }
@@ -360,7 +360,7 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountByAccountID");
-                SqlParameter pAccountID = Command.Parameters.AddWithValue("@AccountID", AccountID);
+                Command.Parameters.AddWithValue("@AccountID", AccountID);
                 ds = ExecuteDataSet();
 
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -393,9 +393,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountByTreeID");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter pBudgetYear = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter pID = Command.Parameters.AddWithValue("@ID", ID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@ID", ID);
                 ds = ExecuteDataSet();
 
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -427,10 +427,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spFIN_AccountUpdateField");
-                SqlParameter pAccountID = Command.Parameters.AddWithValue("@AccountID", AccountID);
-                SqlParameter pField = Command.Parameters.AddWithValue("@Field", field);
-                SqlParameter pValue = Command.Parameters.AddWithValue("@Value", value);
-                SqlParameter pUpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@AccountID", AccountID);
+                Command.Parameters.AddWithValue("@Field", field);
+                Command.Parameters.AddWithValue("@Value", value);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
                 ExecuteNonQuery();
             }

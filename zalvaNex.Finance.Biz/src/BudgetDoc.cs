@@ -47,12 +47,12 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
                 InitProcCommand("sp_Budget_Create");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
-                SqlParameter p2 = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter p3 = Command.Parameters.AddWithValue("@StartDate", StartDate);
-                SqlParameter p4 = Command.Parameters.AddWithValue("@EndDate", EndDate);
-                SqlParameter p5 = Command.Parameters.AddWithValue("@CrUserID", CrUserID);
-                SqlParameter p6 = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@StartDate", StartDate);
+                Command.Parameters.AddWithValue("@EndDate", EndDate);
+                Command.Parameters.AddWithValue("@CrUserID", CrUserID);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
                 object obj = ExecuteScalar();
                 if (obj != null && obj != DBNull.Value) BudgetID = Convert.ToInt32(obj);
@@ -85,9 +85,9 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
                 InitProcCommand("sp_Budget_Delete");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
-                SqlParameter p2 = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter p3 = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
                 object obj = ExecuteScalar();
                 if (obj != null && obj != DBNull.Value) num = Convert.ToInt32(obj);
@@ -117,7 +117,7 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
                 InitProcCommand("sp_Budget_FindByNewBudgetYear");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
 
                 object obj = ExecuteScalar();
                 if (obj != null && obj != DBNull.Value) BudgetYear = Convert.ToInt32(obj);
@@ -147,8 +147,8 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
                 InitProcCommand("sp_Budget_ByDate");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
-                SqlParameter p2 = Command.Parameters.AddWithValue("@SlipDate", slipDate);
+                Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@SlipDate", slipDate);
 
                 object obj = ExecuteScalar();
                 if (obj != null && obj != DBNull.Value) BudgetYear = Convert.ToInt32(obj);
@@ -175,7 +175,7 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
                 InitProcCommand("sp_Budget_FindByAll");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
 
                 ds = ExecuteDataSet();
             }
@@ -203,9 +203,9 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
                 InitProcCommand("sp_Budget_AccountsByBudgetYear2");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
-                SqlParameter p2 = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter p3 = Command.Parameters.AddWithValue("@TransType", transType);
+                Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@TransType", transType);
 
                 ds = ExecuteDataSet();
             }
@@ -232,10 +232,10 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
                 InitProcCommand("sp_Budget_AccountsByBudgetYear3");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
-                SqlParameter p2 = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter p3 = Command.Parameters.AddWithValue("@TransType", transType);
-                SqlParameter p4 = Command.Parameters.AddWithValue("@Gwan", gwan);
+                Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@TransType", transType);
+                Command.Parameters.AddWithValue("@Gwan", gwan);
 
                 ds = ExecuteDataSet();
             }
@@ -265,8 +265,8 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
                 InitProcCommand("sp_Budget_FindByBudgetYear");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
-                SqlParameter p2 = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
 
                 ds = ExecuteDataSet();
 
@@ -302,11 +302,11 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
                 InitProcCommand("sp_Budget_SumByBudgetYear");
 
-                SqlParameter p1 = Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
-                SqlParameter p2 = Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
+                Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
                 // AddWithValue infers the parameter type from the enum, so @TransType gets the
                 // enum's underlying integer.
-                SqlParameter p3 = Command.Parameters.AddWithValue("@TransType", transType);
+                Command.Parameters.AddWithValue("@TransType", transType);
 
                 object obj = ExecuteScalar();
                 if (obj != null && obj != DBNull.Value) num = Convert.ToDecimal(obj);

@@ -92,25 +92,25 @@ namespace zalvaNex.Finance.Biz
                 InitProcCommand("spContributorCreate");
                 // Each instance also passes the client database name, so the procedure can target
                 // the right client's data. Delete and the single-record lookups do not send it.
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter sp_SpouseMemberID = Command.Parameters.AddWithValue("@SpouseMemberID", SpouseMemberID);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", MemberName);
-                SqlParameter sp_SpouseName = Command.Parameters.AddWithValue("@SpouseName", SpouseName);
-                SqlParameter sp_BirthDate = Command.Parameters.AddWithValue("@BirthDate", BirthDate);
-                SqlParameter sp_FamilyPhone = Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
-                SqlParameter sp_MobilePhone = Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
-                SqlParameter sp_MemberNo = Command.Parameters.AddWithValue("@MemberNo", MemberNo);
-                SqlParameter sp_Comment = Command.Parameters.AddWithValue("@Comment", Comment);
-                SqlParameter sp_SlipDate = Command.Parameters.AddWithValue("@SlipDate", SlipDate);
-                SqlParameter sp_BudgetYear = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter sp_TransType = Command.Parameters.AddWithValue("@TransType", TransType);
-                SqlParameter sp_AccountID = Command.Parameters.AddWithValue("@AccountID", AccountID);
-                SqlParameter sp_Amount = Command.Parameters.AddWithValue("@Amount", Amount);
-                SqlParameter sp_SlipMethod = Command.Parameters.AddWithValue("@SlipMethod", SlipMethod);
-                SqlParameter sp_CrUserID = Command.Parameters.AddWithValue("@CrUserID", CrUserID);
-                SqlParameter sp_UpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
-                SqlParameter sp_MemberNameWith = Command.Parameters.AddWithValue("@MemberNameWith", MemberNameWith);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@SpouseMemberID", SpouseMemberID);
+                Command.Parameters.AddWithValue("@MemberName", MemberName);
+                Command.Parameters.AddWithValue("@SpouseName", SpouseName);
+                Command.Parameters.AddWithValue("@BirthDate", BirthDate);
+                Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
+                Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
+                Command.Parameters.AddWithValue("@MemberNo", MemberNo);
+                Command.Parameters.AddWithValue("@Comment", Comment);
+                Command.Parameters.AddWithValue("@SlipDate", SlipDate);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@TransType", TransType);
+                Command.Parameters.AddWithValue("@AccountID", AccountID);
+                Command.Parameters.AddWithValue("@Amount", Amount);
+                Command.Parameters.AddWithValue("@SlipMethod", SlipMethod);
+                Command.Parameters.AddWithValue("@CrUserID", CrUserID);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@MemberNameWith", MemberNameWith);
 
                 object result = ExecuteScalar();
                 // The procedure's scalar result becomes the new ContributorID. A null or DBNull
@@ -139,28 +139,28 @@ namespace zalvaNex.Finance.Biz
                 // originally stored.
                 OpenDB();
                 InitProcCommand("spContributorUpdate");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
                 // SlipID and ContributorID must both be set, either by FindByID or by Row2Doc,
                 // before calling Update. Their defaults are 0.
-                SqlParameter sp_SlipID = Command.Parameters.AddWithValue("@SlipID", SlipID);
-                SqlParameter sp_ContributorID = Command.Parameters.AddWithValue("@ContributorID", ContributorID);
-                SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter sp_SpouseMemberID = Command.Parameters.AddWithValue("@SpouseMemberID", SpouseMemberID);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", MemberName);
-                SqlParameter sp_SpouseName = Command.Parameters.AddWithValue("@SpouseName", SpouseName);
-                SqlParameter sp_BirthDate = Command.Parameters.AddWithValue("@BirthDate", BirthDate);
-                SqlParameter sp_FamilyPhone = Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
-                SqlParameter sp_MobilePhone = Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
-                SqlParameter sp_MemberNo = Command.Parameters.AddWithValue("@MemberNo", MemberNo);
-                SqlParameter sp_Comment = Command.Parameters.AddWithValue("@Comment", Comment);
-                SqlParameter sp_SlipDate = Command.Parameters.AddWithValue("@SlipDate", SlipDate);
-                SqlParameter sp_BudgetYear = Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
-                SqlParameter sp_TransType = Command.Parameters.AddWithValue("@TransType", TransType);
-                SqlParameter sp_AccountID = Command.Parameters.AddWithValue("@AccountID", AccountID);
-                SqlParameter sp_Amount = Command.Parameters.AddWithValue("@Amount", Amount);
-                SqlParameter sp_SlipMethod = Command.Parameters.AddWithValue("@SlipMethod", SlipMethod);
-                SqlParameter sp_UpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
-                SqlParameter sp_MemberNameWith = Command.Parameters.AddWithValue("@MemberNameWith", MemberNameWith);
+                Command.Parameters.AddWithValue("@SlipID", SlipID);
+                Command.Parameters.AddWithValue("@ContributorID", ContributorID);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@SpouseMemberID", SpouseMemberID);
+                Command.Parameters.AddWithValue("@MemberName", MemberName);
+                Command.Parameters.AddWithValue("@SpouseName", SpouseName);
+                Command.Parameters.AddWithValue("@BirthDate", BirthDate);
+                Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
+                Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
+                Command.Parameters.AddWithValue("@MemberNo", MemberNo);
+                Command.Parameters.AddWithValue("@Comment", Comment);
+                Command.Parameters.AddWithValue("@SlipDate", SlipDate);
+                Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
+                Command.Parameters.AddWithValue("@TransType", TransType);
+                Command.Parameters.AddWithValue("@AccountID", AccountID);
+                Command.Parameters.AddWithValue("@Amount", Amount);
+                Command.Parameters.AddWithValue("@SlipMethod", SlipMethod);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@MemberNameWith", MemberNameWith);
                 ExecuteNonQuery();
             }
             catch (Exception e1) { throw e1; }
@@ -181,9 +181,9 @@ namespace zalvaNex.Finance.Biz
                 // setting these fields is therefore the one precondition for Delete.
                 OpenDB();
                 InitProcCommand("spContributorDelete");
-                SqlParameter sp_SlipID = Command.Parameters.AddWithValue("@SlipID", SlipID);
-                SqlParameter sp_ContributorID = Command.Parameters.AddWithValue("@ContributorID", ContributorID);
-                SqlParameter sp_UpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@SlipID", SlipID);
+                Command.Parameters.AddWithValue("@ContributorID", ContributorID);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 ExecuteNonQuery();
             }
             catch (Exception e1) { throw e1; }
@@ -205,7 +205,7 @@ namespace zalvaNex.Finance.Biz
                 // this object's fields untouched.
                 OpenDB();
                 InitProcCommand("spContributorFindByContributorID");
-                SqlParameter sp_ContributorID = Command.Parameters.AddWithValue("@ContributorID", ContributorID);
+                Command.Parameters.AddWithValue("@ContributorID", ContributorID);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -226,7 +226,7 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByContributorID");
-                SqlParameter sp_ContributorID = Command.Parameters.AddWithValue("@ContributorID", ContributorID);
+                Command.Parameters.AddWithValue("@ContributorID", ContributorID);
                 ds = ExecuteDataSet();
                 // Both checks are needed because a procedure can return no table at all, or a
                 // table with no rows. In either case nothing is copied, the fields keep their
@@ -260,9 +260,9 @@ namespace zalvaNex.Finance.Biz
                 // expects. accountID narrows the list to one account.
                 OpenDB();
                 InitProcCommand("spContributorFindBySlipDate");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_SlipDate = Command.Parameters.AddWithValue("@SlipDate", slipDate);
-                SqlParameter sp_AccountID = Command.Parameters.AddWithValue("@AccountID", accountID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@SlipDate", slipDate);
+                Command.Parameters.AddWithValue("@AccountID", accountID);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -278,8 +278,8 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByNoMember");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 DataSet ds = ExecuteDataSet();
                 // Loads only the first match. When no row matches, this object is left unchanged
                 // and the caller gets no signal, because the method returns void.
@@ -306,10 +306,10 @@ namespace zalvaNex.Finance.Biz
                 // class, this one does not pass the client name.
                 OpenDB();
                 InitProcCommand("spContributorFindByMember");
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -329,10 +329,10 @@ namespace zalvaNex.Finance.Biz
                 // as strings.
                 OpenDB();
                 InitProcCommand("spContributorContributeByMember");
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 object result = ExecuteScalar();
                 // A null result (no rows) or a DBNull result (SUM over no rows) leaves the total
                 // at 0. Only a real value is converted.
@@ -355,9 +355,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByMemberID");
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -372,9 +372,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByFamilyInfoID");
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_FamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -389,10 +389,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindBySpouseNameWith");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -411,9 +411,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindBySpouseName");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_BudgetYear = Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -428,10 +428,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByMemberNameWith");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -446,9 +446,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByMemberName");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_BudgetYear = Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -463,13 +463,13 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByContributorReport");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 // isFamily is forwarded as a bit flag. When true, the procedure can widen the
                 // report from the single member to the family.
-                SqlParameter sp_isFamily = Command.Parameters.AddWithValue("@isFamily", isFamily);
+                Command.Parameters.AddWithValue("@isFamily", isFamily);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -484,12 +484,12 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByMemberIDNameDates");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
-                SqlParameter sp_memberid = Command.Parameters.AddWithValue("@MemberID", memberid);
-                SqlParameter sp_isFamily = Command.Parameters.AddWithValue("@isFamily", isFamily);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@isFamily", isFamily);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -507,11 +507,11 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByMemberIDName");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_BudgetYear = Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
-                SqlParameter sp_memberid = Command.Parameters.AddWithValue("@MemberID", memberid);
-                SqlParameter sp_isFamily = Command.Parameters.AddWithValue("@isFamily", isFamily);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@isFamily", isFamily);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -526,10 +526,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByMemberNameDates");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -548,12 +548,12 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindMonthByMemberIDNameDates");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
-                SqlParameter sp_memberid = Command.Parameters.AddWithValue("@MemberID", memberid);
-                SqlParameter sp_isFamily = Command.Parameters.AddWithValue("@isFamily", isFamily);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@isFamily", isFamily);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -568,10 +568,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByAccount");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -589,11 +589,11 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindMonthByMemberIDName");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_BudgetYear = Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
-                SqlParameter sp_memberid = Command.Parameters.AddWithValue("@MemberID", memberid);
-                SqlParameter sp_isFamily = Command.Parameters.AddWithValue("@isFamily", isFamily);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@BudgetYear", budgetYear);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@isFamily", isFamily);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -611,8 +611,8 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindBySearch");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_Search = Command.Parameters.AddWithValue("@Search", search);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@Search", search);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -627,8 +627,8 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindBySlipYear");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_slipYear = Command.Parameters.AddWithValue("@slipYear", slipYear);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@slipYear", slipYear);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -643,10 +643,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindBySearchDates");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_Search = Command.Parameters.AddWithValue("@Search", search);
-                SqlParameter sp_startdate = Command.Parameters.AddWithValue("@startdate", startdate);
-                SqlParameter sp_enddate = Command.Parameters.AddWithValue("@enddate", enddate);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@Search", search);
+                Command.Parameters.AddWithValue("@startdate", startdate);
+                Command.Parameters.AddWithValue("@enddate", enddate);
                 ds = ExecuteDataSet();
                 // Assumes the first result table has Mok and Amount columns. Each row is written
                 // to the console as "Mok-Amount", for example "Mok-50000".
@@ -671,9 +671,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorContributeByMemberID");
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
                     ds = PubFunc.decimalParse (Convert.ToDecimal(result));
@@ -695,9 +695,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorContributeFamilyByMemberID");
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
                     ds = PubFunc.decimalParse(Convert.ToDecimal(result));
@@ -719,9 +719,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorContributeByFamilyInfoID");
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_FamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
                     ds = PubFunc.decimalParse(Convert.ToDecimal(result));
@@ -744,11 +744,11 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByMemberContirbute");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
-                SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberId);
-                SqlParameter sp_startdate = Command.Parameters.AddWithValue("@startdate", startdate);
-                SqlParameter sp_enddate = Command.Parameters.AddWithValue("@enddate", enddate);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@MemberID", memberId);
+                Command.Parameters.AddWithValue("@startdate", startdate);
+                Command.Parameters.AddWithValue("@enddate", enddate);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -763,10 +763,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByFamilyIContribute");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_FamilyInfoId = Command.Parameters.AddWithValue("@FamilyInfoId", familyInfoId);
-                SqlParameter sp_startdate = Command.Parameters.AddWithValue("@startdate", startdate);
-                SqlParameter sp_enddate = Command.Parameters.AddWithValue("@enddate", enddate);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@FamilyInfoId", familyInfoId);
+                Command.Parameters.AddWithValue("@startdate", startdate);
+                Command.Parameters.AddWithValue("@enddate", enddate);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -781,10 +781,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByWithContribute");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
-                SqlParameter sp_startdate = Command.Parameters.AddWithValue("@startdate", startdate);
-                SqlParameter sp_enddate = Command.Parameters.AddWithValue("@enddate", enddate);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@startdate", startdate);
+                Command.Parameters.AddWithValue("@enddate", enddate);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -799,10 +799,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByMembers");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_MemberName = Command.Parameters.AddWithValue("@MemberName", memberName);
-                SqlParameter sp_startdate = Command.Parameters.AddWithValue("@startdate", startdate);
-                SqlParameter sp_enddate = Command.Parameters.AddWithValue("@enddate", enddate);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@MemberName", memberName);
+                Command.Parameters.AddWithValue("@startdate", startdate);
+                Command.Parameters.AddWithValue("@enddate", enddate);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -822,9 +822,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorContributeByCoupleID");
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@MemberID", memberid);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
                     ds = PubFunc.decimalParse (Convert.ToDecimal(result));
@@ -844,10 +844,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByAccountSum");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
-                SqlParameter sp_mok = Command.Parameters.AddWithValue("@mok", mok);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@mok", mok);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -865,10 +865,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByAccountSumMok");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_account = Command.Parameters.AddWithValue("@account", account);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@account", account);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -886,10 +886,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByAccountSumHang");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_account = Command.Parameters.AddWithValue("@account", account);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@account", account);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }
@@ -907,10 +907,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("spContributorFindByAccountSumGwan");
-                SqlParameter sp_ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter sp_account = Command.Parameters.AddWithValue("@account", account);
-                SqlParameter sp_startdt = Command.Parameters.AddWithValue("@StartDate", startdt);
-                SqlParameter sp_enddt = Command.Parameters.AddWithValue("@EndDate", enddt);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@account", account);
+                Command.Parameters.AddWithValue("@StartDate", startdt);
+                Command.Parameters.AddWithValue("@EndDate", enddt);
                 ds = ExecuteDataSet();
             }
             catch (Exception e1) { throw e1; }

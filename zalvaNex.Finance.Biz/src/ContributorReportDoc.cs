@@ -125,28 +125,28 @@ namespace zalvaNex.Finance.Biz
                 InitProcCommand("FinanceContributeReportDoc_Insert");
                 // ClientName scopes the insert to the current client database. Lookups that send
                 // it are limited to that client too.
-                SqlParameter ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter _PublishYear = Command.Parameters.AddWithValue("@PublishYear", PublishYear);
-                SqlParameter _PublishNo = Command.Parameters.AddWithValue("@PublishNo", PublishNo);
-                SqlParameter _PublishDate = Command.Parameters.AddWithValue("@PublishDate", PublishDate);
-                SqlParameter _PublishStartdt = Command.Parameters.AddWithValue("@PublishStartdt", PublishStartdt);
-                SqlParameter _PublishEnddt = Command.Parameters.AddWithValue("@PublishEnddt", PublishEnddt);
-                SqlParameter _ApplyName = Command.Parameters.AddWithValue("@ApplyName", ApplyName);
-                SqlParameter _Amount = Command.Parameters.AddWithValue("@Amount", Amount);
-                SqlParameter _Amount2 = Command.Parameters.AddWithValue("@Amount2", Amount2);
-                SqlParameter _MemberName = Command.Parameters.AddWithValue("@MemberName", MemberName);
-                SqlParameter _MemberID = Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter _FamilyHolderName = Command.Parameters.AddWithValue("@FamilyHolderName", FamilyHolderName);
-                SqlParameter _FamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
-                SqlParameter _MobilePhone = Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
-                SqlParameter _FamilyPhone = Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
-                SqlParameter _Resno = Command.Parameters.AddWithValue("@Resno", Resno);
-                SqlParameter _Address = Command.Parameters.AddWithValue("@Address", Address);
-                SqlParameter _BirthDate = Command.Parameters.AddWithValue("@BirthDate", BirthDate);
-                SqlParameter _Comment = Command.Parameters.AddWithValue("@Comment", Comment);
-                SqlParameter _AmountKind = Command.Parameters.AddWithValue("@AmountKind", AmountKind);
-                SqlParameter _CrUserID = Command.Parameters.AddWithValue("@CrUserID", CrUserID);
-                SqlParameter _UpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@PublishYear", PublishYear);
+                Command.Parameters.AddWithValue("@PublishNo", PublishNo);
+                Command.Parameters.AddWithValue("@PublishDate", PublishDate);
+                Command.Parameters.AddWithValue("@PublishStartdt", PublishStartdt);
+                Command.Parameters.AddWithValue("@PublishEnddt", PublishEnddt);
+                Command.Parameters.AddWithValue("@ApplyName", ApplyName);
+                Command.Parameters.AddWithValue("@Amount", Amount);
+                Command.Parameters.AddWithValue("@Amount2", Amount2);
+                Command.Parameters.AddWithValue("@MemberName", MemberName);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@FamilyHolderName", FamilyHolderName);
+                Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+                Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
+                Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
+                Command.Parameters.AddWithValue("@Resno", Resno);
+                Command.Parameters.AddWithValue("@Address", Address);
+                Command.Parameters.AddWithValue("@BirthDate", BirthDate);
+                Command.Parameters.AddWithValue("@Comment", Comment);
+                Command.Parameters.AddWithValue("@AmountKind", AmountKind);
+                Command.Parameters.AddWithValue("@CrUserID", CrUserID);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 object o = ExecuteScalar();
                 // A null or DBNull scalar leaves ContributorReportID at 0, so a return value of 0
                 // means no new ID was reported back.
@@ -186,27 +186,27 @@ namespace zalvaNex.Finance.Biz
                 InitProcCommand("FinanceContributeReportDoc_Update");
                 // The row is picked by the ContributorReportID field, which must already hold a
                 // saved ID, for example from Create or FindByID.
-                SqlParameter _ContributorReportID = Command.Parameters.AddWithValue("@ContributorReportID", ContributorReportID);
-                SqlParameter _PublishYear = Command.Parameters.AddWithValue("@PublishYear", PublishYear);
-                SqlParameter _PublishNo = Command.Parameters.AddWithValue("@PublishNo", PublishNo);
-                SqlParameter _PublishDate = Command.Parameters.AddWithValue("@PublishDate", PublishDate);
-                SqlParameter _PublishStartdt = Command.Parameters.AddWithValue("@PublishStartdt", PublishStartdt);
-                SqlParameter _PublishEnddt = Command.Parameters.AddWithValue("@PublishEnddt", PublishEnddt);
-                SqlParameter _ApplyName = Command.Parameters.AddWithValue("@ApplyName", ApplyName);
-                SqlParameter _Amount = Command.Parameters.AddWithValue("@Amount", Amount);
-                SqlParameter _Amount2 = Command.Parameters.AddWithValue("@Amount2", Amount2);
-                SqlParameter _MemberName = Command.Parameters.AddWithValue("@MemberName", MemberName);
-                SqlParameter _MemberID = Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter _FamilyHolderName = Command.Parameters.AddWithValue("@FamilyHolderName", FamilyHolderName);
-                SqlParameter _FamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
-                SqlParameter _MobilePhone = Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
-                SqlParameter _FamilyPhone = Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
-                SqlParameter _Resno = Command.Parameters.AddWithValue("@Resno", Resno);
-                SqlParameter _Address = Command.Parameters.AddWithValue("@Address", Address);
-                SqlParameter _BirthDate = Command.Parameters.AddWithValue("@BirthDate", BirthDate);
-                SqlParameter _Comment = Command.Parameters.AddWithValue("@Comment", Comment);
-                SqlParameter _AmountKind = Command.Parameters.AddWithValue("@AmountKind", AmountKind);
-                SqlParameter _UpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@ContributorReportID", ContributorReportID);
+                Command.Parameters.AddWithValue("@PublishYear", PublishYear);
+                Command.Parameters.AddWithValue("@PublishNo", PublishNo);
+                Command.Parameters.AddWithValue("@PublishDate", PublishDate);
+                Command.Parameters.AddWithValue("@PublishStartdt", PublishStartdt);
+                Command.Parameters.AddWithValue("@PublishEnddt", PublishEnddt);
+                Command.Parameters.AddWithValue("@ApplyName", ApplyName);
+                Command.Parameters.AddWithValue("@Amount", Amount);
+                Command.Parameters.AddWithValue("@Amount2", Amount2);
+                Command.Parameters.AddWithValue("@MemberName", MemberName);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@FamilyHolderName", FamilyHolderName);
+                Command.Parameters.AddWithValue("@FamilyInfoID", FamilyInfoID);
+                Command.Parameters.AddWithValue("@MobilePhone", MobilePhone);
+                Command.Parameters.AddWithValue("@FamilyPhone", FamilyPhone);
+                Command.Parameters.AddWithValue("@Resno", Resno);
+                Command.Parameters.AddWithValue("@Address", Address);
+                Command.Parameters.AddWithValue("@BirthDate", BirthDate);
+                Command.Parameters.AddWithValue("@Comment", Comment);
+                Command.Parameters.AddWithValue("@AmountKind", AmountKind);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 // The affected row count is not checked. No matching row raises no error here.
                 ExecuteNonQuery();
             }
@@ -231,8 +231,8 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("FinanceContributeReportDoc_UpdateByPublishNo");
-                SqlParameter _ContributorReportID = Command.Parameters.AddWithValue("@ContributorReportID", contributorReportID);
-                SqlParameter _PublishNo = Command.Parameters.AddWithValue("@PublishNo", publishNo);
+                Command.Parameters.AddWithValue("@ContributorReportID", contributorReportID);
+                Command.Parameters.AddWithValue("@PublishNo", publishNo);
                 ExecuteNonQuery();
             }
             catch (Exception e)
@@ -257,10 +257,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("FinanceContributeReportDoc_Delete");
-                SqlParameter _ContributorReportID = Command.Parameters.AddWithValue("@ContributorReportID", ContributorReportID);
+                Command.Parameters.AddWithValue("@ContributorReportID", ContributorReportID);
                 // The current UpUserID is sent along with the ID, so the deleting user must be set
                 // before this call.
-                SqlParameter _UpUserID = Command.Parameters.AddWithValue("@UpUserID", UpUserID);
+                Command.Parameters.AddWithValue("@UpUserID", UpUserID);
                 // The count comes from the procedure's scalar result; null or DBNull is reported
                 // as 0.
                 object o = ExecuteScalar();
@@ -295,9 +295,9 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("FinanceContributeReportDoc_CountByMemberID");
-                SqlParameter ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter _MemberID = Command.Parameters.AddWithValue("@MemberID", MemberID);
-                SqlParameter _PublishYear = Command.Parameters.AddWithValue("@PublishYear", PublishYear);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@MemberID", MemberID);
+                Command.Parameters.AddWithValue("@PublishYear", PublishYear);
                 object o = ExecuteScalar();
                 if (o != null && o != DBNull.Value)
                     iResult = Convert.ToInt32(o);
@@ -328,11 +328,11 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
 
                 InitProcCommand("FinanceContributeReportDoc_FindByFamilyInfoID");
-                SqlParameter ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter _PublishYear = Command.Parameters.AddWithValue("@PublishYear", PublishYear);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@PublishYear", PublishYear);
                 // The family ID comes from the argument, but the year still comes from the
                 // PublishYear field.
-                SqlParameter _FamilyInfoID = Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
+                Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
                 ds = ExecuteDataSet();
             }
             catch (Exception e)
@@ -361,7 +361,7 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("FinanceContributeReportDoc_FindByID");
-                SqlParameter _ContributorReportID = Command.Parameters.AddWithValue("@ContributorReportID", ContributorReportID);
+                Command.Parameters.AddWithValue("@ContributorReportID", ContributorReportID);
                 DataSet ds = ExecuteDataSet();
                 if (ds.Tables.Count > 0)
                 {
@@ -399,8 +399,8 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
 
                 InitProcCommand("FinanceContributeReportDoc_FindByPublishYear");
-                SqlParameter ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter _PublishYear = Command.Parameters.AddWithValue("@PublishYear", PublishYear);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@PublishYear", PublishYear);
                 ds = ExecuteDataSet();
             }
             catch (Exception e)
@@ -429,7 +429,7 @@ namespace zalvaNex.Finance.Biz
                 InitProcCommand("FinanceContributeReportDoc_Prints");
                 // The ID list is passed through as one string, exactly as given; it is not split
                 // or checked here.
-                SqlParameter _ContributorReportIDs = Command.Parameters.AddWithValue("@ContributorReportIDs", contributorReportIDs);
+                Command.Parameters.AddWithValue("@ContributorReportIDs", contributorReportIDs);
                 ds = ExecuteDataSet();
             }
             catch (Exception e)
@@ -456,13 +456,13 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
 
                 InitProcCommand("FinanceContributeReportDoc_ContributeByAccount");
-                SqlParameter ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter _ContributeReportID = Command.Parameters.AddWithValue("@ContributorReportID", contributorReportID);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ContributorReportID", contributorReportID);
                 // The period bounds are strings handed straight to the procedure. Callers may pass
                 // NewStartdt and NewEnddt formatted as text to get the yearly range.
-                SqlParameter _Startdt = Command.Parameters.AddWithValue("@Startdt", startdt);
-                SqlParameter _Enddt = Command.Parameters.AddWithValue("@Enddt", enddt);
-                SqlParameter _MemberID = Command.Parameters.AddWithValue("@MemberID", memberID);
+                Command.Parameters.AddWithValue("@Startdt", startdt);
+                Command.Parameters.AddWithValue("@Enddt", enddt);
+                Command.Parameters.AddWithValue("@MemberID", memberID);
                 ds = ExecuteDataSet();
             }
             catch (Exception e)
@@ -489,11 +489,11 @@ namespace zalvaNex.Finance.Biz
                 OpenDB();
 
                 InitProcCommand("FinanceContributeReportDoc_ContributeByAccountFamily");
-                SqlParameter ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                SqlParameter _ContributorReportID = Command.Parameters.AddWithValue("@ContributorReportID", contributorReportID); //找大單
-                SqlParameter _Startdt = Command.Parameters.AddWithValue("@Startdt", startdt);
-                SqlParameter _Enddt = Command.Parameters.AddWithValue("@Enddt", enddt);
-                SqlParameter _MemberID = Command.Parameters.AddWithValue("@MemberID", memberid);  //找個人
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("@ContributorReportID", contributorReportID); //找大單
+                Command.Parameters.AddWithValue("@Startdt", startdt);
+                Command.Parameters.AddWithValue("@Enddt", enddt);
+                Command.Parameters.AddWithValue("@MemberID", memberid);  //找個人
                 ds = ExecuteDataSet();
             }
             catch (Exception e)
@@ -518,11 +518,10 @@ namespace zalvaNex.Finance.Biz
             {
                 OpenDB();
                 InitProcCommand("FinanceContributeReportDoc_FindByMemberID");
-                SqlParameter ClientName = Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
-                // The variable name says ContributorReportID, but it binds @MemberID from the
-                // method argument, not from the MemberID field.
-                SqlParameter _ContributorReportID = Command.Parameters.AddWithValue("@MemberID", memberID);
-                SqlParameter _PublishYear = Command.Parameters.AddWithValue("@PublishYear", PublishYear);
+                Command.Parameters.AddWithValue("@ClientName", ClientDBDoc.ClientName);
+                // @MemberID comes from the method argument, not from the MemberID field.
+                Command.Parameters.AddWithValue("@MemberID", memberID);
+                Command.Parameters.AddWithValue("@PublishYear", PublishYear);
                 DataSet ds = ExecuteDataSet();
                 if (ds.Tables.Count > 0)
                 {

@@ -63,23 +63,23 @@ namespace zalvaNex.Finance.Biz
 				InitProcCommand("spFinanceExpenseDocInsert");
 				// Most commands here send ClientDBDoc.ClientName first. FindByExpenseID and Delete
 				// do not.
-				SqlParameter ClientName	=	Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
-				SqlParameter postP	=	Command.Parameters.AddWithValue("@Post",Post);
-				SqlParameter officeP	=	Command.Parameters.AddWithValue("@Office",Office);
-				SqlParameter officeManagerP	=	Command.Parameters.AddWithValue("@OfficeManager",OfficeManager);
-				SqlParameter officePhoneP	=	Command.Parameters.AddWithValue("@OfficePhone",OfficePhone);
-				SqlParameter bankP	=	Command.Parameters.AddWithValue("@Bank",Bank);
-				SqlParameter bankMemberP	=	Command.Parameters.AddWithValue("@BankMember",BankMember);
-				SqlParameter bankNumberP	=	Command.Parameters.AddWithValue("@BankNumber",BankNumber);
-				SqlParameter commentP	=	Command.Parameters.AddWithValue("@Comment",Comment);
-				SqlParameter slipDateP	=	Command.Parameters.AddWithValue("@SlipDate",SlipDate);
-				SqlParameter budgetYearP	=	Command.Parameters.AddWithValue("@BudgetYear",BudgetYear);
-				SqlParameter transTypeP	=	Command.Parameters.AddWithValue("@TransType",TransType);
-				SqlParameter accountIDP	=	Command.Parameters.AddWithValue("@AccountID",AccountID);
-				SqlParameter amountP	=	Command.Parameters.AddWithValue("@Amount",Amount);
-				SqlParameter slipMethodP	=	Command.Parameters.AddWithValue("@SlipMethod",SlipMethod);
-				SqlParameter createdtP	=	Command.Parameters.AddWithValue("@CrUserID",CrUserID);
-				SqlParameter updatedtP	=	Command.Parameters.AddWithValue("@UpUserID",UpUserID);
+				Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
+				Command.Parameters.AddWithValue("@Post",Post);
+				Command.Parameters.AddWithValue("@Office",Office);
+				Command.Parameters.AddWithValue("@OfficeManager",OfficeManager);
+				Command.Parameters.AddWithValue("@OfficePhone",OfficePhone);
+				Command.Parameters.AddWithValue("@Bank",Bank);
+				Command.Parameters.AddWithValue("@BankMember",BankMember);
+				Command.Parameters.AddWithValue("@BankNumber",BankNumber);
+				Command.Parameters.AddWithValue("@Comment",Comment);
+				Command.Parameters.AddWithValue("@SlipDate",SlipDate);
+				Command.Parameters.AddWithValue("@BudgetYear",BudgetYear);
+				Command.Parameters.AddWithValue("@TransType",TransType);
+				Command.Parameters.AddWithValue("@AccountID",AccountID);
+				Command.Parameters.AddWithValue("@Amount",Amount);
+				Command.Parameters.AddWithValue("@SlipMethod",SlipMethod);
+				Command.Parameters.AddWithValue("@CrUserID",CrUserID);
+				Command.Parameters.AddWithValue("@UpUserID",UpUserID);
 
 				// A null or DBNull scalar sets ExpenseID to 0, so 0 means the insert procedure
 				// returned no id.
@@ -110,27 +110,27 @@ namespace zalvaNex.Finance.Biz
 			{
 				OpenDB();
 				InitProcCommand("spFinanceExpenseDocUpdate");
-				SqlParameter ClientName	=	Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
+				Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
 				// SlipID and ExpenseID are both sent, together with every editable field. Values
 				// not loaded beforehand go out as their defaults, such as empty strings and 0.
-				SqlParameter slipIDP	=	Command.Parameters.AddWithValue("@SlipID",SlipID);
-				SqlParameter expenseIDP	=	Command.Parameters.AddWithValue("@ExpenseID",ExpenseID);
-				SqlParameter postP	=	Command.Parameters.AddWithValue("@Post",Post);
-				SqlParameter officeP	=	Command.Parameters.AddWithValue("@Office",Office);
-				SqlParameter officeManagerP	=	Command.Parameters.AddWithValue("@OfficeManager",OfficeManager);
-				SqlParameter officePhoneP	=	Command.Parameters.AddWithValue("@OfficePhone",OfficePhone);
-				SqlParameter bankP	=	Command.Parameters.AddWithValue("@Bank",Bank);
-				SqlParameter bankMemberP	=	Command.Parameters.AddWithValue("@BankMember",BankMember);
-				SqlParameter bankNumberP	=	Command.Parameters.AddWithValue("@BankNumber",BankNumber);
-				SqlParameter commentP	=	Command.Parameters.AddWithValue("@Comment",Comment);
-				SqlParameter slipDateP	=	Command.Parameters.AddWithValue("@SlipDate",SlipDate);
-				SqlParameter budgetYearP	=	Command.Parameters.AddWithValue("@BudgetYear",BudgetYear);
-				SqlParameter transTypeP	=	Command.Parameters.AddWithValue("@TransType",TransType);
-				SqlParameter accountIDP	=	Command.Parameters.AddWithValue("@AccountID",AccountID);
-				SqlParameter amountP	=	Command.Parameters.AddWithValue("@Amount",Amount);
-				SqlParameter slipMethodP	=	Command.Parameters.AddWithValue("@SlipMethod",SlipMethod);
+				Command.Parameters.AddWithValue("@SlipID",SlipID);
+				Command.Parameters.AddWithValue("@ExpenseID",ExpenseID);
+				Command.Parameters.AddWithValue("@Post",Post);
+				Command.Parameters.AddWithValue("@Office",Office);
+				Command.Parameters.AddWithValue("@OfficeManager",OfficeManager);
+				Command.Parameters.AddWithValue("@OfficePhone",OfficePhone);
+				Command.Parameters.AddWithValue("@Bank",Bank);
+				Command.Parameters.AddWithValue("@BankMember",BankMember);
+				Command.Parameters.AddWithValue("@BankNumber",BankNumber);
+				Command.Parameters.AddWithValue("@Comment",Comment);
+				Command.Parameters.AddWithValue("@SlipDate",SlipDate);
+				Command.Parameters.AddWithValue("@BudgetYear",BudgetYear);
+				Command.Parameters.AddWithValue("@TransType",TransType);
+				Command.Parameters.AddWithValue("@AccountID",AccountID);
+				Command.Parameters.AddWithValue("@Amount",Amount);
+				Command.Parameters.AddWithValue("@SlipMethod",SlipMethod);
 				// Only UpUserID is sent on update; CrUserID is not.
-				SqlParameter updatedtP	=	Command.Parameters.AddWithValue("@UpUserID",UpUserID);
+				Command.Parameters.AddWithValue("@UpUserID",UpUserID);
 
 				ExecuteNonQuery();
 			}
@@ -154,9 +154,9 @@ namespace zalvaNex.Finance.Biz
 				OpenDB();
 				InitProcCommand("spFinanceExpenseDocDelete");
 				// Deletion passes SlipID, ExpenseID and UpUserID only.
-				SqlParameter slipIDP	=	Command.Parameters.AddWithValue("@SlipID",SlipID);
-				SqlParameter expenseIDP	=	Command.Parameters.AddWithValue("@ExpenseID",ExpenseID);
-				SqlParameter updatedtP	=	Command.Parameters.AddWithValue("@UpUserID",UpUserID);
+				Command.Parameters.AddWithValue("@SlipID",SlipID);
+				Command.Parameters.AddWithValue("@ExpenseID",ExpenseID);
+				Command.Parameters.AddWithValue("@UpUserID",UpUserID);
 
 				ExecuteNonQuery();
 			}
@@ -180,7 +180,7 @@ namespace zalvaNex.Finance.Biz
 				OpenDB();
 				InitProcCommand("spFinanceExpenseDocFindByExpenseID");
 				// This lookup sends only ExpenseID, with no ClientName.
-				SqlParameter expenseIDP	=	Command.Parameters.AddWithValue("@ExpenseID",ExpenseID);
+				Command.Parameters.AddWithValue("@ExpenseID",ExpenseID);
 
 				ds = ExecuteDataSet();
 			}
@@ -202,9 +202,9 @@ namespace zalvaNex.Finance.Biz
 			{
 				OpenDB();
 				InitProcCommand("spFinanceExpenseDocFindBySlipDate");
-				SqlParameter ClientName	=	Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
-				SqlParameter slipDateP	=	Command.Parameters.AddWithValue("@SlipDate",slipDate);
-				SqlParameter accountIDP	=	Command.Parameters.AddWithValue("@AccountID",accountID);
+				Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
+				Command.Parameters.AddWithValue("@SlipDate",slipDate);
+				Command.Parameters.AddWithValue("@AccountID",accountID);
 								
 				ds = ExecuteDataSet();
 			}
@@ -227,8 +227,8 @@ namespace zalvaNex.Finance.Biz
 			{
 				OpenDB();
 				InitProcCommand("spFinanceExpenseDocFindBySearch");
-				SqlParameter ClientName	=	Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
-				SqlParameter searchP	=	Command.Parameters.AddWithValue("@Search",search);
+				Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
+				Command.Parameters.AddWithValue("@Search",search);
 
 				ds = ExecuteDataSet();
 			}
@@ -251,11 +251,11 @@ namespace zalvaNex.Finance.Biz
 			{
 				OpenDB();
 				InitProcCommand("spFinanceExpenseDocFindBySearchDates");
-				SqlParameter ClientName	=	Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
-				SqlParameter searchP	=	Command.Parameters.AddWithValue("@Search",search);
+				Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
+				Command.Parameters.AddWithValue("@Search",search);
 				// The range bounds are strings, passed unparsed like SlipDate.
-				SqlParameter startdateP	=	Command.Parameters.AddWithValue("@startdate",startdate);
-				SqlParameter enddateP	=	Command.Parameters.AddWithValue("@enddate",enddate);
+				Command.Parameters.AddWithValue("@startdate",startdate);
+				Command.Parameters.AddWithValue("@enddate",enddate);
 
 				ds = ExecuteDataSet();
 			}
@@ -277,8 +277,8 @@ namespace zalvaNex.Finance.Biz
 			{
 				OpenDB();
 				InitProcCommand("spFinanceExpenseDocFindByOffice");
-				SqlParameter ClientName	=	Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
-				SqlParameter officeP	=	Command.Parameters.AddWithValue("@Office",office);
+				Command.Parameters.AddWithValue("@ClientName",ClientDBDoc.ClientName);
+				Command.Parameters.AddWithValue("@Office",office);
 
 				DataSet ds = ExecuteDataSet();
 				// Only the second result table is read, and only its first row. If the procedure
