@@ -322,7 +322,7 @@ namespace zalvaNex.Finance.Biz
         /// </summary>
         public decimal ContributeByMember(string startdt, string enddt, int memberid, string memberName)
         {
-            decimal ds = 0;
+            decimal total = 0;
             try
             {
                 // Totals the member's giving between startdt and enddt. Dates go to the procedure
@@ -337,11 +337,11 @@ namespace zalvaNex.Finance.Biz
                 // A null result (no rows) or a DBNull result (SUM over no rows) leaves the total
                 // at 0. Only a real value is converted.
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse (Convert.ToDecimal(result));
+                    total = PubFunc.decimalParse (Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
-            return ds;
+            return total;
         }
 
         #endregion
@@ -666,7 +666,7 @@ namespace zalvaNex.Finance.Biz
         public decimal ContributeByMemberID(string startdt, string enddt, int memberid)
         {
             // Totals one member's giving over the range. A period with no giving returns 0.
-            decimal ds = 0;
+            decimal total = 0;
             try
             {
                 OpenDB();
@@ -676,11 +676,11 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@MemberID", memberid);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse (Convert.ToDecimal(result));
+                    total = PubFunc.decimalParse (Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
-            return ds;
+            return total;
         }
 
         /// <summary>
@@ -690,7 +690,7 @@ namespace zalvaNex.Finance.Biz
         {
             // Sends the same parameters as ContributeByMemberID, but the procedure totals the
             // member's family instead of the member alone.
-            decimal ds = 0;
+            decimal total = 0;
             try
             {
                 OpenDB();
@@ -700,11 +700,11 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@MemberID", memberid);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse(Convert.ToDecimal(result));
+                    total = PubFunc.decimalParse(Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
-            return ds;
+            return total;
         }
 
         /// <summary>
@@ -714,7 +714,7 @@ namespace zalvaNex.Finance.Biz
         {
             // Totals giving by family id rather than by member id. The result is 0 when nothing is
             // found.
-            decimal ds = 0;
+            decimal total = 0;
             try
             {
                 OpenDB();
@@ -724,11 +724,11 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@FamilyInfoID", familyInfoID);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse(Convert.ToDecimal(result));
+                    total = PubFunc.decimalParse(Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
-            return ds;
+            return total;
         }
 
         /// <summary>
@@ -817,7 +817,7 @@ namespace zalvaNex.Finance.Biz
         {
             // Totals giving for the member's couple over the range. The result is 0 when nothing
             // is found.
-            decimal ds = 0;
+            decimal total = 0;
             try
             {
                 OpenDB();
@@ -827,11 +827,11 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@MemberID", memberid);
                 object result = ExecuteScalar();
                 if (result != null && result != DBNull.Value)
-                    ds = PubFunc.decimalParse (Convert.ToDecimal(result));
+                    total = PubFunc.decimalParse (Convert.ToDecimal(result));
             }
             catch (Exception e1) { throw e1; }
             finally { CloseDB(); }
-            return ds;
+            return total;
         }
 
         /// <summary>
