@@ -54,8 +54,8 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@CrUserID", CrUserID);
                 Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
-                object obj = ExecuteScalar();
-                if (obj != null && obj != DBNull.Value) BudgetID = Convert.ToInt32(obj);
+                object value = ExecuteScalar();
+                if (value != null && value != DBNull.Value) BudgetID = Convert.ToInt32(value);
                 else BudgetID = 0;
             }
             catch (Exception e)
@@ -79,7 +79,7 @@ namespace zalvaNex.Finance.Biz
         /// </summary>
         public int Delete()
         {
-            int num = 0;
+            int count = 0;
             try
             {
                 OpenDB();
@@ -89,9 +89,9 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@BudgetYear", BudgetYear);
                 Command.Parameters.AddWithValue("@UpUserID", UpUserID);
 
-                object obj = ExecuteScalar();
-                if (obj != null && obj != DBNull.Value) num = Convert.ToInt32(obj);
-                else num = 0;
+                object value = ExecuteScalar();
+                if (value != null && value != DBNull.Value) count = Convert.ToInt32(value);
+                else count = 0;
             }
             catch (Exception e)
             {
@@ -103,7 +103,7 @@ namespace zalvaNex.Finance.Biz
                 CloseDB();
             }
 
-            return num;
+            return count;
         }
         /// <summary>
         /// Suggests the next budget year and stores it in BudgetYear. When the procedure returns
@@ -119,8 +119,8 @@ namespace zalvaNex.Finance.Biz
 
                 Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
 
-                object obj = ExecuteScalar();
-                if (obj != null && obj != DBNull.Value) BudgetYear = Convert.ToInt32(obj);
+                object value = ExecuteScalar();
+                if (value != null && value != DBNull.Value) BudgetYear = Convert.ToInt32(value);
                 else BudgetYear = DateTime.Today.Year;
             }
             catch (Exception e)
@@ -150,8 +150,8 @@ namespace zalvaNex.Finance.Biz
                 Command.Parameters.AddWithValue("@ChurchName", ClientDBDoc.ClientName);
                 Command.Parameters.AddWithValue("@SlipDate", slipDate);
 
-                object obj = ExecuteScalar();
-                if (obj != null && obj != DBNull.Value) BudgetYear = Convert.ToInt32(obj);
+                object value = ExecuteScalar();
+                if (value != null && value != DBNull.Value) BudgetYear = Convert.ToInt32(value);
                 else BudgetYear = 0;
             }
             catch (Exception e)
@@ -296,7 +296,7 @@ namespace zalvaNex.Finance.Biz
         /// </summary>
         public decimal SumByBudgetYear(int budgetYear, AccountDoc.EnumTransType transType)
         {
-            decimal num = 0;
+            decimal sum = 0;
             try
             {
                 OpenDB();
@@ -308,8 +308,8 @@ namespace zalvaNex.Finance.Biz
                 // enum's underlying integer.
                 Command.Parameters.AddWithValue("@TransType", transType);
 
-                object obj = ExecuteScalar();
-                if (obj != null && obj != DBNull.Value) num = Convert.ToDecimal(obj);
+                object value = ExecuteScalar();
+                if (value != null && value != DBNull.Value) sum = Convert.ToDecimal(value);
             }
             catch (Exception e)
             {
@@ -320,7 +320,7 @@ namespace zalvaNex.Finance.Biz
                 CloseDB();
             }
 
-            return num;
+            return sum;
         }
 
         /// <summary>
