@@ -75,8 +75,8 @@ namespace zalvaNex.Finance.Biz
             // are reassigned.
             CrUserID = ClientUserDoc.UserID;
             UpUserID = ClientUserDoc.UserID;
-            // This evaluates to false, so a new record starts as not deleted.
-            Deleted = 0 != 0;
+            // A new record starts as not deleted.
+            Deleted = false;
             // New records default to a personal donation. Set this to
             // AmountKindValue.FamilyContribute for a household record.
             AmountKind = AmountKindValue.MyContribute;
