@@ -929,62 +929,62 @@ namespace zalvaNex.Finance.Biz
             // object from any procedure's row shape. A missing column or a DBNull value leaves the
             // field at its current value (the constructor default or an earlier load) instead of
             // throwing.
-            if (dr.Table.Columns.Contains("SlipID") != false && dr.IsNull("SlipID") != true)
+            if (dr.Table.Columns.Contains("SlipID") && !dr.IsNull("SlipID"))
                 SlipID = Convert.ToInt32(dr["SlipID"]);
-            if (dr.Table.Columns.Contains("ContributorID") != false && dr.IsNull("ContributorID") != true)
+            if (dr.Table.Columns.Contains("ContributorID") && !dr.IsNull("ContributorID"))
                 ContributorID = Convert.ToInt32(dr["ContributorID"]);
-            if (dr.Table.Columns.Contains("MemberID") != false && dr.IsNull("MemberID") != true)
+            if (dr.Table.Columns.Contains("MemberID") && !dr.IsNull("MemberID"))
                 MemberID = Convert.ToInt32(dr["MemberID"]);
-            if (dr.Table.Columns.Contains("SpouseMemberID") != false && dr.IsNull("SpouseMemberID") != true)
+            if (dr.Table.Columns.Contains("SpouseMemberID") && !dr.IsNull("SpouseMemberID"))
                 SpouseMemberID = Convert.ToInt32(dr["SpouseMemberID"]);
-            if (dr.Table.Columns.Contains("MemberName") != false && dr.IsNull("MemberName") != true)
+            if (dr.Table.Columns.Contains("MemberName") && !dr.IsNull("MemberName"))
                 MemberName = Convert.ToString(dr["MemberName"]);
-            if (dr.Table.Columns.Contains("SpouseName") != false && dr.IsNull("SpouseName") != true)
+            if (dr.Table.Columns.Contains("SpouseName") && !dr.IsNull("SpouseName"))
                 SpouseName = Convert.ToString(dr["SpouseName"]);
-            if (dr.Table.Columns.Contains("BirthDate") != false && dr.IsNull("BirthDate") != true)
+            if (dr.Table.Columns.Contains("BirthDate") && !dr.IsNull("BirthDate"))
                 BirthDate = Convert.ToString(dr["BirthDate"]);
-            if (dr.Table.Columns.Contains("FamilyPhone") != false && dr.IsNull("FamilyPhone") != true)
+            if (dr.Table.Columns.Contains("FamilyPhone") && !dr.IsNull("FamilyPhone"))
                 FamilyPhone = Convert.ToString(dr["FamilyPhone"]);
-            if (dr.Table.Columns.Contains("MobilePhone") != false && dr.IsNull("MobilePhone") != true)
+            if (dr.Table.Columns.Contains("MobilePhone") && !dr.IsNull("MobilePhone"))
                 MobilePhone = Convert.ToString(dr["MobilePhone"]);
-            if (dr.Table.Columns.Contains("MemberNo") != false && dr.IsNull("MemberNo") != true)
+            if (dr.Table.Columns.Contains("MemberNo") && !dr.IsNull("MemberNo"))
                 MemberNo = Convert.ToString(dr["MemberNo"]);
-            if (dr.Table.Columns.Contains("Comment") != false && dr.IsNull("Comment") != true)
+            if (dr.Table.Columns.Contains("Comment") && !dr.IsNull("Comment"))
                 Comment = Convert.ToString(dr["Comment"]);
-            if (dr.Table.Columns.Contains("BudgetYear") != false && dr.IsNull("BudgetYear") != true)
+            if (dr.Table.Columns.Contains("BudgetYear") && !dr.IsNull("BudgetYear"))
                 BudgetYear = Convert.ToInt32(dr["BudgetYear"]);
-            if (dr.Table.Columns.Contains("TransType") != false && dr.IsNull("TransType") != true)
+            if (dr.Table.Columns.Contains("TransType") && !dr.IsNull("TransType"))
                 TransType = Convert.ToInt32(dr["TransType"]);
-            if (dr.Table.Columns.Contains("AccountID") != false && dr.IsNull("AccountID") != true)
+            if (dr.Table.Columns.Contains("AccountID") && !dr.IsNull("AccountID"))
                 AccountID = Convert.ToInt32(dr["AccountID"]);
-            if (dr.Table.Columns.Contains("Gwan") != false && dr.IsNull("Gwan") != true)
+            if (dr.Table.Columns.Contains("Gwan") && !dr.IsNull("Gwan"))
                 Gwan = Convert.ToString(dr["Gwan"]);
-            if (dr.Table.Columns.Contains("Hang") != false && dr.IsNull("Hang") != true)
+            if (dr.Table.Columns.Contains("Hang") && !dr.IsNull("Hang"))
                 Hang = Convert.ToString(dr["Hang"]);
-            if (dr.Table.Columns.Contains("Mok") != false && dr.IsNull("Mok") != true)
+            if (dr.Table.Columns.Contains("Mok") && !dr.IsNull("Mok"))
                 Mok = Convert.ToString(dr["Mok"]);
             // Amount is read as a decimal, so fractional amounts are kept exactly.
-            if (dr.Table.Columns.Contains("Amount") != false && dr.IsNull("Amount") != true)
+            if (dr.Table.Columns.Contains("Amount") && !dr.IsNull("Amount"))
                 Amount = Convert.ToDecimal(dr["Amount"]);
-            if (dr.Table.Columns.Contains("SlipMethod") != false && dr.IsNull("SlipMethod") != true)
+            if (dr.Table.Columns.Contains("SlipMethod") && !dr.IsNull("SlipMethod"))
                 SlipMethod = Convert.ToString(dr["SlipMethod"]);
-            if (dr.Table.Columns.Contains("SlipDate") != false && dr.IsNull("SlipDate") != true)
+            if (dr.Table.Columns.Contains("SlipDate") && !dr.IsNull("SlipDate"))
                 SlipDate = Convert.ToString(dr["SlipDate"]);
             // Createdt and Updatedt are converted with Convert.ToDateTime, so a stored string
             // value must parse as a date or the conversion throws.
-            if (dr.Table.Columns.Contains("Createdt") != false && dr.IsNull("Createdt") != true)
+            if (dr.Table.Columns.Contains("Createdt") && !dr.IsNull("Createdt"))
                 Createdt = Convert.ToDateTime(dr["Createdt"]);
-            if (dr.Table.Columns.Contains("Updatedt") != false && dr.IsNull("Updatedt") != true)
+            if (dr.Table.Columns.Contains("Updatedt") && !dr.IsNull("Updatedt"))
                 Updatedt = Convert.ToDateTime(dr["Updatedt"]);
-            if (dr.Table.Columns.Contains("CrUserID") != false && dr.IsNull("CrUserID") != true)
+            if (dr.Table.Columns.Contains("CrUserID") && !dr.IsNull("CrUserID"))
                 CrUserID = dr["CrUserID"].ToString();
-            if (dr.Table.Columns.Contains("UpUserID") != false && dr.IsNull("UpUserID") != true)
+            if (dr.Table.Columns.Contains("UpUserID") && !dr.IsNull("UpUserID"))
                 UpUserID = dr["UpUserID"].ToString();
             // Deleted is loaded from the row, so a soft-deleted record can still be read into this
             // object.
-            if (dr.Table.Columns.Contains("Deleted") != false && dr.IsNull("Deleted") != true)
+            if (dr.Table.Columns.Contains("Deleted") && !dr.IsNull("Deleted"))
                 Deleted = Convert.ToBoolean(dr["Deleted"]);
-            if (dr.Table.Columns.Contains("MemberNameWith") != false && dr.IsNull("MemberNameWith") != true)
+            if (dr.Table.Columns.Contains("MemberNameWith") && !dr.IsNull("MemberNameWith"))
                 MemberNameWith = Convert.ToString(dr["MemberNameWith"]);
         }
         #endregion

@@ -555,55 +555,55 @@ namespace zalvaNex.Finance.Biz
             // field is overwritten only when the row has that column and its value is not DBNull.
             // Any other field keeps whatever it held before the call, so a partial result set
             // leaves a mix of old and new values.
-            if (dr.Table.Columns.Contains("ContributorReportID") && dr.IsNull("ContributorReportID") != true)
+            if (dr.Table.Columns.Contains("ContributorReportID") && !dr.IsNull("ContributorReportID"))
                 ContributorReportID = Convert.ToInt32(dr["ContributorReportID"]);
-            if (dr.Table.Columns.Contains("PublishYear") && dr.IsNull("PublishYear") != true)
+            if (dr.Table.Columns.Contains("PublishYear") && !dr.IsNull("PublishYear"))
                 PublishYear = Convert.ToInt32(dr["PublishYear"]);
-            if (dr.Table.Columns.Contains("PublishNo") && dr.IsNull("PublishNo") != true)
+            if (dr.Table.Columns.Contains("PublishNo") && !dr.IsNull("PublishNo"))
                 PublishNo = Convert.ToInt32(dr["PublishNo"]);
-            if (dr.Table.Columns.Contains("PublishDate") && dr.IsNull("PublishDate") != true)
+            if (dr.Table.Columns.Contains("PublishDate") && !dr.IsNull("PublishDate"))
                 PublishDate = Convert.ToString(dr["PublishDate"]);
-            if (dr.Table.Columns.Contains("PublishStartdt") && dr.IsNull("PublishStartdt") != true)
+            if (dr.Table.Columns.Contains("PublishStartdt") && !dr.IsNull("PublishStartdt"))
                 PublishStartdt = Convert.ToString(dr["PublishStartdt"]);
-            if (dr.Table.Columns.Contains("PublishEnddt") && dr.IsNull("PublishEnddt") != true)
+            if (dr.Table.Columns.Contains("PublishEnddt") && !dr.IsNull("PublishEnddt"))
                 PublishEnddt = Convert.ToString(dr["PublishEnddt"]);
-            if (dr.Table.Columns.Contains("ApplyName") && dr.IsNull("ApplyName") != true)
+            if (dr.Table.Columns.Contains("ApplyName") && !dr.IsNull("ApplyName"))
                 ApplyName = Convert.ToString(dr["ApplyName"]);
-            if (dr.Table.Columns.Contains("Amount") && dr.IsNull("Amount") != true)
+            if (dr.Table.Columns.Contains("Amount") && !dr.IsNull("Amount"))
                 Amount = Convert.ToDecimal(dr["Amount"]);
-            if (dr.Table.Columns.Contains("Amount2") && dr.IsNull("Amount2") != true)
+            if (dr.Table.Columns.Contains("Amount2") && !dr.IsNull("Amount2"))
                 Amount2 = Convert.ToDecimal(dr["Amount2"]);
-            if (dr.Table.Columns.Contains("MemberName") && dr.IsNull("MemberName") != true)
+            if (dr.Table.Columns.Contains("MemberName") && !dr.IsNull("MemberName"))
                 MemberName = Convert.ToString(dr["MemberName"]);
-            if (dr.Table.Columns.Contains("MemberID") && dr.IsNull("MemberID") != true)
+            if (dr.Table.Columns.Contains("MemberID") && !dr.IsNull("MemberID"))
                 MemberID = Convert.ToInt32(dr["MemberID"]);
-            if (dr.Table.Columns.Contains("FamilyHolderName") && dr.IsNull("FamilyHolderName") != true)
+            if (dr.Table.Columns.Contains("FamilyHolderName") && !dr.IsNull("FamilyHolderName"))
                 FamilyHolderName = Convert.ToString(dr["FamilyHolderName"]);
-            if (dr.Table.Columns.Contains("FamilyInfoID") && dr.IsNull("FamilyInfoID") != true)
+            if (dr.Table.Columns.Contains("FamilyInfoID") && !dr.IsNull("FamilyInfoID"))
                 FamilyInfoID = Convert.ToInt32(dr["FamilyInfoID"]);
-            if (dr.Table.Columns.Contains("MobilePhone") && dr.IsNull("MobilePhone") != true)
+            if (dr.Table.Columns.Contains("MobilePhone") && !dr.IsNull("MobilePhone"))
                 MobilePhone = Convert.ToString(dr["MobilePhone"]);
-            if (dr.Table.Columns.Contains("FamilyPhone") && dr.IsNull("FamilyPhone") != true)
+            if (dr.Table.Columns.Contains("FamilyPhone") && !dr.IsNull("FamilyPhone"))
                 FamilyPhone = Convert.ToString(dr["FamilyPhone"]);
-            if (dr.Table.Columns.Contains("Resno") && dr.IsNull("Resno") != true)
+            if (dr.Table.Columns.Contains("Resno") && !dr.IsNull("Resno"))
                 Resno = Convert.ToString(dr["Resno"]);
-            if (dr.Table.Columns.Contains("Address") && dr.IsNull("Address") != true)
+            if (dr.Table.Columns.Contains("Address") && !dr.IsNull("Address"))
                 Address = Convert.ToString(dr["Address"]);
-            if (dr.Table.Columns.Contains("BirthDate") && dr.IsNull("BirthDate") != true)
+            if (dr.Table.Columns.Contains("BirthDate") && !dr.IsNull("BirthDate"))
                 BirthDate = Convert.ToString(dr["BirthDate"]);
-            if (dr.Table.Columns.Contains("Comment") && dr.IsNull("Comment") != true)
+            if (dr.Table.Columns.Contains("Comment") && !dr.IsNull("Comment"))
                 Comment = Convert.ToString(dr["Comment"]);
-            if (dr.Table.Columns.Contains("AmountKind") && dr.IsNull("AmountKind") != true)
+            if (dr.Table.Columns.Contains("AmountKind") && !dr.IsNull("AmountKind"))
                 AmountKind = Convert.ToString(dr["AmountKind"]);
-            if (dr.Table.Columns.Contains("Createdt") && dr.IsNull("Createdt") != true)
+            if (dr.Table.Columns.Contains("Createdt") && !dr.IsNull("Createdt"))
                 Createdt = Convert.ToDateTime(dr["Createdt"]);
-            if (dr.Table.Columns.Contains("Updatedt") && dr.IsNull("Updatedt") != true)
+            if (dr.Table.Columns.Contains("Updatedt") && !dr.IsNull("Updatedt"))
                 Updatedt = Convert.ToDateTime(dr["Updatedt"]);
-            if (dr.Table.Columns.Contains("CrUserID") && dr.IsNull("CrUserID") != true)
+            if (dr.Table.Columns.Contains("CrUserID") && !dr.IsNull("CrUserID"))
                 CrUserID = dr["CrUserID"].ToString();
-            if (dr.Table.Columns.Contains("UpUserID") && dr.IsNull("UpUserID") != true)
+            if (dr.Table.Columns.Contains("UpUserID") && !dr.IsNull("UpUserID"))
                 UpUserID = dr["UpUserID"].ToString();
-            if (dr.Table.Columns.Contains("Deleted") && dr.IsNull("Deleted") != true)
+            if (dr.Table.Columns.Contains("Deleted") && !dr.IsNull("Deleted"))
                 Deleted = Convert.ToBoolean(dr["Deleted"]);
             return this;
 
