@@ -546,7 +546,7 @@ namespace zalvaNex.Finance.Biz
 
         ///一一等2一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一
         /// <summary>
-        /// Creates a new contributorreport object from the specified data row.
+        /// Fills this contributorreport object from the specified data row and returns it.
         /// </summary>
         ///一一等2一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一
         public ContributorReportDoc Row2Doc(DataRow dr)
