@@ -317,7 +317,7 @@ namespace zalvaNex.Finance.Biz
 
         ///一一…5一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一
         /// <summary>
-        /// Performs a free-form search for zero-or-more records matching the specified query.
+        /// Finds the contributorreport records of the given family in PublishYear.
         /// </summary>
         ///一一…5一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一
         public DataSet FindByFamilyInfoID(int familyInfoID)
@@ -388,7 +388,7 @@ namespace zalvaNex.Finance.Biz
 
         ///一一…7一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一
         /// <summary>
-        /// Performs a free-form search for zero-or-more records matching the specified query.
+        /// Finds the contributorreport records of PublishYear.
         /// </summary>
         ///一一…7一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一一
         public DataSet FindByPublishYear()
