@@ -39,14 +39,14 @@ namespace zalvaNex.Zip
         /// </summary>
         public DataTable FindBySearch(string addr)
         {
-            JusoTable outDoc = new JusoTable();
+            JusoTable table = new JusoTable();
             JusoDoc doc = new JusoDoc();
             try
             {
-                List<JusoDoc> list1 = SearchDoroApi(addr);
-                foreach (JusoDoc doc1 in list1)
+                List<JusoDoc> addresses = SearchDoroApi(addr);
+                foreach (JusoDoc address in addresses)
                 {
-                    outDoc.AddRow(doc1);                   
+                    table.AddRow(address);                   
                     
                 }
                 
@@ -61,7 +61,7 @@ namespace zalvaNex.Zip
             {               
             }
 
-            return outDoc.dataTable;
+            return table.dataTable;
             
         }
 
