@@ -393,7 +393,7 @@ namespace zalvaNex.Report
                 }
             }
             catch (IOException e) {
-                DialogResult dr = XtraMessageBox.Show("\"" + this.statePath + "\"파일은 이미 다른 프로세스에서 사용하고 있으므로 프로세스에서 액세스할 수 없습니다.\n\n" + e.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show("\"" + this.statePath + "\"파일은 이미 다른 프로세스에서 사용하고 있으므로 프로세스에서 액세스할 수 없습니다.\n\n" + e.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (XRSerializationException e) {
                 try {
@@ -404,11 +404,11 @@ namespace zalvaNex.Report
                 }
                 catch (Exception ex) {
                     System.Console.WriteLine(ex.ToString());
-                    DialogResult dr = XtraMessageBox.Show("확인을 누르시면 진행됩니다.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show("확인을 누르시면 진행됩니다.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             catch (Exception e) {
-                DialogResult dr = XtraMessageBox.Show(e.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(e.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -514,10 +514,10 @@ namespace zalvaNex.Report
             // Blank or whitespace-only prefixes are left out, so the issue number has zero, one or
             // two prefix parts depending on which of LabelNumber1 and LabelNumber2 hold text.
             if( this.LabelNumber1.ToString().Trim().Equals("") == false ) {
-                int idxAdd = this.arrIssueNumber.Add(this.LabelNumber1);
+                this.arrIssueNumber.Add(this.LabelNumber1);
             }
             if( this.LabelNumber2.ToString().Trim().Equals("") == false ) {
-                int idxAdd = this.arrIssueNumber.Add(this.LabelNumber2); 
+                this.arrIssueNumber.Add(this.LabelNumber2); 
             }
             //Number3
             string number3 = this.LabelNumber3.ToString();

@@ -26,17 +26,17 @@ namespace zalvaNex.Zip
         {
             // The column order here must match the argument order in AddRow, because rows are
             // filled by position, not by name.
-            DataColumn columnZip = dataTable.Columns.Add("AddrZip", typeof(string));
-            DataColumn columnCity = dataTable.Columns.Add("AddrCity", typeof(string));
-            DataColumn columnGu = dataTable.Columns.Add("AddrGu", typeof(string));
-            DataColumn columnDong = dataTable.Columns.Add("AddrDong", typeof(string));
-            DataColumn columnBunji = dataTable.Columns.Add("AddrBunji", typeof(string));
-            DataColumn columnAddr1 = dataTable.Columns.Add("Addr1", typeof(string));
-            DataColumn columnAddr2 = dataTable.Columns.Add("Addr2", typeof(string));
-            DataColumn columnAddress = dataTable.Columns.Add("Address", typeof(string));
+            dataTable.Columns.Add("AddrZip", typeof(string));
+            dataTable.Columns.Add("AddrCity", typeof(string));
+            dataTable.Columns.Add("AddrGu", typeof(string));
+            dataTable.Columns.Add("AddrDong", typeof(string));
+            dataTable.Columns.Add("AddrBunji", typeof(string));
+            dataTable.Columns.Add("Addr1", typeof(string));
+            dataTable.Columns.Add("Addr2", typeof(string));
+            dataTable.Columns.Add("Address", typeof(string));
             // Lat and Lon are typed as double; every other column is a string.
-            DataColumn columnLat = dataTable.Columns.Add("Lat", typeof(double));
-            DataColumn columnLon = dataTable.Columns.Add("Lon", typeof(double));                      
+            dataTable.Columns.Add("Lat", typeof(double));
+            dataTable.Columns.Add("Lon", typeof(double));                      
         }
 
         
@@ -45,7 +45,7 @@ namespace zalvaNex.Zip
         {
             // Values are matched to columns by position. Reordering either list silently puts data
             // in the wrong column.
-            DataRow newRow = dataTable.Rows.Add(
+            dataTable.Rows.Add(
                 doc.AddrZip,
                 doc.AddrCity,
                 doc.AddrGu,

@@ -40,7 +40,6 @@ namespace zalvaNex.Zip
         public DataTable FindBySearch(string addr)
         {
             JusoTable table = new JusoTable();
-            JusoDoc doc = new JusoDoc();
             try
             {
                 List<JusoDoc> addresses = SearchDoroApi(addr);
