@@ -2,7 +2,7 @@ namespace EmbeddedResources
 {
     /// <summary>
     /// Decodes the embedded blobs that BlobReader and StringResources read, with the project's own
-    /// decoder (003's ResourceDecryptor, compiled into this assembly too).
+    /// decoder (zalvaNex.Alimi.UI's ResourceDecryptor, compiled into this assembly too).
     /// </summary>
     internal static class StreamDecompressor
     {
