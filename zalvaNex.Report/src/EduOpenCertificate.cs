@@ -513,10 +513,10 @@ namespace zalvaNex.Report
             this.arrIssueNumber.Clear();
             // Blank or whitespace-only prefixes are left out, so the issue number has zero, one or
             // two prefix parts depending on which of LabelNumber1 and LabelNumber2 hold text.
-            if( this.LabelNumber1.ToString().Trim().Equals("") == false ) {
+            if( this.LabelNumber1.Trim().Equals("") == false ) {
                 this.arrIssueNumber.Add(this.LabelNumber1);
             }
-            if( this.LabelNumber2.ToString().Trim().Equals("") == false ) {
+            if( this.LabelNumber2.Trim().Equals("") == false ) {
                 this.arrIssueNumber.Add(this.LabelNumber2); 
             }
             //Number3
