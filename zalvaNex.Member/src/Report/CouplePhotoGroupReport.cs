@@ -117,7 +117,7 @@ namespace zalvaNex.Member.Report {
 				// With no matching spouse row (e.g. SpouseMemberID 0), the subreport keeps its
 				// previous DtMember, but PassParameters is still called with that ID.
 				if (foundRows.Length != 0) {
-				    DataRow NewDr = dt.Rows.Add(foundRows[0].ItemArray);
+				    dt.Rows.Add(foundRows[0].ItemArray);
 				    xrSubreport1_Report.DtMember = dt;
 				}
 				xrSubreport1_Report.PassParameters(Convert.ToInt32(oMemberID));
@@ -207,14 +207,14 @@ namespace zalvaNex.Member.Report {
 			foundRows = dtFamily.Select("FamilyInfoID=" + FamilyInfoID);
 			
 			for (int i = 0; i < foundRows.Length; i++) {
-				DataRow NewDr = dt.Rows.Add(foundRows[i].ItemArray);
+				dt.Rows.Add(foundRows[i].ItemArray);
 			}
 			DetailReportFamily.DataSource = dt;
 			
 			dt = dtGroup.Clone();
 			foundRows = dtGroup.Select("FamilyInfoID=" + FamilyInfoID);
 			for (int i = 0; i < foundRows.Length; i++) {
-				DataRow NewDr = dt.Rows.Add(foundRows[i].ItemArray);
+				dt.Rows.Add(foundRows[i].ItemArray);
 			}
 			DetailReportGroup.DataSource = dt;
 		}

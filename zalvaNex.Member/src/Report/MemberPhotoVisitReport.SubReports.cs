@@ -36,7 +36,7 @@ namespace zalvaNex.Member.Report
             findRows = EdudtTemp.Select("MemberID=" + iMemberId);
             foreach (DataRow o in findRows)
             {
-                DataRow rowTemp = subMEducationUse.Rows.Add(o.ItemArray);
+                subMEducationUse.Rows.Add(o.ItemArray);
             }
 
             

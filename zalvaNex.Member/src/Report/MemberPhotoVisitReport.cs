@@ -298,7 +298,7 @@ namespace zalvaNex.Member.Report
                 DataRow[] rows = table.Select("MemberID=" + memberID);
                 for (int i = 0; i < rows.Length; i++)
                 {
-                    DataRow row = dt.Rows.Add(rows[i].ItemArray);
+                    dt.Rows.Add(rows[i].ItemArray);
                 }
                 // This replaces only the report DataSource. The full table stays in the table
                 // field, so PassParameters can be called again with another member.

@@ -85,7 +85,7 @@ namespace zalvaNex.Member.Report
                 System.Data.DataRow[] rows = dtMember.Select("MemberID=" + memberID);
                 for (int i = 0; i < rows.Length; i++)
                 {
-                    var row = dt.Rows.Add(rows[i].ItemArray);
+                    dt.Rows.Add(rows[i].ItemArray);
                 }
 
                 // An unknown memberID leaves an empty table here, which prints no member data.
@@ -199,7 +199,7 @@ namespace zalvaNex.Member.Report
             rows = dtGroup.Select("MemberID=" + iMemberID);
             for (int i = 0; i < rows.Length; i++)
             {
-                var row = dtG.Rows.Add(rows[i].ItemArray);
+                dtG.Rows.Add(rows[i].ItemArray);
             }
 
             DetailReportGroup.DataSource = dtG;

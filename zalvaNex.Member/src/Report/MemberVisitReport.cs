@@ -270,9 +270,8 @@ namespace zalvaNex.Member.Report
 
                 for (int i = 0; i < rows_Main.Length; i++)
                 {
-                    // ItemArray copies values by position into the cloned schema. The returned row
-                    // is not used afterwards.
-                    DataRow drMain = dtMain.Rows.Add(rows_Main[i].ItemArray);
+                    // ItemArray copies values by position into the cloned schema.
+                    dtMain.Rows.Add(rows_Main[i].ItemArray);
                 }
 
                 //主資料集 DataTable
