@@ -91,8 +91,8 @@ namespace zalvaNex.Member.Report {
 		}
 		
 		void PassMemberParam(XRSubreport xrsubreport, object oMemberID) {
-			CoupleMemberReport xrSubreport1_Report = (xrsubreport.ReportSource as CoupleMemberReport);
-			if (xrSubreport1_Report != null) {
+			CoupleMemberReport memberReport = (xrsubreport.ReportSource as CoupleMemberReport);
+			if (memberReport != null) {
 				DataTable dt = dtMember.Clone();
 				DataRow[] foundRows;
 				// Run the query
@@ -101,15 +101,15 @@ namespace zalvaNex.Member.Report {
 				// table.
 				dt.Rows.Add(foundRows[0].ItemArray);
 				
-				xrSubreport1_Report.DtMember = dt;
-				xrSubreport1_Report.PassParameters(Convert.ToInt32(oMemberID));
+				memberReport.DtMember = dt;
+				memberReport.PassParameters(Convert.ToInt32(oMemberID));
 			}
 		}
 		
 		void PassSpouseParam(XRSubreport xrsubreport, object oMemberID) {
-			CoupleMemberReport xrSubreport1_Report = (xrsubreport.ReportSource as CoupleMemberReport);
+			CoupleMemberReport memberReport = (xrsubreport.ReportSource as CoupleMemberReport);
 			
-			if (xrSubreport1_Report != null) {
+			if (memberReport != null) {
 				DataTable dt = dtSpouse.Clone();
 				DataRow[] foundRows;
 				// Run the query
@@ -118,9 +118,9 @@ namespace zalvaNex.Member.Report {
 				// previous DtMember, but PassParameters is still called with that ID.
 				if (foundRows.Length != 0) {
 				    dt.Rows.Add(foundRows[0].ItemArray);
-				    xrSubreport1_Report.DtMember = dt;
+				    memberReport.DtMember = dt;
 				}
-				xrSubreport1_Report.PassParameters(Convert.ToInt32(oMemberID));
+				memberReport.PassParameters(Convert.ToInt32(oMemberID));
 			}
 		}
 		

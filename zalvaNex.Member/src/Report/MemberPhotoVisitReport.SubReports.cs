@@ -34,9 +34,9 @@ namespace zalvaNex.Member.Report
             // Education is filtered by member, not family, so each member sees only their own
             // records.
             findRows = EdudtTemp.Select("MemberID=" + iMemberId);
-            foreach (DataRow o in findRows)
+            foreach (DataRow row in findRows)
             {
-                subMEducationUse.Rows.Add(o.ItemArray);
+                subMEducationUse.Rows.Add(row.ItemArray);
             }
 
             

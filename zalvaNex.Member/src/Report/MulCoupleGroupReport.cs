@@ -72,12 +72,12 @@ namespace zalvaNex.Member.Report
             try
             {
                 // 把子报表的数据单独赋值
-                CoupleGroupReport xacGrReport = new CoupleGroupReport();
-                ((ISupportInitialize)xacGrReport).BeginInit();
+                CoupleGroupReport coupleReport = new CoupleGroupReport();
+                ((ISupportInitialize)coupleReport).BeginInit();
                 // One subreport instance serves every row, and Detail_BeforePrint refills its
                 // tables before each print.
-                this.xrSubreport1.ReportSource = xacGrReport;
-                ((ISupportInitialize)xacGrReport).EndInit();
+                this.xrSubreport1.ReportSource = coupleReport;
+                ((ISupportInitialize)coupleReport).EndInit();
             }
             catch (Exception ex)
             {
@@ -100,19 +100,19 @@ namespace zalvaNex.Member.Report
                 this.MemberDoc.MemberID = Convert.ToInt32(GetCurrentColumnValue("MemberID"));
                 this.MemberDoc.FamilyInfoID = Convert.ToInt32(GetCurrentColumnValue("FamilyInfoID"));
 
-                CoupleGroupReport xacGrReport = xrSubreport1.ReportSource as CoupleGroupReport;
-                xacGrReport.Caption = this.MemberDoc.MemberNames;
+                CoupleGroupReport coupleReport = xrSubreport1.ReportSource as CoupleGroupReport;
+                coupleReport.Caption = this.MemberDoc.MemberNames;
                 // Only the first table of each set is used. A set without tables throws, and the
                 // later assignments are skipped.
-                xacGrReport.DtMember = this.MemberDoc.FindDataSetByID(true).Tables[0];
-                xacGrReport.DtSpouse = this.MemberDoc.FindDataSetBySpouseID(true).Tables[0];
-                xacGrReport.DtFamily = this.MemberDoc.FindByFamilyInfoID().Tables[0];
+                coupleReport.DtMember = this.MemberDoc.FindDataSetByID(true).Tables[0];
+                coupleReport.DtSpouse = this.MemberDoc.FindDataSetBySpouseID(true).Tables[0];
+                coupleReport.DtFamily = this.MemberDoc.FindByFamilyInfoID().Tables[0];
 
                 this.Member2Group.MemberID = this.MemberDoc.MemberID;
                 // Groups are found by the family ID passed in, so the member ID above does not
                 // select them.
                 DataSet groupSet = this.Member2Group.FindByFamilyInfoID(this.MemberDoc.FamilyInfoID);
-                xacGrReport.DtGroup = groupSet.Tables[0];
+                coupleReport.DtGroup = groupSet.Tables[0];
             }
             catch (Exception ex)
             {

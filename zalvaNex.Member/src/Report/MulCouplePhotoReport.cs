@@ -70,12 +70,12 @@ namespace zalvaNex.Member.Report
             try
             {
                 // 把子报表的数据单独赋值
-                CouplePhotoReport xacGrReport = new CouplePhotoReport();
-                ((ISupportInitialize)xacGrReport).BeginInit();
+                CouplePhotoReport coupleReport = new CouplePhotoReport();
+                ((ISupportInitialize)coupleReport).BeginInit();
                 // A single subreport instance is kept for the whole report, and its tables are
                 // replaced for each row in Detail_BeforePrint.
-                this.xrSubreport1.ReportSource = xacGrReport;
-                ((ISupportInitialize)xacGrReport).EndInit();
+                this.xrSubreport1.ReportSource = coupleReport;
+                ((ISupportInitialize)coupleReport).EndInit();
             }
             catch (Exception ex)
             {
@@ -98,13 +98,13 @@ namespace zalvaNex.Member.Report
                 this.MemberDoc.MemberID = Convert.ToInt32(GetCurrentColumnValue("MemberID"));
                 this.MemberDoc.FamilyInfoID = Convert.ToInt32(GetCurrentColumnValue("FamilyInfoID"));
 
-                CouplePhotoReport xacGrReport = xrSubreport1.ReportSource as CouplePhotoReport;
-                xacGrReport.Caption = this.MemberDoc.MemberNames;
+                CouplePhotoReport coupleReport = xrSubreport1.ReportSource as CouplePhotoReport;
+                coupleReport.Caption = this.MemberDoc.MemberNames;
                 // Each lookup supplies only its first table. An empty set throws, and later tables
                 // stay as before.
-                xacGrReport.DtMember = this.MemberDoc.FindDataSetByID(true).Tables[0];
-                xacGrReport.DtSpouse = this.MemberDoc.FindDataSetBySpouseID(true).Tables[0];
-                xacGrReport.DtFamily = this.MemberDoc.FindByFamilyInfoID().Tables[0];
+                coupleReport.DtMember = this.MemberDoc.FindDataSetByID(true).Tables[0];
+                coupleReport.DtSpouse = this.MemberDoc.FindDataSetBySpouseID(true).Tables[0];
+                coupleReport.DtFamily = this.MemberDoc.FindByFamilyInfoID().Tables[0];
             }
             catch (Exception ex)
             {
