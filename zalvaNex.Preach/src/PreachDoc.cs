@@ -66,7 +66,7 @@ namespace zalvaNex.Preach
                 SqlParameter pPreachRtf = Command.Parameters.AddWithValue("PreachRtf", PreachRtf);
                 SqlParameter pPreachTxt = Command.Parameters.AddWithValue("PreachTxt", PreachTxt);
 
-                int result = ExecuteNonQuery();
+                ExecuteNonQuery();
             }
             catch (Exception ex)
             {

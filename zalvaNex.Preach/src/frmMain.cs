@@ -33,7 +33,7 @@ namespace zalvaNex.Preach
         private void ShowAboutDialog(object sender, ItemClickEventArgs e)
         {
             DevExpress.Utils.About.frmAbout aboutForm = new DevExpress.Utils.About.frmAbout("첳");
-            var dlgRet = aboutForm.ShowDialog();
+            aboutForm.ShowDialog();
         }
         #endregion
         #region 
@@ -160,7 +160,7 @@ namespace zalvaNex.Preach
             {
                 this.Cursor = Cursors.WaitCursor;
                 preachDoc.PreachID = preachID;
-                DataRow dr = preachDoc.FindByID();
+                preachDoc.FindByID();
 
                 this.bibleEdit.Text = preachDoc.Bible;
                 this.subjectEdit.Text = preachDoc.Subject;
@@ -172,7 +172,7 @@ namespace zalvaNex.Preach
             }
             catch (Exception ee)
             {
-                var dlgRet = XtraMessageBox.Show(ee.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(ee.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             finally
             {
@@ -201,11 +201,11 @@ namespace zalvaNex.Preach
                 preachDoc.Update();
                 lastSaveSucceeded = true;
                 this.Modified = false;
-                var dlgRet = XtraMessageBox.Show("ϴ.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show("ϴ.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ee)
             {
-                var dlgRet = XtraMessageBox.Show(ee.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show(ee.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
