@@ -137,15 +137,15 @@ namespace zalvaNex.Preach
 
             rect = RotateTextBounds(e.Graphics, e.Bounds);
 
-            Font f2 = new Font(":ü", 20f, FontStyle.Bold);
+            Font font = new Font(":ü", 20f, FontStyle.Bold);
             string sText = ".";
-            e.Graphics.DrawString(sText, f2, Brushes.Black, rect);
+            e.Graphics.DrawString(sText, font, Brushes.Black, rect);
             // Draws the same text again one pixel up and left in white over the black pass, which
             // gives a shadow effect.
             rect.X = rect.X - 1;
             rect.Y = rect.Y - 1;
-            e.Graphics.DrawString(sText, f2, Brushes.White, rect);
-            f2.Dispose();
+            e.Graphics.DrawString(sText, font, Brushes.White, rect);
+            font.Dispose();
             // Resets the transform so the rotation does not carry over into later painting with
             // this Graphics.
             e.Graphics.ResetTransform();
