@@ -26,8 +26,8 @@ namespace zalvaNex.Preach
             {
                 OpenDB();
                 InitProcCommand("UI_PreachDoc_FindByID");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
-                SqlParameter pPreachID = Command.Parameters.AddWithValue("PreachID", PreachID);
+                Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("PreachID", PreachID);
 
                 DataSet ds = ExecuteDataSet();
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -57,14 +57,14 @@ namespace zalvaNex.Preach
             {
                 OpenDB();
                 InitProcCommand("UI_PreachDoc_U");
-                SqlParameter pClientName = Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
-                SqlParameter pUserID = Command.Parameters.AddWithValue("UserID", ClientUserDoc.UserID);
-                SqlParameter pPreachID = Command.Parameters.AddWithValue("PreachID", PreachID);
-                SqlParameter pBible = Command.Parameters.AddWithValue("Bible", Bible);
-                SqlParameter pSubject = Command.Parameters.AddWithValue("Subject", Subject);
-                SqlParameter pPreachDate = Command.Parameters.AddWithValue("PreachDate", PreachDate);
-                SqlParameter pPreachRtf = Command.Parameters.AddWithValue("PreachRtf", PreachRtf);
-                SqlParameter pPreachTxt = Command.Parameters.AddWithValue("PreachTxt", PreachTxt);
+                Command.Parameters.AddWithValue("ClientName", ClientDBDoc.ClientName);
+                Command.Parameters.AddWithValue("UserID", ClientUserDoc.UserID);
+                Command.Parameters.AddWithValue("PreachID", PreachID);
+                Command.Parameters.AddWithValue("Bible", Bible);
+                Command.Parameters.AddWithValue("Subject", Subject);
+                Command.Parameters.AddWithValue("PreachDate", PreachDate);
+                Command.Parameters.AddWithValue("PreachRtf", PreachRtf);
+                Command.Parameters.AddWithValue("PreachTxt", PreachTxt);
 
                 ExecuteNonQuery();
             }
