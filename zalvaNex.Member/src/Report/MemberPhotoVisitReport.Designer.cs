@@ -9,7 +9,7 @@ namespace zalvaNex.Member.Report
     /// <summary>
     /// The designer half: builds the controls MemberPhotoVisitReport.cs declares, laid out as
     /// MemberReport's are (profile in the report header, one detail report per list), and wires
-    /// the row handler of MemberPhotoVisitReport.2.cs.
+    /// the row handler of MemberPhotoVisitReport.SubReports.cs.
     /// </summary>
     public partial class MemberPhotoVisitReport
     {
