@@ -24,7 +24,6 @@ namespace zalvaNex.Preach
 {
     public partial class frmMain : DevExpress.XtraEditors.XtraForm
     {
-        private bool lastSaveSucceeded;
         public PreachDoc PreachDoc
         {
             get { return preachDoc; }
@@ -59,14 +58,15 @@ namespace zalvaNex.Preach
             if (Modified)
             {
                 // Cancel keeps the form open. Yes saves first and lets the caller go on only when
-                // the save succeeds, and No discards and lets the caller go on.
+                // the save succeeds (a failed save leaves Modified set), and No discards and lets
+                // the caller go on.
                 var dlgRet = XtraMessageBox.Show(":弳ǳ.\n ֽϱ?", ":", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (dlgRet == System.Windows.Forms.DialogResult.Cancel)
                     return false;
                 if (dlgRet == System.Windows.Forms.DialogResult.Yes)
                 {
                     SavePreach(null, null);
-                    if (!lastSaveSucceeded)
+                    if (Modified)
                         return false;
                 }
             }
@@ -185,7 +185,6 @@ namespace zalvaNex.Preach
         {
             try
             {
-                lastSaveSucceeded = false;
                 this.Cursor = Cursors.WaitCursor;
                 preachDoc.Bible = this.bibleEdit.Text;
                 // The date is read from the editor's DateTime and stored as a short date string in
@@ -199,7 +198,6 @@ namespace zalvaNex.Preach
                 for (int i = 0; i < this.bodyEditor.Lines.Count(); i+=1)
                     preachDoc.PreachTxt += this.bodyEditor.Lines[i] + "\n";
                 preachDoc.Update();
-                lastSaveSucceeded = true;
                 this.Modified = false;
                 XtraMessageBox.Show("ϴ.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
