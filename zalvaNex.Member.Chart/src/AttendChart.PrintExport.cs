@@ -219,9 +219,8 @@ namespace zalvaNex.Member.Chart
         {
             // FilenameExtension can list several patterns. For example, "*.JPG;*.JPEG" gives the
             // filter "desc(*.JPG;*.JPEG)|*.JPG;*.JPEG", and the dialog accepts it as one entry.
-            string description = string.Format("当前图片编码[{0}]", imageCodecInfo != null ? imageCodecInfo.FormatDescription : format.ToString().ToUpper());
-            string filter = imageCodecInfo != null ? imageCodecInfo.FilenameExtension
-                : (format.Equals(System.Drawing.Imaging.ImageFormat.Icon) ? "*.ICO" : "*." + format.ToString().ToUpper());
+            string description = string.Format("当前图片编码[{0}]", ImageCodecNames.Description(imageCodecInfo, format));
+            string filter = ImageCodecNames.Extension(imageCodecInfo, format);
             // Code 100 selects the image branch, which is the only branch that uses format.
             SaveChart(description, string.Format("{0}({1})|{1}", description, filter), 100, format);
         }

@@ -337,9 +337,8 @@ namespace zalvaNex.Member.Chart
         {
             // The filter text is built from the codec's own description and extension rather than
             // fixed strings.
-            string formatDescription = string.Format("Image Files (*.{0})", imageCodecInfo != null ? imageCodecInfo.FormatDescription : format.ToString().ToUpper());
-            string extension = imageCodecInfo != null ? imageCodecInfo.FilenameExtension
-                : (format.Equals(ImageFormat.Icon) ? "*.ICO" : "*." + format.ToString().ToUpper());
+            string formatDescription = string.Format("Image Files (*.{0})", ImageCodecNames.Description(imageCodecInfo, format));
+            string extension = ImageCodecNames.Extension(imageCodecInfo, format);
             ExportTo(formatDescription, string.Format("{0}|{1}", formatDescription, extension),
                      "ExportedImage", format, true);
         }

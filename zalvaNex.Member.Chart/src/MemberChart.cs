@@ -450,13 +450,10 @@ namespace zalvaNex.Member.Chart
         {
             // The filter label is built from the codec's FormatDescription through the DB.IMAGE
             // format string. For PNG the description is "PNG".
-            // When GDI+ has no encoder for the format (as for icons), the format name and its usual
-            // extension are used instead.
-            string describe = string.Format(DB.IMAGE, imageCodecInfo != null ? imageCodecInfo.FormatDescription : format.ToString().ToUpper());
+            string describe = string.Format(DB.IMAGE, ImageCodecNames.Description(imageCodecInfo, format));
             // FilenameExtension is GDI+'s pattern list for the codec. For JPEG it is
             // "*.JPG;*.JPEG;*.JPE;*.JFIF", so one filter entry covers all of those extensions.
-            string filenameextension = imageCodecInfo != null ? imageCodecInfo.FilenameExtension
-                : (format.Equals(ImageFormat.Icon) ? "*.ICO" : "*." + format.ToString().ToUpper());
+            string filenameextension = ImageCodecNames.Extension(imageCodecInfo, format);
             ExportChart(describe, string.Format(DB.IMAGEDETAIL, describe, filenameextension), DB.IMAGEEXPORT,
                 format, false);
         }

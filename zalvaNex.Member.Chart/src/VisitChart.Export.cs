@@ -59,9 +59,8 @@ namespace zalvaNex.Member.Chart
 
         public void ExportToImage(ImageCodecInfo imageCodecInfo, ImageFormat format)
         {
-            string formatDescription = String.Format("{0} 圖像文件", imageCodecInfo != null ? imageCodecInfo.FormatDescription : format.ToString().ToUpper());
-            string extension = imageCodecInfo != null ? imageCodecInfo.FilenameExtension
-                : (format.Equals(ImageFormat.Icon) ? "*.ICO" : "*." + format.ToString().ToUpper());
+            string formatDescription = String.Format("{0} 圖像文件", ImageCodecNames.Description(imageCodecInfo, format));
+            string extension = ImageCodecNames.Extension(imageCodecInfo, format);
             // The codec's FilenameExtension is a pattern list such as "*.JPG;*.JPEG;*.JPE;*.JFIF",
             // so the filter becomes "JPEG 圖像文件|*.JPG;...". That list matches none of the SaveChart
             // cases, so image exports always fall through to the default branch.
