@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data;
-using System.Data.SqlClient;
 
 using zalvaNex.Common.Biz;
 

@@ -1,7 +1,6 @@
 using zalvaNex.Common.Biz;
 using System;
 using System.Data;
-using System.Data.SqlClient;
 namespace zalvaNex.Member.Biz
 {
 	public class EduAttendDoc : Base
