@@ -136,6 +136,8 @@ namespace zalvaNex.Tests
             Assert.Equal(new[] { 1, 2, 2, 3 }, dates.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["ChkCnt"])));
 
             var march = new AttendDoc { ChkDate = new DateTime(2023, 3, 5), Category = "주일예배" };
+            march.Row2Doc(march.FindByGroupID(group).Tables[0].Rows[0]);
+            Assert.Equal(10, march.We);
             march.Delete(group);
             Assert.False(march.IsChecked("2023-03-05", group));
             grid = march.AttendReportByGroup("주일예배", 2023, group.ToString()).Tables[0];

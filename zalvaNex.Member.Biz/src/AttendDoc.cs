@@ -80,7 +80,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@Mo", ChkDate.Month);
                 // We must be computed the same way in Creates, Update and Delete, because Delete
                 // selects rows by Yr and We.
-                Command.Parameters.AddWithValue("@We", DaysToYearEnd(ChkDate));
+                Command.Parameters.AddWithValue("@We", GetWeekInYear(ChkDate));
                 Command.Parameters.AddWithValue("@Dy", ChkDate.Day);
                 Command.Parameters.AddWithValue("@Category", Category);
                 Command.Parameters.AddWithValue("@GroupID", groupID);
@@ -115,7 +115,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@ChkDate", ChkDate);
                 Command.Parameters.AddWithValue("@Yr", ChkDate.Year);
                 Command.Parameters.AddWithValue("@Mo", ChkDate.Month);
-                Command.Parameters.AddWithValue("@We", DaysToYearEnd(ChkDate));
+                Command.Parameters.AddWithValue("@We", GetWeekInYear(ChkDate));
                 Command.Parameters.AddWithValue("@Dy", ChkDate.Day);
                 Command.Parameters.AddWithValue("@Category", Category);
                 Command.Parameters.AddWithValue("@MemberID", MemberID);
@@ -137,7 +137,7 @@ namespace zalvaNex.Member.Biz
 
         /// <summary>
         /// Removes the group's checks for ChkDate and Category. The Yr and We sent with them follow
-        /// the same derivation as on insert, so changing DaysToYearEnd would stop Delete from
+        /// the same derivation as on insert, so changing GetWeekInYear would stop Delete from
         /// matching rows created before the change.
         /// </summary>
         public void Delete(int groupID)
@@ -151,7 +151,7 @@ namespace zalvaNex.Member.Biz
                 Command.Parameters.AddWithValue("@Category", Category);
                 Command.Parameters.AddWithValue("@GroupID", groupID);
                 Command.Parameters.AddWithValue("@Yr", ChkDate.Year);
-                Command.Parameters.AddWithValue("@We", DaysToYearEnd(ChkDate));
+                Command.Parameters.AddWithValue("@We", GetWeekInYear(ChkDate));
                 ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -297,21 +297,21 @@ namespace zalvaNex.Member.Biz
         }
 
         /// <summary>
-        /// Counts the days from ChkDate to the end of its year, including ChkDate itself. It starts
-        /// at 1 and adds one for each later day that stays in the same year. Dec 31 gives 1, Dec 30
-        /// gives 2, and Jan 1 gives 365, or 366 in a leap year.
+        /// The week of the year of ChkDate, starting at 1 and adding one for each seven-day step
+        /// back that stays in the same year: week n holds days 7(n-1)+1 to 7n of the year, as in
+        /// the yearly report. Jan 1 to 7 give 1, Jan 8 gives 2, and Dec 31 gives 53.
         /// </summary>
-        private int DaysToYearEnd(DateTime ChkDate)
+        private int GetWeekInYear(DateTime ChkDate)
         {
             // Works on a copy made from the ticks, so the caller's date is untouched. The time of
             // day is kept but does not change the count.
             DateTime dateTime = new DateTime(ChkDate.Ticks);
             int year = dateTime.Year;
-            int days;
-            for (days = 1; (dateTime = dateTime.AddDays(1.0)).Year == year; ++days)
+            int week;
+            for (week = 1; (dateTime = dateTime.AddDays(-7.0)).Year == year; ++week)
             {
             }
-            return days;
+            return week;
         }
 
         public DataSet AttendReportByGroup(string category, int yr, string childNodes)
