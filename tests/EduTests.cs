@@ -54,6 +54,7 @@ namespace zalvaNex.Tests
             Assert.Equal("명동", kimsCheck.Dong);
             Assert.Equal("04524", kimsCheck.Zip);
             Assert.Equal("2024-03-03", kimsCheck.StartDt);
+            Assert.Equal(2, kimsCheck.We); // 17 March: the third week of the month, counted from 0
             Assert.True(kimsCheck.UserChecked && kimsCheck.Chk);
             Assert.Equal(new[] { 3, 1 }, last.Select(r => Convert.ToInt32(r["ChkCnt"])));
             Assert.Equal(new[] { 100.0, 33.3 }, last.Select(r => Convert.ToDouble(r["ChkRate"])));

@@ -103,7 +103,7 @@ namespace zalvaNex.Member.Biz
 				base.Command.Parameters.AddWithValue("@ChkDate", this.ChkDate);
 				base.Command.Parameters.AddWithValue("@Yr", this.ChkDate.Year);
 				base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
-				base.Command.Parameters.AddWithValue("@We", this.GetWeekOfYear(this.ChkDate));
+				base.Command.Parameters.AddWithValue("@We", this.GetWeekOfMonth(this.ChkDate));
 				base.Command.Parameters.AddWithValue("@Dy", this.ChkDate.Day);
 				base.Command.Parameters.AddWithValue("@EduID", this.EduID);
 				base.Command.Parameters.AddWithValue("@CrWorkerMemberID", this.CrWorkerMemberID);
@@ -137,7 +137,7 @@ namespace zalvaNex.Member.Biz
 				base.Command.Parameters.AddWithValue("@Mo", this.ChkDate.Month);
 				// This uses the same week rule as Creates, so a changed ChkDate is stored with a
 				// recomputed week.
-				base.Command.Parameters.AddWithValue("@We", this.GetWeekOfYear(this.ChkDate));
+				base.Command.Parameters.AddWithValue("@We", this.GetWeekOfMonth(this.ChkDate));
 				base.Command.Parameters.AddWithValue("@Dy", this.ChkDate.Day);
 				base.Command.Parameters.AddWithValue("@EduID", this.EduID);
 				base.Command.Parameters.AddWithValue("@MemberID", this.MemberID);
@@ -232,20 +232,19 @@ namespace zalvaNex.Member.Biz
 		}
 		/// <summary>
 		/// Returns the number of whole seven-day steps back from dt that stay inside dt's calendar
-		/// year, which equals (DayOfYear - 1) / 7. It is a zero-based week of the year.
-		/// For example, 5 January gives 0, 10 January gives 1, and 31 December of a 365-day
-		/// year gives 52.
+		/// month, which equals (Day - 1) / 7. It is a zero-based week of the month.
+		/// For example, 5 March gives 0, 10 March gives 1, and 31 March gives 4.
 		/// </summary>
-		private int GetWeekOfYear(DateTime dt)
+		private int GetWeekOfMonth(DateTime dt)
 		{
 			// This works on a copy built from the ticks, so the caller's date is never changed.
 			DateTime dateTime = new DateTime(dt.Ticks);
-			int year = dateTime.Year;
+			int month = dateTime.Month;
 			int weeks = 0;
 			dateTime = dateTime.AddDays(-7.0);
-			// The loop runs at most 52 times because it stops as soon as the step crosses into the
-			// previous year.
-			while (dateTime.Year == year)
+			// The loop runs at most 4 times because it stops as soon as the step crosses into the
+			// previous month.
+			while (dateTime.Month == month)
 			{
 				weeks++;
 				dateTime = dateTime.AddDays(-7.0);
