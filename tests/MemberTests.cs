@@ -123,6 +123,7 @@ namespace zalvaNex.Tests
 
             // found from either family, the other one related
             Assert.Single(g.FindByFamilyInfoId(f2, FamilyGroupDoc.FamilyTypes.Second).Tables[0].Rows);
+            Assert.Empty(g.FindByFamilyInfoId(f2, FamilyGroupDoc.FamilyTypes.First).Tables[0].Rows);
             DataRow other = g.FindByRelation(f1, FamilyGroupDoc.FamilyTypes.First).Tables[0].Rows[0];
             Assert.Equal(f2, Convert.ToInt32(other["FamilyInfoID"]));
             Assert.Equal("Choi Two", other["FamilyHolderName"]);

@@ -11,13 +11,13 @@ namespace zalvaNex.Member.Biz
     public class FamilyGroupDoc : Common.Biz.Base
     {
         /// <summary>
-        /// First and Second are never assigned here, so both stay 0 unless set elsewhere before
-        /// being passed as familyType.
+        /// The side of the link a family is looked up on: First as FamilyInfoId1, Second as
+        /// FamilyInfoId2; any other familyType finds it on either side.
         /// </summary>
         public class FamilyTypes
         {
-            public static int First;
-            public static int Second;
+            public static int First = 1;
+            public static int Second = 2;
         }
 
         #region Field
