@@ -134,6 +134,9 @@ namespace zalvaNex.Tests
             a.Delete();
             Assert.Equal(0, new FilesDoc().ExistByFileName(root.ID, "a"));
             Assert.Equal(0, new FilesDoc().SizeByAll());
+            // a total past what an int holds
+            Make(root.ID, "big", FilesDoc.FileType_File, 3e9);
+            Assert.Equal(3e9, new FilesDoc().SizeByAll());
 
             // nothing found leaves the fields as they were
             var none = new FilesDoc { FileCategory = FilesDoc.FileCategory_MyFolder, OwnerUserID = "nobody", FileName = "kept" };

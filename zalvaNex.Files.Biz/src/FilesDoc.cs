@@ -366,13 +366,11 @@ namespace zalvaNex.Files.Biz{
 			return result;
 		}
 		/// <summary>
-		/// The scalar goes through Convert.ToInt32. A total above 2,147,483,647 throws
-		/// OverflowException. A fractional total is rounded to the nearest even integer, so 2.5
-		/// becomes 2 and 3.5 becomes 4. An empty result gives 0.
+		/// The total of the client's file sizes, a double as FileSize is. An empty result gives 0.
 		/// </summary>
-		public int SizeByAll()
+		public double SizeByAll()
 		{
-			int result=0;
+			double result=0;
 			try
 			{
 				OpenDB();
@@ -385,7 +383,7 @@ namespace zalvaNex.Files.Biz{
 
 				if((objResult!=null) && (objResult!=System.DBNull.Value))
 				{
-					result=Convert.ToInt32(objResult);
+					result=Convert.ToDouble(objResult);
 				}
 			}
 			catch(Exception ex)
