@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
+using System.Windows.Forms;
 using AutoUpdate;
 using Xunit;
 
@@ -63,6 +65,25 @@ namespace zalvaNex.Tests
             Assert.Equal("new", File.ReadAllText(Path.Combine(app, "d.txt")));
             Assert.Equal("old", File.ReadAllText(Path.Combine(app, "e.txt")));
             Assert.Equal("old", File.ReadAllText(Path.Combine(app, "f.txt")));
+        }
+
+        [Fact]
+        public void AMainProgramThatCannotBeStartedIsKept()
+        {
+            // not executable: the start is refused (access denied), which says nothing of its format
+            string main = Path.Combine(NewDir("app"), "zalvaNex.exe");
+            File.WriteAllText(main, "main");
+            using (var form = new frmUpdate { MainPathFile = main })
+            using (var timer = new Timer { Interval = 50 }) {
+                timer.Tick += (sender, e) => {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        box.Close();
+                };
+                timer.Start();
+                _ = form.Handle; // the window that the closing Invoke needs
+                typeof(frmUpdate).GetMethod("ExecuteMainUnloadForm", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { "" });
+            }
+            Assert.True(File.Exists(main));
         }
 
         // Runs AutoUpdate.exe, as the program starts it, against a local update server whose folder srv holds the list and the files.

@@ -430,11 +430,13 @@ namespace AutoUpdate
                     //메인 실행파일 실행
                     try {
                         Process.Start(MainPathFile, "/auto");
-                    } catch (System.Exception) {
-                        //실행파일이 다른 형식의 파일일 경우 File not found.라는 오류 발생
+                    } catch (System.ComponentModel.Win32Exception Exc) when (Exc.NativeErrorCode == 2 || Exc.NativeErrorCode == 193) {
+                        //실행파일이 다른 형식의 파일일 경우 File not found.(또는 잘못된 형식)라는 오류 발생
                         File.Delete(MainPathFile);
                         string s = MainPathFile + "은 잘못된 형식이므로 삭제되었습니다." + "\n다시 프로그램을 실행하십시오.";
                         MessageBox.Show(s, "알림4", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    } catch (System.Exception Exc) {
+                        MessageBox.Show(Exc.ToString(), "알림3", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
 
