@@ -1137,7 +1137,7 @@ namespace zalvaNex.Member.Chart
 			chartControl1.Location = new Point(NumericConstants.GetInt32(8780), NumericConstants.GetInt32(8784));
 			chartControl1.Name = StringConstants.GetString(3205);
 			chartControl1.RuntimeSelection = NumericConstants.GetInt32(8788) != 0;
-			chartControl1.SeriesSerializable = new Series[NumericConstants.GetInt32(8792)];
+			chartControl1.SeriesSerializable = new Series[] { new Series() };
 			pointSeriesLabel1.LineVisible = NumericConstants.GetInt32(8796) != 0;
 			chartControl1.SeriesTemplate.Label = pointSeriesLabel1;
 			pointOptions1.ValueNumericOptions.Format = (NumericFormat)NumericConstants.GetInt32(8800);
